@@ -1,0 +1,6 @@
+namespace App {
+    internal sealed class FolderContext {
+        
+        internal static Talnelia.Asite.Dto.Folder.AsiteFolder CurrentFolder;
+    }
+}

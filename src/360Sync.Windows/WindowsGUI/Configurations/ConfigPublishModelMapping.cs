@@ -1,0 +1,57 @@
+namespace Talnelia._360Sync.WindowsSync
+{
+    public class ConfigPublishModelMapping
+    {
+        private string mName;
+
+        private bool mEnabled;
+
+        private ConfigPublishModelMappingEndPoint mSource;
+
+        private ConfigPublishModelMappingEndPoint mDestination;
+
+        public ConfigPublishModelMapping()
+        {
+            this.Source = new ConfigPublishModelMappingEndPoint();
+
+            this.Destination = new ConfigPublishModelMappingEndPoint();
+        }
+
+
+        public string Name
+        {
+            get
+            {
+                return mName;
+            }
+            set
+            {
+                mName = value;
+            }
+        }
+
+        public bool Enabled
+        {
+            get
+            {
+                return mEnabled;
+            }
+            set
+            {
+                mEnabled = value;
+            }
+        }
+
+        public ConfigPublishModelMappingEndPoint Source
+        {
+            get { return mSource; }
+            set { mSource = value; }
+        }
+
+        public ConfigPublishModelMappingEndPoint Destination
+        {
+            get { return mDestination; }
+            set { mDestination = value; }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using log4net.Appender;
+
+namespace App
+{
+    internal sealed class AppenderHolder
+    {
+        internal static IAppender Appender;
+    }
+}

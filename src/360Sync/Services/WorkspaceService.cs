@@ -1,0 +1,39 @@
+using Talnelia.Asite.Dto.User;
+using Talnelia.Asite.Dto.Workspace;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace App
+{
+    internal sealed class WorkspaceService : AsiteClientBase
+    {
+        private UserProfile CurrentUser;
+        private AsiteSession Service;
+
+        public WorkspaceService(UserProfile user)
+        {
+            Service = new AsiteSession(user);
+        }
+
+        /// <summary>
+        /// Gets all workspaces in the Asite project
+        /// </summary>
+        public IEnumerable<AsiteWorkspace> ListWorkspaces()
+        {
+            return GetResponse<WorkspaceListResponse>(Service.GetFirstUri()).Entities;
+        }
+
+        /// <summary>
+        /// Gets a workspace by name in the Asite project
+        /// </summary>
+        public AsiteWorkspace FindWorkspace(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                throw new System.ArgumentException("Folder to create has no name");
+            }
+
+            return ListWorkspaces().FirstOrDefault(w => HeaderHelper.HeaderNamesEqual(w.Name, value));
+        }
+    }
+}

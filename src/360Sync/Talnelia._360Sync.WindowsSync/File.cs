@@ -1,0 +1,66 @@
+using System;
+using Talnelia._360Sync.Extensions;
+using Talnelia._360Sync.WindowsSync.ProjectDataTableAdapters;
+// ReSharper disable InconsistentNaming
+
+namespace Talnelia._360Sync.WindowsSync
+{
+    public partial class File
+    {
+        public void SetAsInActive()
+        {
+            Active = false;
+
+            using (var tableAdapter = new FileTableAdapter())
+                tableAdapter.Delete(ID);
+        }
+
+        public void UpdateLocalPath(string localPath)
+        {
+            if (!string.Equals(LocalPath, localPath, StringComparison.InvariantCulture))
+                using (var tableAdapter = new FileTableAdapter())
+                    tableAdapter.UpdateLocalPathOnly(localPath, ID);
+
+            LocalPath = localPath;
+        }
+
+        public void UpdateVaultPath(string vaultPath)
+        {
+            if (!string.Equals(VaultPath, vaultPath, StringComparison.InvariantCulture))
+                using (var tableAdapter = new FileTableAdapter())
+                    tableAdapter.UpdateVaultPath(vaultPath, ID);
+        }
+    }
+
+    [Serializable]
+    public class SyncIndexFile : IIndexLookup
+    {
+        public int ID { get; set; }
+        public string LocalPath { get; set; }
+        public string VaultPath { get; set; }
+
+        string IIndexLookup.Name
+        {
+            get => LocalPath;
+            set => LocalPath = value;
+        }
+
+        public void UpdateLocalPath(string newLocalPath)
+        {
+            LocalPath = newLocalPath;
+            using (var tableAdapter = new FileTableAdapter())
+            {
+                tableAdapter.UpdateLocalPathOnly(newLocalPath, ID);
+            }
+        }
+
+        public void UpdateVaultPath(string newVaultPath)
+        {
+            VaultPath = newVaultPath;
+            using (var tableAdapter = new FileTableAdapter())
+            {
+                tableAdapter.UpdateVaultPath(newVaultPath, ID);
+            }
+        }
+    }
+}

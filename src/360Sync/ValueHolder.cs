@@ -1,0 +1,7 @@
+namespace App
+{
+    internal sealed class ValueHolder
+    {
+        internal static ValueType Value;
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Talnelia._360Sync.Platform;
+using Talnelia._360Sync.Platform.DataSources;
+
+namespace App
+{
+    internal sealed partial class ConnectionConfigControl : ConfigurationControlBase, IConnectionSettings
+    {
+        public ConnectionConfigControl()
+        {
+            InitializeComponent();
+        }
+
+        public string DataSourceName { get { return "360Tracker"; } }
+
+        public void LoadConfiguration()
+        {
+            if (!Program.Settings.Tracker._360SendEmailOnProcess)
+            {
+                txtTrackerUsername.Text = String.Empty;
+                txtTrackerPassword.Text = String.Empty;
+                txtTrackerURL.Text = String.Empty;
+                grpEmailNotifCreds.Visible = false;
+                txtTrackerDatabase.Text = Program.Settings.Tracker.TrackingDb;
+                return;
+            }
+
+            grpEmailNotifCreds.Visible = true;
+            txtTrackerUsername.Text = Program.Settings.Tracker._360GcUsername;
+            txtTrackerPassword.Text = Program.BuildConnectionString(Program.Settings.Tracker._360GcPassword, false, true);
+            txtTrackerURL.Text = Program.Settings.Tracker._360TrackUrl;
+            txtTrackerDatabase.Text = Program.Settings.Tracker.TrackingDb;
+            chkSendEmailOnProcess.Checked = Program.Settings.Tracker._360SendEmailOnProcess;
+        }
+
+        public void SaveConfiguration()
+        {
+            Program.Settings.Tracker._360GcUsername = txtTrackerUsername.Text;
+            Program.Settings.Tracker._360GcPassword = Program.BuildConnectionString(txtTrackerPassword.Text, true, true);
+            Program.Settings.Tracker._360TrackUrl = txtTrackerURL.Text;
+            Program.Settings.Tracker.TrackingDb = txtTrackerDatabase.Text;
+            Program.Settings.Tracker._360SendEmailOnProcess = chkSendEmailOnProcess.Checked;
+        }
+
+        public void TestConnection()
+        {
+            string errorMessage = "";
+
+            bool enableLogging = false;
+
+            if (String.IsNullOrEmpty(txtTrackerUsername.Text) || String.IsNullOrEmpty(txtTrackerPassword.Text) || String.IsNullOrEmpty(txtTrackerURL.Text))
+            {
+                MessageDialogs.ShowNotice("3-Sixty Tracker URL, Database and Login Credentials cannot be blank", "Validation");
+                return;
+            }
+
+            new ApiClient2(
+                txtTrackerUsername.Text, txtTrackerPassword.Text.ToSecureString(), txtTrackerURL.Text, null, new Action<string>(newValue => errorMessage = newValue), Program.Logger, enableLogging);
+
+            MessageDialogs.ShowNotice("Connection test " + (!String.IsNullOrEmpty(errorMessage) ? "failed." : "succeeded."), "Test Connection");
+        }
+
+        public bool ValidateConfiguration()
+        {
+            if (!Program.Settings.Tracker._360SendEmailOnProcess)
+            {
+                return true;
+            }
+
+            var controls = ControlTupleArrayFactory.CreateControlTupleArray(4);
+            controls[0] = Tuple.Create((Control)txtTrackerUsername, txtTrackerUsername.Text);
+            controls[1] = Tuple.Create((Control)txtTrackerPassword, txtTrackerPassword.Text);
+            controls[2] = Tuple.Create((Control)txtTrackerURL, txtTrackerURL.Text);
+            controls[3] = Tuple.Create((Control)txtTrackerDatabase, txtTrackerDatabase.Text);
+
+            List<string> arrStrings;
+
+            return ControlExtensions.ValidateControls(controls, true, null, out arrStrings, false);
+        }
+
+        private void chkSendEmailOnProcess_CheckedChanged(object sender, EventArgs e)
+        {
+            Program.Settings.Tracker._360SendEmailOnProcess = chkSendEmailOnProcess.Checked;
+            LoadConfiguration();
+        }
+    }
+}

@@ -1,0 +1,107 @@
+namespace App
+{
+    internal static partial class ErrorReporter
+    {
+        public static string Resolve(string key)
+        {
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150124))) return EmbeddedStringReader.ReadString(249561);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150133))) return EmbeddedStringReader.ReadString(249701);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150142))) return EmbeddedStringReader.ReadString(249826);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150151))) return EmbeddedStringReader.ReadString(249958);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150160))) return EmbeddedStringReader.ReadString(250096);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150178))) return EmbeddedStringReader.ReadString(250238);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150187))) return EmbeddedStringReader.ReadString(250398);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150205))) return EmbeddedStringReader.ReadString(250521);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150214))) return EmbeddedStringReader.ReadString(220923);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150223))) return EmbeddedStringReader.ReadString(221057);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150232))) return EmbeddedStringReader.ReadString(250564);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150241))) return EmbeddedStringReader.ReadString(250698);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150250))) return EmbeddedStringReader.ReadString(250946);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150268))) return EmbeddedStringReader.ReadString(251234);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150277))) return EmbeddedStringReader.ReadString(251319);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150286))) return EmbeddedStringReader.ReadString(251471);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150295))) return EmbeddedStringReader.ReadString(251615);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150304))) return EmbeddedStringReader.ReadString(251676);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150916))) return EmbeddedStringReader.ReadString(251743);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150925))) return EmbeddedStringReader.ReadString(251901);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150934))) return EmbeddedStringReader.ReadString(252053);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150943))) return EmbeddedStringReader.ReadString(252217);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(150952))) return EmbeddedStringReader.ReadString(252445);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244386))) return EmbeddedStringReader.ReadString(249701);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(152221))) return "";
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154057))) return EmbeddedStringReader.ReadString(252689);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154066))) return EmbeddedStringReader.ReadString(252829);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244395))) return EmbeddedStringReader.ReadString(253001);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154093))) return EmbeddedStringReader.ReadString(253161);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154102))) return EmbeddedStringReader.ReadString(253339);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154111))) return EmbeddedStringReader.ReadString(253487);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244404))) return EmbeddedStringReader.ReadString(253637);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244413))) return EmbeddedStringReader.ReadString(253855);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244422))) return EmbeddedStringReader.ReadString(253999);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244431))) return EmbeddedStringReader.ReadString(254157);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244440))) return EmbeddedStringReader.ReadString(254329);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244449))) return EmbeddedStringReader.ReadString(254569);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154120))) return EmbeddedStringReader.ReadString(254833);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154129))) return EmbeddedStringReader.ReadString(254958);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154138))) return EmbeddedStringReader.ReadString(255122);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154147))) return EmbeddedStringReader.ReadString(255270);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154165))) return EmbeddedStringReader.ReadString(255355);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154174))) return EmbeddedStringReader.ReadString(255499);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154183))) return EmbeddedStringReader.ReadString(255803);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154192))) return EmbeddedStringReader.ReadString(255993);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154201))) return EmbeddedStringReader.ReadString(256375);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154210))) return EmbeddedStringReader.ReadString(256675);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154219))) return EmbeddedStringReader.ReadString(256815);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154228))) return EmbeddedStringReader.ReadString(256967);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154237))) return EmbeddedStringReader.ReadString(257137);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154246))) return EmbeddedStringReader.ReadString(257355);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154264))) return EmbeddedStringReader.ReadString(257525);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154273))) return EmbeddedStringReader.ReadString(257705);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154282))) return EmbeddedStringReader.ReadString(257983);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154309))) return EmbeddedStringReader.ReadString(258135);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154318))) return EmbeddedStringReader.ReadString(258291);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154327))) return EmbeddedStringReader.ReadString(258461);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154345))) return EmbeddedStringReader.ReadString(258631);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154354))) return EmbeddedStringReader.ReadString(258807);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244458))) return EmbeddedStringReader.ReadString(258997);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244467))) return EmbeddedStringReader.ReadString(259189);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244476))) return "";
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154633))) return EmbeddedStringReader.ReadString(252689);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154660))) return EmbeddedStringReader.ReadString(259321);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154669))) return EmbeddedStringReader.ReadString(259503);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154696))) return EmbeddedStringReader.ReadString(260177);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(154732))) return EmbeddedStringReader.ReadString(260405);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(156370))) return EmbeddedStringReader.ReadString(260599);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(156379))) return EmbeddedStringReader.ReadString(260733);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(156388))) return EmbeddedStringReader.ReadString(260776);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244485))) return EmbeddedStringReader.ReadString(260871);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244494))) return EmbeddedStringReader.ReadString(261005);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244503))) return EmbeddedStringReader.ReadString(261165);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244512))) return EmbeddedStringReader.ReadString(261329);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244521))) return EmbeddedStringReader.ReadString(261477);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244530))) return EmbeddedStringReader.ReadString(261641);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244539))) return EmbeddedStringReader.ReadString(261835);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244548))) return EmbeddedStringReader.ReadString(262043);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244557))) return EmbeddedStringReader.ReadString(262255);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244566))) return EmbeddedStringReader.ReadString(262481);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244575))) return EmbeddedStringReader.ReadString(262641);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244584))) return EmbeddedStringReader.ReadString(262851);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244593))) return EmbeddedStringReader.ReadString(263019);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244602))) return EmbeddedStringReader.ReadString(263175);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244611))) return EmbeddedStringReader.ReadString(263335);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244620))) return EmbeddedStringReader.ReadString(263491);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244629))) return EmbeddedStringReader.ReadString(263679);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244638))) return EmbeddedStringReader.ReadString(263859);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244647))) return EmbeddedStringReader.ReadString(264031);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244656))) return EmbeddedStringReader.ReadString(264201);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244665))) return EmbeddedStringReader.ReadString(264371);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244674))) return EmbeddedStringReader.ReadString(264422);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244683))) return EmbeddedStringReader.ReadString(264511);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244692))) return EmbeddedStringReader.ReadString(264604);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244701))) return EmbeddedStringReader.ReadString(264693);
+            if (StringMatcher.Equals2(key, EmbeddedStringReader.ReadString(244710))) return EmbeddedStringReader.ReadString(264774);
+
+            return "";
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace App
+{
+    class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string path) { }
+    }
+}

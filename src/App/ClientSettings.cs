@@ -1,0 +1,14 @@
+using Talnelia.Bim360.Forge;
+using Talnelia.Util.Logging;
+using System;
+
+namespace App {
+    internal sealed class ClientSettings {
+        public Logger Logger { get; internal set; }
+        public ServerLocation ServerLocation { get; internal set; }
+        public ClientCredentials Credentials { get; internal set; }
+        public Func<bool> RefreshAuthenticationToken { get; internal set; }
+        public string ExecuteAsUserId { get; internal set; }
+        public bool ThrowExceptions { get; set; }
+    }
+}

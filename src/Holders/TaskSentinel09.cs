@@ -1,0 +1,8 @@
+using System.IO;
+
+namespace App;
+
+internal sealed class TaskSentinel09
+{
+	internal static StreamWriter Writer;
+}

@@ -1,0 +1,6 @@
+namespace App;
+
+internal sealed class TaskSentinel45
+{
+	internal static ResultProvider Handler;
+}

@@ -1,0 +1,7 @@
+namespace App
+{
+    internal sealed class ObjectBufferHolder
+    {
+        internal static object[] Items;
+    }
+}

@@ -1,0 +1,208 @@
+using App;
+using Talnelia._360Sync.Platform.Extension;
+using Talnelia._360Sync.WindowsSync;
+using Talnelia.Util.Logging;
+using Microsoft.CSharp.RuntimeBinder;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Security.Principal;
+using System.Windows.Forms;
+using Binder = Microsoft.CSharp.RuntimeBinder.Binder;
+
+namespace Talnelia._360Sync.Platform
+{
+	public static partial class Program
+	{
+		internal static FeatureLockRegistry SyncContext;
+		private static MainForm _MainForm;
+		internal static ApplicationSettings Settings;
+		private static LicenseManager _licenseClient;
+		private static readonly string CipherSeed = EmbeddedStringReader.ReadString(36974);
+
+		internal static Logger Logger = new Logger();
+
+		internal static MainForm MainForm
+		{
+			get { return _MainForm; }
+			set { _MainForm = value; }
+		}
+
+		/// <summary>
+		/// The folder of the running assembly.
+		/// </summary>
+		internal static string UserDataPath
+		{
+			get { return Path.GetDirectoryName(typeof(Program).Assembly.Location); }
+		}
+
+		/// <summary>
+		/// The folder that holds the integration plugins.
+		/// </summary>
+		internal static string ProfilePath
+		{
+			get
+			{
+				string path = Settings.Folders.PluginFolder;
+				if (!string.IsNullOrEmpty(path))
+				{
+					return path;
+				}
+				return UserDataPath;
+			}
+		}
+
+		/// <summary>
+		/// The folder that holds the job configurations.
+		/// </summary>
+		internal static string SecondaryPath
+		{
+			get
+			{
+				string path = Settings.Folders.ConfigurationFolder;
+				if (!string.IsNullOrEmpty(path))
+				{
+					return path;
+				}
+				return UserDataPath;
+			}
+		}
+
+		internal static LicenseManager LicenseClient
+		{
+			get { return _licenseClient; }
+			private set { _licenseClient = value; }
+		}
+
+		internal static Brands.Brand Brand
+		{
+			get { return (Brands.Brand)EmbeddedDataReader.ReadInt32(11760); }
+		}
+
+		/// <summary>
+		/// Start application sync process.
+		/// </summary>
+		[STAThread]
+		internal static void Main(string[] args)
+		{
+			TryActivateLicense(FileSync.LicenseTag, EmbeddedDataReader.ReadInt32(11764) != 0, EmbeddedDataReader.ReadInt32(11768) != 0);
+			ErrorHandler.Register(Logger);
+			LicenseManager license = LicenseManager.Current;
+			string licenseId;
+			if (license == null)
+			{
+				licenseId = null;
+			}
+			else
+			{
+				licenseId = license.LicenseId;
+			}
+			Telemetry.Initialize(licenseId);
+			SyncContext = new FeatureLockRegistry();
+			Settings = ApplicationSettings.Load();
+
+			if (args.Length == 0)
+			{
+				int timeout = EmbeddedDataReader.ReadInt32(11772);
+				Console.WriteLine("");
+				Console.WriteLine(EmbeddedStringReader.ReadString(33134));
+				Console.WriteLine(EmbeddedStringReader.ReadString(33264), timeout.ToString());
+				Console.WriteLine("");
+				try
+				{
+					TimedRunner.ReadWithTimeout(timeout);
+					Console.WriteLine(EmbeddedStringReader.ReadString(33398));
+					Console.WriteLine("");
+					Console.WriteLine(EmbeddedStringReader.ReadString(33455));
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.Message);
+					Environment.Exit(EmbeddedDataReader.ReadInt32(11776));
+				}
+				ShowMainForm();
+				return;
+			}
+
+			string configFile = args[EmbeddedDataReader.ReadInt32(11780)];
+			string configName = StringExtensions.ReplaceAll(configFile, EmbeddedStringReader.ReadString(33623), "");
+			string option = configFile?.Trim()?.ToLower();
+			if (option == EmbeddedStringReader.ReadString(33632))
+			{
+				ShowMainForm();
+				return;
+			}
+
+			bool success = EmbeddedDataReader.ReadInt32(11784) != 0;
+			string requiredFile, logConfigFile, message;
+			try
+			{
+				requiredFile = ResolvePath(string.Concat(AppDomain.CurrentDomain.BaseDirectory, EmbeddedStringReader.ReadString(33639)));
+				if (!File.Exists(requiredFile))
+				{
+					throw new FileNotFoundException(string.Concat(EmbeddedStringReader.ReadString(33654), requiredFile));
+				}
+				logConfigFile = ResolvePath(ConfigurationManager.AppSettings[EmbeddedStringReader.ReadString(33749)] ?? "");
+				if (!File.Exists(logConfigFile))
+				{
+					throw new FileNotFoundException(string.Concat(EmbeddedStringReader.ReadString(33776), logConfigFile));
+				}
+				var properties = new Dictionary<string, string>();
+				properties.Add(EmbeddedStringReader.ReadString(33855), configName);
+				Logger = new Logger(logConfigFile, typeof(Program), properties);
+				Logger.Info(string.Concat(EmbeddedStringReader.ReadString(33870), GetCurrentUserName()));
+				Logger.Info(EmbeddedStringReader.ReadString(33895));
+				CleanUpLogs();
+				success = RunConfiguration(configFile, args.Skip(EmbeddedDataReader.ReadInt32(11788)).ToArray(), out message);
+			}
+			catch (Exception ex)
+			{
+				success = EmbeddedDataReader.ReadInt32(11792) != 0;
+				message = string.Format(EmbeddedStringReader.ReadString(33944), Environment.NewLine, ex.Message);
+				Logger.Error(EmbeddedStringReader.ReadString(34096), ex);
+				Console.WriteLine(EmbeddedStringReader.ReadString(34131), ex.Message);
+			}
+			finally
+			{
+				Logger.Info(string.Concat(EmbeddedStringReader.ReadString(34152), success ? EmbeddedStringReader.ReadString(34184) : EmbeddedStringReader.ReadString(34169)));
+			}
+
+			try
+			{
+				SendReport(configName, success, message);
+			}
+			catch (Exception ex)
+			{
+				Logger.Error(EmbeddedStringReader.ReadString(34199));
+				Logger.Error(ex);
+			}
+			Logger.Info(EmbeddedStringReader.ReadString(34294), Environment.NewLine);
+			Environment.Exit(success ? EmbeddedDataReader.ReadInt32(11800) : EmbeddedDataReader.ReadInt32(11796));
+		}
+
+		private static string GetCurrentUserName()
+		{
+			return WindowsIdentity.GetCurrent().Name;
+		}
+
+		private static void ShowMainForm()
+		{
+			App.NativeWindow.ShowWindow(App.NativeWindow.GetConsoleWindow(), EmbeddedDataReader.ReadInt32(11804));
+			using (var form = new MainForm())
+			{
+				form.BringToFront();
+				form.ShowDialog();
+			}
+		}
+
+		private static bool RunConfiguration(string configFile, string args, out string message)
+		{
+			throw new ArgumentException();
+		}
+	}
+}

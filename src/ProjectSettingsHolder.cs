@@ -1,0 +1,7 @@
+namespace App
+{
+    internal sealed class ProjectSettingsHolder
+    {
+        internal static IProjectConnection Settings;
+    }
+}

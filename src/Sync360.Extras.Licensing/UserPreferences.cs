@@ -1,0 +1,17 @@
+namespace Talnelia.Licensing
+{
+    public class UserPreferences
+    {
+        private bool doNotSendFeatureUsageStats; //Field
+
+        public UserPreferences()
+        {
+        }
+
+        public bool DoNotSendFeatureUsageStats
+        {
+            get => doNotSendFeatureUsageStats;
+            set => doNotSendFeatureUsageStats = value;
+        }
+    }
+}

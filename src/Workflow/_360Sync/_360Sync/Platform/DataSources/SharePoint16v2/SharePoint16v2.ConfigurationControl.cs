@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using Talnelia._360Sync.Platform;
+using Talnelia._360Sync.Platform.DataSources;
+
+namespace App
+{
+    sealed partial class SourceConfigurationControl : ConfigurationControlBase, IConnectionSettings
+    {
+        #region public methods
+
+        public SourceConfigurationControl()
+        {
+            InitializeComponent();
+        }
+
+        public String DataSourceName
+        {
+            get
+            {
+                return Resources.GetValue("Engine.NoSharePointSettings.Plural");
+            }
+        }
+
+        public void LoadConfiguration()
+        {
+            //
+            // This method will display the stored data source information...
+            // 
+            m_UserNameBox.Text = Program.Settings.Connection.UserName;
+            m_PasswordBox.Text = Program.BuildConnectionString(Program.Settings.Connection.Password, false, false);
+        }
+
+        public void SaveConfiguration()
+        {
+            //
+            // This method will persist changes from the configuration control
+            // 
+            Program.Settings.Connection.UserName = m_UserNameBox.Text;
+            Program.Settings.Connection.Password = Program.BuildConnectionString(m_PasswordBox.Text, true, false);
+        }
+
+        public void TestConnection()
+        {
+            AsiteSession2 _Session = new AsiteSession2();
+            AsiteSession2.Credentials2 _Credentials = new AsiteSession2.Credentials2();
+            {
+                _Credentials.UserName = m_UserNameBox.Text;
+                _Credentials.Password = m_PasswordBox.Text;
+            }
+            _Session.Credentials = _Credentials;
+
+            try
+            {
+                if (!_Session.Login())
+                {
+                    if (_Session.Status.IsWarning)
+                    {
+                        MessageDialogs.ShowNotice(Resources.GetValue("Engine.SharePointConnectionNoticeMessage"), Resources.GetValue("Engine.NoSharePointMessage"));
+                        return;
+                    }
+                    MessageDialogs.ShowError(Resources.GetValue("Engine.NoSharePointConnectionMessage"), Resources.GetValue("Engine.SharePointMessage"));
+                    return;
+                }
+                MessageDialogs.ShowNotice(String.Format(Resources.GetValue("Engine.SharePointConnectionTestedSuccessfulMessage"), DataSourceName), Resources.GetValue("Engine.NoSharePointMessage"));
+            }
+            catch (Exception _Exception)
+            {
+                MessageDialogs.ShowError(String.Format(Resources.GetValue("Engine.SharePointConnectionTestFailedMessage"), _Exception), Resources.GetValue("Engine.SharePointMessage"));
+            }
+        }
+
+        public bool ValidateConfiguration()
+        {
+            var Controls = new Tuple<System.Windows.Forms.Control, string>[1];
+            Controls[0] = Tuple.Create<System.Windows.Forms.Control, string>(m_UserNameBox, m_UserNameBox.Text);
+            List<string> _Errors;
+            return ControlExtensions.ValidateControls(Controls, true, null, out _Errors, false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,4 @@
+namespace App
+{
+    internal delegate void ResultEventHandler(object sender, ItemChangedEventArgs e);
+}

@@ -1,0 +1,170 @@
+using App;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+
+namespace Talnelia._360Sync.Platform.Extension
+{
+    public class IntegrationConfigBase : IIntegrationConfig
+    {
+        private string _FilePath;
+        private string _PluginFile;
+        private string _PluginClass;
+
+        public IntegrationConfigBase()
+        {
+        }
+
+        public string FilePath
+        {
+            get => _FilePath;
+            set => _FilePath = value;
+        }
+
+        public string PluginFile
+        {
+            get => _PluginFile;
+            set => _PluginFile = value;
+        }
+
+        public string PluginClass
+        {
+            get => _PluginClass;
+            set => _PluginClass = value;
+        }
+    }
+
+    public class IntegrationConnection : IIntegrationConnection
+    {
+        private readonly object _Connection;
+        private readonly string _UserId;
+
+        public IntegrationConnection(object connection, string userId)
+        {
+            _Connection = connection;
+            _UserId = userId;
+        }
+
+        public object Connection
+        {
+            get => _Connection;
+        }
+
+        public string UserId
+        {
+            get => _UserId;
+        }
+    }
+
+    public static class IntegrationExtensions
+    {
+        [Flags]
+        public enum Requirements : ulong
+        {
+            Windows = 0,
+            Bim360Field = 1,
+            Bim360Glue = 2,
+            Bim360HQ = 4,
+            Bim360TeamDocs = 8,
+            SharePoint = 16,
+            Vault = 32,
+            Procore = 64,
+            Viewpoint = 128,
+            Asite = 256,
+            Bluebeam = 512
+        }
+
+        public static string RequirementDisplayString(this Requirements requirement)
+        {
+            switch (requirement)
+            {
+                case Requirements.Bim360Field:
+                    return "BIM 360 Field";
+                case Requirements.Bim360Glue:
+                    return "BIM 360 Glue";
+                case Requirements.Bim360HQ:
+                    return "BIM 360 HQ";
+                case Requirements.Bim360TeamDocs:
+                    return "BIM 360 Team/Docs";
+                case Requirements.Bluebeam:
+                    return "Bluebeam Studio Projects";
+                default:
+                    return requirement.ToString();
+            }
+        }
+
+        public static string GetFileName(this IIntegration integration)
+        {
+            return Path.GetFileName(integration.FullPath);
+        }
+
+        internal static byte[] IconBytes(this IIntegration integration)
+        {
+            if (integration.Icon == null)
+            {
+                return null;
+            }
+            using (var ms = new MemoryStream())
+            {
+                integration.Icon.ToBitmap().Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                return ms.ToArray();
+            }
+        }
+
+        public static T GetConnection<T>(this IEnumerable<IIntegrationConnection> connections, Predicate<T> connectionConditions = null)
+        {
+            return (T)connections.GetIntegrationConnection(connectionConditions)?.Connection;
+        }
+
+        public static IIntegrationConnection GetIntegrationConnection<T>(this IEnumerable<IIntegrationConnection> connections, Predicate<T> connectionConditions = null)
+        {
+            return connections.DefaultIfEmpty(new IntegrationConnection(null, ""))
+                .Where(x => x?.Connection != null)
+                .Where(x => x.Connection.GetType() == typeof(T))
+                .Where(x => connectionConditions == null || connectionConditions((T)x.Connection))
+                .FirstOrDefault();
+        }
+
+        public static bool SetForge2LegImpersonation(this ForgeProjectClient connection, string userId, string hubId)
+        {
+            bool findEmailInHub(string searchHubId)
+            {
+                UserProfile2 userResponse = null;
+                try
+                {
+                    userResponse = connection.FindFolder(searchHubId, userId);
+                }
+                catch (Exception) { }
+
+                if (userResponse != null)
+                {
+                    connection.AccessToken = userResponse.Uid;
+                    return true;
+                }
+                return false;
+            }
+
+            if (connection == null || connection.AuthType != Forge2LegAuthenticationType.Impersonate || string.IsNullOrEmpty(userId))
+                return false;
+
+            if (!userId.Contains("@"))
+            {
+                connection.AccessToken = userId;
+                return true;
+            }
+            else if (!string.IsNullOrEmpty(hubId))
+                return findEmailInHub(hubId);
+            else
+            {
+                foreach (var org in connection.GetProjects())
+                {
+                    if (findEmailInHub(org.Id))
+                        return true;
+                }
+            }
+            return false;
+        }
+    }
+}
