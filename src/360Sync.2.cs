@@ -2,6 +2,7 @@ namespace App
 {
 	internal sealed class InstanceHolder0110
 	{
+		internal static int Invoke<T>(System.Collections.Generic.List<T> list) { return list.Count; }
 		protected internal static readonly InstanceHolder0110 Instance;
 	}
 	internal sealed class DefaultHolder02
@@ -18,10 +19,12 @@ namespace App
 	}
 	internal sealed class InstanceHolder0510
 	{
+		internal static void Invoke(Talnelia._360Sync.WindowsSync.FileSync.FileSystemAccess access, IIntegrationExtension destination) { access.Destination = destination; }
 		protected internal static readonly InstanceHolder0510 Instance;
 	}
 	internal sealed class InstanceHolder0611
 	{
+		internal static string Invoke(System.Type type) { return type.Name; }
 		protected internal static readonly InstanceHolder0611 Instance;
 	}
 	internal sealed class InstanceHolder0711
@@ -165,6 +168,7 @@ namespace App
 	}
 	internal sealed class HolderBoth20
 	{
+		internal static string Invoke(string value, string oldValue, string newValue) { return value.Replace(oldValue, newValue); }
 		protected internal static readonly HolderBoth20 Instance;
 		internal static readonly HolderBoth20 Default;
 	}
@@ -186,6 +190,7 @@ namespace App
 	}
 	internal sealed class DefaultHolder25
 	{
+		internal static object Call(System.Type type) { return System.Activator.CreateInstance(type); }
 		internal static readonly DefaultHolder25 Default;
 	}
 	internal sealed class DefaultHolder26
@@ -243,6 +248,8 @@ namespace App
 	}
 	internal sealed class DefaultHolder39
 	{
+		internal static System.DateTime Invoke() { return System.DateTime.UtcNow; }
+		internal static System.DateTime Call() { return System.DateTime.UtcNow; }
 		internal static readonly DefaultHolder39 Default;
 	}
 	internal sealed class DefaultHolder40
@@ -275,6 +282,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder452
 	{
+		internal static void Invoke(Talnelia._360Sync.Platform.ApplicationSettings settings, ulong value) { settings.DisabledDataSources = value; }
 		protected internal static readonly InstanceHolder452 Instance;
 	}
 	internal sealed class ProviderHolder2
@@ -292,6 +300,7 @@ namespace App
 	internal sealed class InstanceHolder483
 	{
 		protected internal static readonly InstanceHolder483 Instance;
+		internal static void Invoke(System.Data.DataColumn column, bool readOnly) { column.ReadOnly = readOnly; }
 	}
 	internal sealed class InstanceHolder493
 	{
@@ -319,6 +328,8 @@ namespace App
 	}
 	internal sealed class DefaultHolder55
 	{
+		internal static string Invoke(string path) { return System.IO.Path.GetFileNameWithoutExtension(path); }
+		internal static string Call(string path) { return System.IO.Path.GetFileNameWithoutExtension(path); }
 		internal static readonly DefaultHolder55 Default;
 	}
 	internal sealed class InstanceHolder563
@@ -332,6 +343,7 @@ namespace App
 	internal sealed class InstanceHolder582
 	{
 		protected internal static readonly InstanceHolder582 Instance;
+		internal static void Invoke(System.Data.DataTable table) { table.AcceptChanges(); }
 	}
 	internal sealed class InstanceHolder592
 	{
@@ -340,6 +352,7 @@ namespace App
 	internal sealed class DefaultHolder60
 	{
 		internal static readonly DefaultHolder60 Default;
+		internal static Hub Invoke(ref System.Collections.Generic.KeyValuePair<string, Hub> pair) { return pair.Value; }
 	}
 	internal sealed class InstanceHolder613
 	{
@@ -375,6 +388,8 @@ namespace App
 	}
 	internal sealed class HolderBoth68
 	{
+		internal static long Invoke(System.IO.FileInfo info) { return info.Length; }
+		internal static long Call(System.IO.FileInfo info) { return info.Length; }
 		internal static readonly HolderBoth68 Default;
 		protected internal static readonly HolderBoth68 Instance;
 	}
@@ -405,6 +420,7 @@ namespace App
 	internal sealed class DefaultHolder75
 	{
 		internal static readonly DefaultHolder75 Default;
+		internal static Talnelia.Viewpoint.Soap.RevisionService.OperationResult Invoke() { return new Talnelia.Viewpoint.Soap.RevisionService.OperationResult(); }
 	}
 	internal sealed class HolderBoth76
 	{

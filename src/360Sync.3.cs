@@ -23,6 +23,8 @@ namespace App
 			Instance = new ConstantHolder03();
 	}
     internal sealed class ConstantHolder04 {
+		internal static bool Matches(string a, string b, bool ignoreCase) { return string.Compare(a, b, ignoreCase) == 0; }
+		internal static bool Invoke(string a, string b, bool ignoreCase) { return string.Compare(a, b, ignoreCase) == 0; }
 		internal static readonly ConstantHolder04
 			Instance = new ConstantHolder04();
 	}
@@ -58,6 +60,8 @@ namespace App
     internal sealed class ConstantHolder1232 {
 		internal static readonly ConstantHolder1232
 			Instance = new ConstantHolder1232();
+		internal static System.Drawing.Color Call() { return System.Drawing.Color.Gold; }
+		internal static System.Drawing.Color GetColor() { return System.Drawing.Color.Gold; }
 	}
     internal sealed class ConstantHolder1242 {
 		protected internal static readonly ConstantHolder1242
@@ -74,6 +78,9 @@ namespace App
     internal sealed class ConstantHolder1272 {
 		protected internal static readonly ConstantHolder1272
 			Shared = new ConstantHolder1272();
+		internal static bool Call(System.Collections.IEnumerator enumerator) { return enumerator.MoveNext(); }
+		internal static bool Invoke(System.Collections.IEnumerator enumerator) { return enumerator.MoveNext(); }
+		internal static bool MoveNext(System.Collections.IEnumerator enumerator) { return enumerator.MoveNext(); }
 	}
     internal sealed class ConstantHolder1282 {
 		protected internal static readonly ConstantHolder1282
@@ -106,6 +113,7 @@ namespace App
 			Shared = new ConstantHolder98();
 	}
     internal sealed class ConstantHolder99 {
+		internal static void SetEmailSettings(SyncContext context, Talnelia._360Sync.Platform.IEmailSettings emailSettings) { context.EmailSettings = emailSettings; }
 		protected internal static readonly ConstantHolder99
 			Shared = new ConstantHolder99();
 	}
@@ -136,6 +144,7 @@ namespace App
     internal sealed class ConstantHolder1052 {
 		internal static readonly ConstantHolder1052
 			Instance = new ConstantHolder1052();
+		internal static void Invoke(ItemTreeNode item, bool value) { item.HasChildren = value; }
 	}
     internal sealed class ConstantHolder1062 {
 		protected internal static readonly ConstantHolder1062
@@ -162,6 +171,7 @@ namespace App
 			Instance = new ConstantHolder1122();
 	}
     internal sealed class ConstantHolder1132 {
+		internal static void Invoke(IConnectionSettings settings) { settings.RefreshUI(); }
 		protected internal static readonly ConstantHolder1132
 			Shared = new ConstantHolder1132();
 	}
@@ -228,6 +238,7 @@ namespace App
     internal sealed class ConstantHolder19 {
 		internal static readonly ConstantHolder19
 			Instance = new ConstantHolder19();
+		internal static System.Windows.Forms.DialogResult Call(System.Windows.Forms.Form form) { return form.DialogResult; }
 		protected internal static readonly ConstantHolder19
 			Shared = new ConstantHolder19();
 	}
@@ -276,6 +287,7 @@ namespace App
 			Shared = new ConstantHolder30();
 	}
     internal sealed class ConstantHolder31 {
+		internal static int Invoke<T>(System.Collections.Generic.List<T> list) { return list.Count; }
 		protected internal static readonly ConstantHolder31
 			Shared = new ConstantHolder31();
 	}
@@ -328,6 +340,7 @@ namespace App
 			Shared = new ConstantHolder42();
 	}
     internal sealed class ConstantHolder43 {
+		internal static Talnelia._360Sync.WindowsSync.ConfigPublishModelMapping Call(ref System.Collections.Generic.List<Talnelia._360Sync.WindowsSync.ConfigPublishModelMapping>.Enumerator enumerator) { return enumerator.Current; }
 		internal static readonly ConstantHolder43
 			Instance = new ConstantHolder43();
 	}
@@ -342,6 +355,7 @@ namespace App
     internal sealed class ConstantHolder46 {
 		protected internal static readonly ConstantHolder46
 			Shared = new ConstantHolder46();
+		internal static string Invoke(Talnelia.Asite.Dto.Workspace.AsiteWorkspace workspace) { return workspace.Workspace_Id; }
 	}
     internal sealed class ConstantHolder47 {
 		internal static readonly ConstantHolder47
@@ -376,6 +390,7 @@ namespace App
     internal sealed class ConstantHolder54 {
 		protected internal static readonly ConstantHolder54
 			Shared = new ConstantHolder54();
+		internal static System.Collections.Generic.List<Project3> Call(Hub hub) { return hub.Projects; }
 	}
     internal sealed class ConstantHolder55 {
 		protected internal static readonly ConstantHolder55
@@ -529,6 +544,8 @@ namespace App
     internal sealed class ConstantHolder91 {
 		internal static readonly ConstantHolder91
 			Instance = new ConstantHolder91();
+		internal static System.Windows.Forms.Cursor Call() { return System.Windows.Forms.Cursors.WaitCursor; }
+		internal static System.Windows.Forms.Cursor Invoke() { return System.Windows.Forms.Cursors.WaitCursor; }
 	}
     internal sealed class ConstantHolder92 {
 		protected internal static readonly ConstantHolder92
@@ -542,6 +559,7 @@ namespace App
 		internal static char[] Buffer;
 	}
     internal sealed class ConstantHolder94 {
+		internal static System.Windows.Forms.DataGridViewCell Invoke(System.Windows.Forms.DataGridViewCellCollection cells, string columnName) { return cells[columnName]; }
 		protected internal static readonly ConstantHolder94
 			Shared = new ConstantHolder94();
 	}

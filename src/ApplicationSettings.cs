@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using System.IO;
 using static Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
 using System.ServiceModel;
-using Talnelia._360Sync.v2.Data.Asite;
-using Talnelia._360Sync.v2.Asite;
 using App;
 
 namespace Talnelia._360Sync.Platform
@@ -33,7 +31,7 @@ namespace Talnelia._360Sync.Platform
         internal bool HasRequirement(Requirements requirements)
         {
             UInt64 intRequirements = (UInt64)requirements;
-            if (intRequirements != (UInt64)Requirements.AlwaysEnabled)
+            if (intRequirements != (UInt64)Requirements.Windows)
                 return (DisabledDataSources & intRequirements) == intRequirements;
             else
                 return true;
@@ -72,17 +70,13 @@ namespace Talnelia._360Sync.Platform
             settings.LogDeletion = settings.LogDeletion ?? new LogFileDeletionSettings();
             settings.ViewpointConnection = settings.ViewpointConnection ?? new ViewpointConnectionSettings();
 
-            if (String.IsNullOrWhiteSpace(settings.Directories.DefaultSaveDirectory))
+            if (String.IsNullOrWhiteSpace(settings.Directories.Configurations))
             {
-                settings.Directories.DefaultSaveDirectory = new DirectorySettings().DefaultSaveDirectory;
+                settings.Directories.Configurations = new DirectorySettings().Configurations;
             }
-            if (String.IsNullOrWhiteSpace(settings.Directories.DefaultDataSourceDirectory))
+            if (String.IsNullOrWhiteSpace(settings.Directories.Plugins))
             {
-                settings.Directories.DefaultDataSourceDirectory = new DirectorySettings().DefaultDataSourceDirectory;
-            }
-            if (String.IsNullOrWhiteSpace(settings.Directories.DefaultTempDirectory))
-            {
-                settings.Directories.DefaultTempDirectory = new DirectorySettings().DefaultTempDirectory;
+                settings.Directories.Plugins = new DirectorySettings().Plugins;
             }
             
             return settings;

@@ -156,6 +156,7 @@ namespace App {
         internal static readonly InstanceHolder0610 Instance;
     }
     internal sealed class InstanceHolder32 {
+        internal static System.Collections.Generic.List<Talnelia._360Sync.Platform.Extension.IntegrationExtensions.Requirements> Invoke(FeatureLockRegistry registry) { return registry.Requirements; }
         internal static readonly InstanceHolder32 Instance;
         protected internal static readonly InstanceHolder32 SharedInstance;
     }
@@ -194,6 +195,7 @@ namespace App {
     }
     internal sealed class InstanceHolder13 {
         protected internal static readonly InstanceHolder13 SharedInstance;
+        internal static void Invoke(System.Data.DataRow row, string columnName, object value) { row[columnName] = value; }
     }
     internal sealed class InstanceHolder172 {
         protected internal static readonly InstanceHolder172 SharedInstance;
@@ -206,6 +208,8 @@ namespace App {
     }
     internal sealed class InstanceHolder372 {
         protected internal static readonly InstanceHolder372 SharedInstance;
+        internal static string Invoke(Talnelia.Viewpoint.Soap.RevisionService.OperationResult result) { return result.Message; }
+        internal static string Call(Talnelia.Viewpoint.Soap.RevisionService.OperationResult result) { return result.Message; }
     }
     internal sealed class InstanceHolder77 {
         internal static readonly InstanceHolder77 Instance;
@@ -215,6 +219,14 @@ namespace App {
     }
     internal sealed class InstanceHolder11 {
         internal static readonly InstanceHolder11 Instance;
+        internal static string Invoke(string format, object arg0) { return string.Format(format, arg0); }
+        internal static string Invoke(string format, object arg0, object arg1) { return string.Format(format, arg0, arg1); }
+        internal static string Invoke(string format, params object[] args) { return string.Format(format, args); }
+        internal static string Call(string format, object arg0) { return string.Format(format, arg0); }
+        internal static string Call(string format, object arg0, object arg1) { return string.Format(format, arg0, arg1); }
+        internal static string Call(string format, params object[] args) { return string.Format(format, args); }
+        internal static string Combine(string format, object arg0) { return string.Format(format, arg0); }
+        internal static string Concat(string first, string second) { return string.Concat(first, second); }
     }
     internal sealed class InstanceHolder162 {
         internal static readonly InstanceHolder162 Instance;
@@ -227,6 +239,8 @@ namespace App {
     }
     internal sealed class InstanceHolder29 {
         internal static readonly InstanceHolder29 Instance;
+        internal static System.Drawing.Color Call(int red, int green, int blue) { return System.Drawing.Color.FromArgb(red, green, blue); }
+        internal static System.Drawing.Color Invoke(int red, int green, int blue) { return System.Drawing.Color.FromArgb(red, green, blue); }
     }
     internal sealed class InstanceHolder652 {
         protected internal static readonly InstanceHolder652 SharedInstance;
@@ -235,6 +249,7 @@ namespace App {
         internal static readonly InstanceHolder52 Instance;
     }
     internal sealed class InstanceHolder672 {
+        internal static string Invoke(Talnelia._360Sync.WindowsSync.ConfigPublishModelMappingEndPoint endPoint) { return endPoint.ProjectId; }
         protected internal static readonly InstanceHolder672 SharedInstance;
     }
     internal sealed class InstanceHolder792 {
@@ -272,6 +287,7 @@ namespace App {
         protected internal static readonly InstanceHolder88 SharedInstance;
     }
     internal sealed class InstanceHolder902 {
+		internal static string Invoke(IConnectionSettings settings) { return settings.DataSourceName; }
         protected internal static readonly InstanceHolder902 SharedInstance;
     }
     internal sealed class InstanceHolder852 {
@@ -391,6 +407,7 @@ namespace App {
     }
     internal sealed class InstanceHolder832 {
         protected internal static readonly InstanceHolder832 SharedInstance;
+        internal static object Call(System.Windows.Forms.TreeNode node) { return node.Tag; }
         internal static readonly InstanceHolder832 Instance;
     }
     internal sealed class InstanceHolder68 {
@@ -428,6 +445,7 @@ namespace App {
     }
     internal sealed class InstanceHolder922 {
         protected internal static readonly InstanceHolder922 SharedInstance;
+        internal static void Call(System.Windows.Forms.ListControl control, object value) { control.SelectedValue = value; }
     }
     internal sealed class InstanceHolder872 {
         internal static readonly InstanceHolder872 Instance;
@@ -455,6 +473,7 @@ namespace App {
     }
     internal sealed class InstanceHolder502 {
         internal static readonly InstanceHolder502 Instance;
+        internal static System.Security.SecureString Invoke(ProjectsClient client) { return client.Password; }
     }
     internal sealed class InstanceHolder69 {
         internal static readonly InstanceHolder69 Instance;

@@ -97,6 +97,47 @@ namespace App
             ResultTable.Columns.Add(Messages.LookupKey11, typeof(string));
         }
 
+        /// <summary>
+        /// Whether a data source page is shown for editing.
+        /// </summary>
+        private bool IsSessionReady
+        {
+            get { return Session != null && contentPanel.Controls.Contains((Control)Session); }
+        }
+
+        /// <summary>
+        /// Enables the save and test buttons of the data source page when a page is shown.
+        /// </summary>
+        private void UpdateControlState()
+        {
+            RefreshButton.Enabled = IsSessionReady;
+            SaveButton.Enabled = IsSessionReady && Session.EnableTestConnectionButton;
+        }
+
+        /// <summary>
+        /// Checks the data source menu items whose data sources the settings have turned off.
+        /// </summary>
+        private void RefreshRequirementMenus()
+        {
+            foreach (ToolStripItem entry in ListMenu.DropDownItems)
+            {
+                ToolStripMenuItem item = entry as ToolStripMenuItem;
+                if (item != null && item.Enabled)
+                {
+                    item.Checked = Talnelia._360Sync.Platform.Program.Settings.HasRequirement((IntegrationExtensions.Requirements)item.Tag);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The command line group is usable only when configurations can be listed.
+        /// </summary>
+        private void RefreshResults()
+        {
+            ResultGroup.Enabled = FilterGroup.Enabled;
+            UpdateControlState();
+        }
+
         static MainForm()
         {
             ApplicationTitle = EmbeddedStringReader.ReadString(37181);

@@ -31,7 +31,7 @@ namespace Talnelia._360Sync.Platform
             Password = "";
             EnterpriseId = Guid.Empty;
             AppId = "";
-            ServerLocation = ProjectsClient.ServerLocation.Production.ToString();
+            ServerLocation = ProjectsClient.ServerLocation.UK.ToString();
 
         }
     }

@@ -145,6 +145,8 @@ namespace App
             return false;
         }
 
+        public bool FileExists(string path) => DirectoryExists(path);
+
         public bool DirectoryExists(string path)
         {
             return false;

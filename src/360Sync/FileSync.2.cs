@@ -5,10 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App;
-using Talnelia._360Sync.Configuration;
 using Talnelia._360Sync.Platform;
 using Talnelia._360Sync.Platform.Extension;
 using Talnelia._360Sync.WindowsSync.Configuration;
+using Talnelia._360Sync.WindowsSync.Properties;
 
 namespace Talnelia._360Sync.WindowsSync
 {
@@ -32,7 +32,7 @@ namespace Talnelia._360Sync.WindowsSync
             message = string.Empty;
             IEnumerable<IntegrationExtensions.Requirements> requirements = Program.Settings.GetMissingRequirements();
 
-            if (requirements.Any(requirement => requirement.IntegrationName == mapping.SourceIntegration.Name))
+            if (requirements.Any(requirement => requirement.RequirementDisplayString() == mapping.SourceIntegration.Name))
             {
                 message = string.Concat(
                     message,
@@ -43,7 +43,7 @@ namespace Talnelia._360Sync.WindowsSync
                     EmbeddedStringReader.ReadString(4335));
             }
 
-            if (requirements.Any(requirement => requirement.IntegrationName == mapping.TargetIntegration.Name))
+            if (requirements.Any(requirement => requirement.RequirementDisplayString() == mapping.TargetIntegration.Name))
             {
                 message = string.Concat(
                     message,
@@ -138,7 +138,7 @@ namespace Talnelia._360Sync.WindowsSync
         /// </summary>
         public void SaveConfiguration()
         {
-            File.WriteAllText(Host.ConfigFileSync.FilePath, Host.ConfigFileSync.ToXml<ConfigFileSync>());
+            System.IO.File.WriteAllText(Host.ConfigFileSync.FilePath, Host.ConfigFileSync.ToXml<ConfigFileSync>());
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Talnelia._360Sync.WindowsSync
         /// </summary>
         public void SaveModelPublishConfiguration()
         {
-            File.WriteAllText(Host.ConfigPublishModel.FilePath, Host.ConfigPublishModel.ToXml<ConfigPublishModel>());
+            System.IO.File.WriteAllText(Host.ConfigPublishModel.FilePath, Host.ConfigPublishModel.ToXml<ConfigPublishModel>());
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace Talnelia._360Sync.WindowsSync
         /// </summary>
         internal void LogMessage(string logMessage, Exception exception, bool writeToForm = true)
         {
-            logger.Log(logMessage ?? "", exception);
+            logger.Error(logMessage ?? "", exception);
 
             if (!writeToForm)
             {
@@ -213,8 +213,8 @@ namespace Talnelia._360Sync.WindowsSync
             ReportConflict(EmbeddedStringReader.ReadString(6609), FileSystem.Source, sourcePath, ref conflict);
             ReportConflict(EmbeddedStringReader.ReadString(6622), FileSystem.Target, targetPath, ref conflict);
 
-            string sourceLabel = string.Concat(EmbeddedStringReader.ReadString(6645), FileSystem.Source.Name);
-            string targetLabel = string.Concat(EmbeddedStringReader.ReadString(6668), FileSystem.Target.Name);
+            string sourceLabel = string.Concat(EmbeddedStringReader.ReadString(6645), FileSystem.Source.ExtensionName);
+            string targetLabel = string.Concat(EmbeddedStringReader.ReadString(6668), FileSystem.Target.ExtensionName);
             int width = Math.Max(sourceLabel.Length, targetLabel.Length);
 
             logger.Info(EmbeddedStringReader.ReadString(6675), sourceLabel.PadRight(width), sourceFullPath);

@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using App;
 using Talnelia._360Sync.Platform;
 using Talnelia._360Sync.Platform.Extension;
-using Talnelia._360Sync.Vault360;
 using Talnelia.Util.Logging;
-using Talnelia.VaultBase;
 using String = System.String;
 
 #endregion

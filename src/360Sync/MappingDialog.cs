@@ -38,11 +38,11 @@ namespace App
             this.noticeLabel.Visible = source?.GetType() == (destination != null ? destination.GetType() : ValueHolder100.TargetType);
             if (source?.GetType() == Type.GetTypeFromHandle(TypeHandleHelper022.GetTypeHandle02()))
             {
-                FourthCapturedTypeCaster.Cast(source).Configure((EmbeddedDataReader.ReadInt32(11612) != 0));
+                FourthCapturedTypeCaster.Cast(source).SetPanelsEnabled((EmbeddedDataReader.ReadInt32(11612) != 0));
             }
             if (destination?.GetType() == Type.GetTypeFromHandle(TypeHandleHelper022.GetTypeHandle02()))
             {
-                FourthCapturedTypeCaster.Cast(destination).Configure((EmbeddedDataReader.ReadInt32(11616) != 0));
+                FourthCapturedTypeCaster.Cast(destination).SetPanelsEnabled((EmbeddedDataReader.ReadInt32(11616) != 0));
             }
             this.sourceItem = source;
             if (IsEmbeddable(this.SourceName, sourceItem))
@@ -56,6 +56,11 @@ namespace App
                 ((Control)destinationItem).Dock = (DockStyle)EmbeddedDataReader.ReadInt32(11624);
                 this.splitContainer.Panel2.Controls.Add((Control)destinationItem);
             }
+        }
+
+        private static bool IsEmbeddable(string name, IProjectConnection item)
+        {
+            return !string.IsNullOrEmpty(name) && item is Control;
         }
 
         internal string SourceName { get => this.sourceName;private set => this.sourceName = value; }

@@ -8,6 +8,8 @@ using System.Security;
 using System.Linq;
 using Soap = Talnelia.Viewpoint.Soap;
 using ItemType = Talnelia.Viewpoint.Items.ItemType;
+using DocumentInfo = Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo;
+using RevisionInfo = Talnelia.Viewpoint.Soap.RevisionService.RevisionInfo;
 
 namespace App
 {
@@ -50,7 +52,7 @@ namespace App
 				SingletonHolder402.Call(tokenCallback, Sentinel073.Invoke(this));
 			}
 		}
-		private string UserName
+		internal string UserName
 		{
 			get
 			{
@@ -61,7 +63,7 @@ namespace App
 				this.userName = value;
 			}
 		}
-		private SecureString Password
+		internal SecureString Password
 		{
 			get
 			{
@@ -72,7 +74,7 @@ namespace App
 				this.password = value;
 			}
 		}
-		private string AppID
+		internal string AppID
 		{
 			get
 			{
@@ -94,7 +96,7 @@ namespace App
 				this.defaultEnterpriseId = value;
 			}
 		}
-		private string Token
+		internal string Token
 		{
 			get
 			{

@@ -2,6 +2,6 @@ namespace App
 {
     internal sealed class ValueHolder
     {
-        internal static ValueType Value;
+        internal static System.ValueType Value;
     }
 }

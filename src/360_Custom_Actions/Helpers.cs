@@ -55,7 +55,7 @@ namespace App
             SingletonHolder0503.Invoke(self, target);
         }
 
-        private System.Reflection.Assembly Assembly
+        internal System.Reflection.Assembly Assembly
         {
             get
             {

@@ -8,6 +8,8 @@ namespace App {
         public OAuthToken Token { get; set; }
         public Talnelia.Bim360.Forge.Dto.Credentials.PermissionScope Permissions { get; internal set; }
         public Talnelia.Bim360.Forge.Dto.Credentials.AuthenticationType AuthType { get; internal set; }
+        public Talnelia.Bim360.Forge.Dto.Credentials.PermissionScope Scope { get => Permissions; internal set => Permissions = value; }
+        public string GetScope() => BuildScopeString();
         public string BuildScopeString() {
             List<string> scopes = new List<string> ( );
             Check ( Talnelia.Bim360.Forge.Dto.Credentials.PermissionScope.ViewData, "\u0064\u0061\u0074\u0061\u003a\u0072\u0065\u0061\u0064" );

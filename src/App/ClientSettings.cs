@@ -10,5 +10,9 @@ namespace App {
         public Func<bool> RefreshAuthenticationToken { get; internal set; }
         public string ExecuteAsUserId { get; internal set; }
         public bool ThrowExceptions { get; set; }
+        public bool RethrowExceptions { get => ThrowExceptions; set => ThrowExceptions = value; }
+        public bool RecordOutboundConversations { get; set; }
+        public Func<bool> CancelCheck { get; set; }
+        public string AccessToken { get; set; }
     }
 }

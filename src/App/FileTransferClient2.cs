@@ -30,7 +30,7 @@ namespace App
 		{
 			return this.ExecuteLogged(() =>
 			{
-				string requestUri = HeaderHelper.FindHeader(folder.GetUrl(), EmbeddedStringReader.ReadString(289794));
+				string requestUri = HeaderHelper.FindHeader(folder.URI, EmbeddedStringReader.ReadString(289794));
 				return this.SendRequest(EmbeddedStringReader.ReadString(140649), requestUri, null);
 			});
 		}
@@ -45,7 +45,7 @@ namespace App
 			return this.ExecuteLogged(() =>
 			{
 				formData = formData ?? new NameValueCollection();
-				string requestUri = HeaderHelper.FindHeader(folder.GetUrl(), EmbeddedStringReader.ReadString(289829));
+				string requestUri = HeaderHelper.FindHeader(folder.URI, EmbeddedStringReader.ReadString(289829));
 				string result = string.Empty;
 				using (MultipartFormDataContent multipartFormDataContent = new MultipartFormDataContent())
 				{
@@ -109,12 +109,12 @@ namespace App
 
 					if (response.Content.Headers.ContentType.ToString().Contains(EmbeddedStringReader.ReadString(289927)))
 					{
-						results.HasError = true;
-						results.ErrorDetail = new APIError
+						results.IsError = true;
+						results.Error = new APIError
 						{
-							ErrorMessage = EmbeddedStringReader.ReadString(289952),
-							ErrorCode = 0,
-							ErrorDescription = EmbeddedStringReader.ReadString(289952)
+							ERROR_MESSAGE = EmbeddedStringReader.ReadString(289952),
+							ERROR_CODE = 0,
+							ERROR_DESCRIPTION = EmbeddedStringReader.ReadString(289952)
 						};
 					}
 					else if (!response.IsSuccessStatusCode || totalBytesRead == 0L)
@@ -122,24 +122,24 @@ namespace App
 						int errorCode = 0;
 						HttpStatusCode statusCode = response.StatusCode;
 						int.TryParse(((int)statusCode).ToString(), out errorCode);
-						results.HasError = true;
-						results.ErrorDetail = new APIError
+						results.IsError = true;
+						results.Error = new APIError
 						{
-							ErrorMessage = response.ReasonPhrase,
-							ErrorCode = errorCode,
-							ErrorDescription = response.ReasonPhrase
+							ERROR_MESSAGE = response.ReasonPhrase,
+							ERROR_CODE = errorCode,
+							ERROR_DESCRIPTION = response.ReasonPhrase
 						};
 					}
 				}
 
-				if (results.HasError)
+				if (results.IsError)
 				{
 					File.Delete(filePath);
 				}
 			}
 			catch (Exception exception)
 			{
-				results.HasException = true;
+				results.IsException = true;
 				results.Exception = exception;
 				File.Delete(filePath);
 			}
@@ -149,7 +149,7 @@ namespace App
 
 		public async Task<DownloadResults> DownloadDocumentAsync(AsiteDocument document, string destinationPath)
 		{
-			string[] paths = document.GetGUID().Split(',');
+			string[] paths = document.URI;
 			string path = paths
 				.Where(f => f.Contains(EmbeddedStringReader.ReadString(289977)))
 				.OrderBy(f => f.Length)
@@ -159,19 +159,19 @@ namespace App
 
 		public async Task<DownloadResults> DownloadDocumentFileAsync(AsiteDocument document, string destinationPath)
 		{
-			string path = HeaderHelper.FindHeader(document.GetGUID().Split(','), EmbeddedStringReader.ReadString(290010));
+			string path = HeaderHelper.FindHeader(document.URI, EmbeddedStringReader.ReadString(290010));
 			return await this.DownloadFileAsync(destinationPath, path);
 		}
 
 		public async Task<DownloadResults> DownloadDocumentSourceAsync(AsiteDocument document, string destinationPath)
 		{
-			string path = HeaderHelper.FindHeader(document.GetGUID().Split(','), EmbeddedStringReader.ReadString(290033));
+			string path = HeaderHelper.FindHeader(document.URI, EmbeddedStringReader.ReadString(290033));
 			return await this.DownloadFileAsync(destinationPath, path);
 		}
 
 		public async Task<DownloadResults> DownloadDocumentCopyAsync(AsiteDocument document, string destinationPath)
 		{
-			string path = HeaderHelper.FindHeader(document.GetGUID().Split(','), EmbeddedStringReader.ReadString(290064));
+			string path = HeaderHelper.FindHeader(document.URI, EmbeddedStringReader.ReadString(290064));
 			return await this.DownloadFileAsync(destinationPath, path);
 		}
 	}

@@ -133,11 +133,11 @@ namespace App
             _projectCache = IdNameMap.Current;
             parentComboBox.DataSource = ServiceHolder018.Payload;
             _companyCache = _connection.GetCompanyList()
-                .OrderBy(company => company.Name)
-                .Where(company => company.IsActive
-                    ? (ulong)company.Id > (ulong)(long)EmbeddedDataReader.ReadInt32(75356)
+                .OrderBy(company => company.name)
+                .Where(company => company.is_active
+                    ? (ulong)company.id > (ulong)(long)EmbeddedDataReader.ReadInt32(75356)
                     : EmbeddedDataReader.ReadInt32(75360) != 0)
-                .ToDictionary(company => company.Id, company => company.Name);
+                .ToDictionary(company => company.id, company => company.name);
             projectComboBox.DisplayMember = EmbeddedStringReader.ReadString(281);
             projectComboBox.ValueMember = EmbeddedStringReader.ReadString(288);
             if (_companyCache.Count == 0)
@@ -191,6 +191,13 @@ namespace App
                 long value = projectId.GetValueOrDefault();
                 return value.ToString();
             }
+            set => SetProjectId(value);
+        }
+
+        private void SetProjectId(string value)
+        {
+            long id;
+            projectId = long.TryParse(value, out id) ? new long?(id) : null;
         }
 
         public string FolderId
@@ -252,12 +259,12 @@ namespace App
             {
                 if ((int)folderType == EmbeddedDataReader.ReadInt32(3760))
                 {
-                    return _connection.GetFolderContents(GetProjectIdValue(), EmbeddedDataReader.ReadInt32(3764) != 0, EmbeddedDataReader.ReadInt32(3768) != 0).Name;
+                    return _connection.GetFolderContents(GetProjectIdValue(), EmbeddedDataReader.ReadInt32(3764) != 0, EmbeddedDataReader.ReadInt32(3768) != 0).name;
                 }
             }
             else
             {
-                return _connection.GetFile(GetProjectIdValue(), EmbeddedDataReader.ReadInt32(3772) != 0, EmbeddedDataReader.ReadInt32(3776) != 0).Name;
+                return _connection.GetFile(GetProjectIdValue(), EmbeddedDataReader.ReadInt32(3772) != 0, EmbeddedDataReader.ReadInt32(3776) != 0).name;
             }
 
             return null;

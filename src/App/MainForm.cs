@@ -34,7 +34,7 @@ namespace App {
             Process.Start(Program.UserDataPath);
         }
         private void OnAboutClick(object sender, EventArgs e) {
-            using (var form = new LogFileDeletionForm(Program.Settings)) form.ShowDialog(this);
+            using (var form = new LogFileDeletionForm(Program.Settings.LogDeletion)) form.ShowDialog(this);
         }
         private void OnOptionsClick(object sender, EventArgs e) {
             using (var form = EmailSettingsForm.CreateWithSettings()) form.ShowDialog(this);
@@ -65,6 +65,8 @@ namespace App {
                     assembly = Assembly.LoadFrom(integration);
                 } catch (BadImageFormatException) {
                     continue;
+                } catch (FileNotFoundException) {
+                    continue;
                 }
                 Type[] types;
                 try {
@@ -77,7 +79,7 @@ namespace App {
                     foreach (var iIntegrationName in iIntegrationNames) {
                         var iIntegration = Talnelia._360Sync.Platform.Program.CreateIntegration(integration, iIntegrationName, false);
                         var fileVersion = FileVersionInfo.GetVersionInfo(integration);
-                        MainForm.sourceTable.Rows.Add(integration, iIntegrationName, iIntegration.GetHashCode(), iIntegration.Name, fileVersion.FileName, fileVersion.ProductVersion, iIntegration.Description, !string.IsNullOrEmpty(iIntegration.Description) ? @"Yes" : string.Empty);
+                        MainForm.sourceTable.Rows.Add(integration, iIntegrationName, iIntegration.IconBytes(), iIntegration.Name, fileVersion.FileName, fileVersion.ProductVersion, iIntegration.LicenseId, !string.IsNullOrEmpty(iIntegration.LicenseId) ? @"Yes" : string.Empty);
                     }
                 } catch (Exception ex) {
                     MessageDialogs.ShowError(string.Format("Failed to access the list of integrations detected in the following file: \"{0}\" {1}", integration, ex.Message), @"Integration Load Failure");

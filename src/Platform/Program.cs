@@ -48,7 +48,7 @@ namespace Talnelia._360Sync.Platform
 		{
 			get
 			{
-				string path = Settings.Folders.PluginFolder;
+				string path = Settings.Directories.Plugins;
 				if (!string.IsNullOrEmpty(path))
 				{
 					return path;
@@ -64,7 +64,7 @@ namespace Talnelia._360Sync.Platform
 		{
 			get
 			{
-				string path = Settings.Folders.ConfigurationFolder;
+				string path = Settings.Directories.Configurations;
 				if (!string.IsNullOrEmpty(path))
 				{
 					return path;
@@ -92,7 +92,7 @@ namespace Talnelia._360Sync.Platform
 		{
 			TryActivateLicense(FileSync.LicenseTag, EmbeddedDataReader.ReadInt32(11764) != 0, EmbeddedDataReader.ReadInt32(11768) != 0);
 			ErrorHandler.Register(Logger);
-			LicenseManager license = LicenseManager.Current;
+			LicenseManager license = LicenseClient;
 			string licenseId;
 			if (license == null)
 			{
@@ -100,7 +100,7 @@ namespace Talnelia._360Sync.Platform
 			}
 			else
 			{
-				licenseId = license.LicenseId;
+				licenseId = license.LicenseKey;
 			}
 			Telemetry.Initialize(licenseId);
 			SyncContext = new FeatureLockRegistry();
@@ -143,12 +143,12 @@ namespace Talnelia._360Sync.Platform
 			try
 			{
 				requiredFile = ResolvePath(string.Concat(AppDomain.CurrentDomain.BaseDirectory, EmbeddedStringReader.ReadString(33639)));
-				if (!File.Exists(requiredFile))
+				if (!System.IO.File.Exists(requiredFile))
 				{
 					throw new FileNotFoundException(string.Concat(EmbeddedStringReader.ReadString(33654), requiredFile));
 				}
 				logConfigFile = ResolvePath(ConfigurationManager.AppSettings[EmbeddedStringReader.ReadString(33749)] ?? "");
-				if (!File.Exists(logConfigFile))
+				if (!System.IO.File.Exists(logConfigFile))
 				{
 					throw new FileNotFoundException(string.Concat(EmbeddedStringReader.ReadString(33776), logConfigFile));
 				}
@@ -181,13 +181,45 @@ namespace Talnelia._360Sync.Platform
 				Logger.Error(EmbeddedStringReader.ReadString(34199));
 				Logger.Error(ex);
 			}
-			Logger.Info(EmbeddedStringReader.ReadString(34294), Environment.NewLine);
+			Logger.InfoFormat(EmbeddedStringReader.ReadString(34294), Environment.NewLine);
 			Environment.Exit(success ? EmbeddedDataReader.ReadInt32(11800) : EmbeddedDataReader.ReadInt32(11796));
 		}
 
 		private static string GetCurrentUserName()
 		{
 			return WindowsIdentity.GetCurrent().Name;
+		}
+
+		/// <summary>
+		/// Checks the licence of the given licence id and keeps it as the current licence client.
+		/// </summary>
+		internal static bool TryActivateLicense(string licenseId, bool checkTrial, bool justWarnings)
+		{
+			try
+			{
+				LicenseManager license = new LicenseManager(licenseId);
+				license.SetRegistrationInfo(Application.ProductName, Application.ProductVersion);
+				LicenseClient = license;
+				return license.CheckLicense(checkTrial, true, justWarnings);
+			}
+			catch (Exception ex)
+			{
+				Logger.Error(ex);
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Expands environment variables and makes a relative path absolute against the program's folder.
+		/// </summary>
+		private static string ResolvePath(string path)
+		{
+			path = Environment.ExpandEnvironmentVariables(path ?? "");
+			if (path.Length == 0 || Path.IsPathRooted(path))
+			{
+				return path;
+			}
+			return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path));
 		}
 
 		private static void ShowMainForm()
@@ -200,9 +232,36 @@ namespace Talnelia._360Sync.Platform
 			}
 		}
 
-		private static bool RunConfiguration(string configFile, string args, out string message)
+		/// <summary>
+		/// Runs one sync configuration unattended: loads the plug-in the configuration names, hands it the
+		/// configuration, the connections and the switches, and runs it.
+		/// </summary>
+		private static bool RunConfiguration(string configFile, string[] args, out string message)
 		{
-			throw new ArgumentException();
+			string configPath = ResolvePath(configFile);
+			if (!System.IO.File.Exists(configPath))
+			{
+				throw new FileNotFoundException(string.Concat("Configuration file not found: ", configPath), configPath);
+			}
+			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Load(configPath).Root;
+			bool isPublishModel = root.Name.LocalName == typeof(ConfigPublishModel).Name;
+			string pluginFile = (string)root.Element("DisplayName");
+			string pluginType = (string)root.Element("IntegrationType");
+			if (string.IsNullOrEmpty(pluginType))
+			{
+				pluginType = typeof(FileSync).FullName;
+			}
+			pluginFile = FindPluginFile(pluginFile);
+			Logger.Info(string.Format("Configuration: {0}", configPath));
+			Logger.Info(string.Format("Integration: {0} ({1})", pluginType, pluginFile));
+
+			IIntegration integration = CreateIntegration(pluginFile, pluginType, true, args);
+			if (integration == null)
+			{
+				throw new TypeLoadException(string.Format("The integration {0} could not be loaded from {1}.", pluginType, pluginFile));
+			}
+			ConfigureIntegration(integration, configPath, isPublishModel, true);
+			return integration.DoIntegration(out message, isPublishModel);
 		}
 	}
 }

@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 using System.Threading;
 
-using Talnelia._360Sync.Merge;
-using Talnelia._360Sync.Platform.Data;
-using Talnelia._360Sync.Platform.Object;
 using Talnelia._360Sync.Platform.Extension;
-using Talnelia._360Sync.Platform.Workflow;
-using Talnelia._360Sync.Platform.Helpers.Validation;
 using Alphaleonis.Win32.Filesystem;
-using Talnelia._360Sync.Platform.Data.Local;
 using App;
+using Talnelia._360Sync.WindowsSync.Properties;
 
 namespace Talnelia._360Sync.WindowsSync
 {
@@ -29,7 +24,7 @@ namespace Talnelia._360Sync.WindowsSync
 			var delay = Convert.ToInt32(EmbeddedDataReader.ReadDouble(1288) * timespan.TotalMilliseconds);
 			Thread.Sleep(Math.Max(EmbeddedDataReader.ReadInt32(1296), delay));
 
-			if (!File.Exists(sourceFileLocation))
+			if (!Alphaleonis.Win32.Filesystem.File.Exists(sourceFileLocation))
 				throw new System.IO.FileNotFoundException(string.Format(Resources.NotFoundCouldNotSyncGeneric, FileSystem.Source.ExtensionName));
 
 			fileSize = new FileInfo(sourceFileLocation).Length;
@@ -87,7 +82,7 @@ namespace Talnelia._360Sync.WindowsSync
 
 		private string ResolveFilePath(SourceFileInfo fileInfo)
 		{
-			var filePath = fileInfo.FullPath;
+			var filePath = fileInfo.FullPath as string ?? fileInfo.FileName;
 			if (Host.Parameters.UseNormalizedPaths)
 			{
 				logger.Debug(EmbeddedStringReader.ReadString(8769), fileInfo.FullPath);
@@ -181,9 +176,9 @@ namespace Talnelia._360Sync.WindowsSync
 						indexDirectory,
 						FileNames.ReplaceInvalidChars(sourceFolderId, "") + LookupTextFour
 					});
-					if (File.Exists(legacyIndexFilePath) && !File.Exists(indexFilePath))
+					if (Alphaleonis.Win32.Filesystem.File.Exists(legacyIndexFilePath) && !Alphaleonis.Win32.Filesystem.File.Exists(indexFilePath))
 					{
-						File.Copy(legacyIndexFilePath, indexFilePath);
+						Alphaleonis.Win32.Filesystem.File.Copy(legacyIndexFilePath, indexFilePath);
 					}
 				}
 			}

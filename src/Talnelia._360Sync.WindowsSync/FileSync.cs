@@ -42,17 +42,17 @@ namespace Talnelia._360Sync.WindowsSync
 
             object[] itemSummary = ObjectArrayFactory.CreateObjectArray(EmbeddedDataReader.ReadInt32(1172));
             itemSummary[EmbeddedDataReader.ReadInt32(1176)] = EmbeddedStringReader.ReadString(5527);
-            itemSummary[EmbeddedDataReader.ReadInt32(1180)] = InstanceHolder1158.Invoke(FileSystem).Name;
+            itemSummary[EmbeddedDataReader.ReadInt32(1180)] = InstanceHolder1158.Invoke(FileSystem).ExtensionName;
             itemSummary[EmbeddedDataReader.ReadInt32(1184)] = sourceItems.Length;
-            itemSummary[EmbeddedDataReader.ReadInt32(1188)] = Sentinel043.Invoke(FileSystem).Name;
+            itemSummary[EmbeddedDataReader.ReadInt32(1188)] = Sentinel043.Invoke(FileSystem).ExtensionName;
             itemSummary[EmbeddedDataReader.ReadInt32(1192)] = targetItems.Length;
             AnchorHolder2.Invoke(logger, EmbeddedStringReader.ReadString(7160), itemSummary);
 
             object[] pathSummary = ObjectArrayFactory.CreateObjectArray(EmbeddedDataReader.ReadInt32(1196));
             pathSummary[EmbeddedDataReader.ReadInt32(1200)] = EmbeddedStringReader.ReadString(5527);
-            pathSummary[EmbeddedDataReader.ReadInt32(1204)] = InstanceHolder1158.Invoke(FileSystem).Name;
+            pathSummary[EmbeddedDataReader.ReadInt32(1204)] = InstanceHolder1158.Invoke(FileSystem).ExtensionName;
             pathSummary[EmbeddedDataReader.ReadInt32(1208)] = sourceNames.Length;
-            pathSummary[EmbeddedDataReader.ReadInt32(1212)] = Sentinel043.Invoke(FileSystem).Name;
+            pathSummary[EmbeddedDataReader.ReadInt32(1212)] = Sentinel043.Invoke(FileSystem).ExtensionName;
             pathSummary[EmbeddedDataReader.ReadInt32(1216)] = targetNames.Length;
             AnchorHolder2.Invoke(logger, EmbeddedStringReader.ReadString(7255), pathSummary);
         }
@@ -172,12 +172,12 @@ namespace Talnelia._360Sync.WindowsSync
             }
             if (TaskSlot090.Call(Holder14.Invoke(item), IndexSourceValueHolder.Invoke(indexFile)))
             {
-                LogWarning(InstanceHolder11.Call(EmbeddedStringReader.ReadString(8236), InstanceHolder1158.Invoke(FileSystem).Name));
+                LogWarning(InstanceHolder11.Call(EmbeddedStringReader.ReadString(8236), InstanceHolder1158.Invoke(FileSystem).ExtensionName));
                 return EmbeddedDataReader.ReadInt32(1276) != 0;
             }
             if (TaskSlot090.Call(Holder14.Invoke(counterpart), IndexTargetValueHolder.Invoke(indexFile)))
             {
-                LogWarning(InstanceHolder11.Call(EmbeddedStringReader.ReadString(8236), Sentinel043.Invoke(FileSystem).Name));
+                LogWarning(InstanceHolder11.Call(EmbeddedStringReader.ReadString(8236), Sentinel043.Invoke(FileSystem).ExtensionName));
                 return EmbeddedDataReader.ReadInt32(1280) != 0;
             }
             LogWarning(EmbeddedStringReader.ReadString(8289));

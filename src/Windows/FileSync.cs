@@ -4,7 +4,7 @@ using System.Linq;
 
 using App;
 using Talnelia._360Sync.Platform;
-using Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
+using static Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
 
 namespace Talnelia._360Sync.WindowsSync
 {

@@ -60,5 +60,29 @@ namespace Talnelia._360Sync.WindowsSync
             get { return mappings; }
             set { mappings = value; }
         }
+
+        /// <summary>A new configuration starts with one mapping, enabled or not.</summary>
+        public void CreateEnableConfiguraion(bool enabled)
+        {
+            if (mappings.Count == 0)
+            {
+                ConfigFileSyncMapping mapping = new ConfigFileSyncMapping();
+                mapping.Name = "Mapping 1";
+                mapping.Enabled = enabled;
+                mappings.Add(mapping);
+            }
+        }
+
+        /// <summary>Whether a new configuration retries the files that failed.</summary>
+        public void CreateAutoAddConfiguraion(bool retryFailedTransfers)
+        {
+            RetryFailedTransfers = retryFailedTransfers;
+        }
+
+        /// <summary>Whether a new configuration normalises the file names.</summary>
+        public void CreatePartNumberToFileNameMapping(bool normalizeFileNames)
+        {
+            NormalizeFileNames = normalizeFileNames;
+        }
     }
 }

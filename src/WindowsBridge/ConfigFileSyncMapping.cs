@@ -37,6 +37,18 @@ namespace Talnelia._360Sync.WindowsSync
             get { return destination; }
             set { destination = value; }
         }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public ConfigFileSyncMappingEndPoint SourceIntegration
+        {
+            get { return source; }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public ConfigFileSyncMappingEndPoint TargetIntegration
+        {
+            get { return destination; }
+        }
     }
 
     public class ConfigFileSyncMappingEndPoint

@@ -57,5 +57,37 @@ namespace App
             get { return reportFeatureUsage; }
             set { reportFeatureUsage = value; }
         }
+
+        public ConfigFileSync ConfigFileSync
+        {
+            get { return configuration; }
+            set { configuration = value; }
+        }
+
+        /// <summary>
+        /// The run's options as the sync reads them from the configuration.
+        /// </summary>
+        public SyncParameters Parameters
+        {
+            get { return new SyncParameters(configuration); }
+        }
+
+        internal sealed class SyncParameters
+        {
+            private readonly ConfigFileSync configuration;
+
+            internal SyncParameters(ConfigFileSync configuration)
+            {
+                this.configuration = configuration ?? new ConfigFileSync();
+            }
+
+            public bool UseNormalizedPaths { get { return configuration.NormalizeFileNames; } }
+
+            public bool UseExtendedRetries { get { return configuration.RetryFailedTransfers; } }
+
+            public bool StoreIndexLocally { get { return configuration.StoreWindowsMetadataLocally; } }
+
+            public string ConfigurationFile { get { return configuration.FilePath ?? ""; } }
+        }
     }
 }

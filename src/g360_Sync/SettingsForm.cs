@@ -30,7 +30,7 @@ namespace App
                         IConnectionSettings source2 = enumerable3.FirstOrDefault(nameFilter.MatchesName);
                         if (source2 != null)
                         {
-                            PageComboBox.Items.Remove(source2.Name);
+                            PageComboBox.Items.Remove(source2.DataSourceName);
                         }
                     }
                 }
@@ -48,7 +48,7 @@ namespace App
             {
                 ProfileFilter profileFilter = new ProfileFilter();
                 string name = (string)PageComboBox.SelectedItem;
-                profileFilter.expectedText = IntegrationExtensions.GetPlugin((IntegrationExtensions.Requirements)dropDownItem.Tag);
+                profileFilter.expectedText = IntegrationExtensions.RequirementDisplayString((IntegrationExtensions.Requirements)dropDownItem.Tag);
                 IConnectionSettings plugin = enumerable3.FirstOrDefault(profileFilter.MatchesNameIgnoreCase);
                 if (plugin != null)
                 {
@@ -61,7 +61,7 @@ namespace App
                             return;
                         }
                         object selectedPage;
-                        if (string.Equals(name, plugin.Name))
+                        if (string.Equals(name, plugin.DataSourceName))
                         {
                             if (RefreshButton.BackColor == Color.Red)
                             {
@@ -75,20 +75,20 @@ namespace App
                             }
                         }
                         int defaultCount = enumerable2.Where(SelectorCache.Instance.IsDefaultName).Count();
-                        if (string.Equals(plugin.Name, ApplicationTitle))
+                        if (string.Equals(plugin.DataSourceName, ApplicationTitle))
                         {
                             if (defaultCount <= EmbeddedDataReader.ReadInt32(16928))
                             {
-                                PageComboBox.Items.Remove(plugin.Name);
+                                PageComboBox.Items.Remove(plugin.DataSourceName);
                             }
                         }
                         else
                         {
-                            PageComboBox.Items.Remove(plugin.Name);
+                            PageComboBox.Items.Remove(plugin.DataSourceName);
                         }
-                        if (string.Equals(name, plugin.Name))
+                        if (string.Equals(name, plugin.DataSourceName))
                         {
-                            if (string.Equals(plugin.Name, ApplicationTitle))
+                            if (string.Equals(plugin.DataSourceName, ApplicationTitle))
                             {
                                 if (defaultCount <= EmbeddedDataReader.ReadInt32(16932))
                                 {
@@ -103,9 +103,9 @@ namespace App
                             }
                         }
                     }
-                    else if (!PageComboBox.Items.Contains(plugin.Name))
+                    else if (!PageComboBox.Items.Contains(plugin.DataSourceName))
                     {
-                        PageComboBox.Items.Add(plugin.Name);
+                        PageComboBox.Items.Add(plugin.DataSourceName);
                     }
                 }
             }
@@ -165,7 +165,7 @@ namespace App
             if (!string.IsNullOrEmpty(PageComboBox.Text))
             {
                 Session = Talnelia._360Sync.Platform.Extension.PluginCache.GetIntegrations().First(MatchesComboSelection);
-                Session.Load();
+                Session.LoadConfiguration();
                 UserControl contorl = (UserControl)Session;
                 contentPanel.Controls.Add(contorl);
                 contorl.Dock = DockStyle.Fill;
@@ -211,7 +211,7 @@ namespace App
 
         private void StartSyncAsync(object sender, EventArgs e)
         {
-            if (!IsSessionReady || !Session.Validate())
+            if (!IsSessionReady || !Session.ValidateConfiguration())
             {
                 return;
             }
@@ -225,7 +225,7 @@ namespace App
             {
                 return;
             }
-            Session.Save();
+            Session.SaveConfiguration();
             Talnelia._360Sync.Platform.Program.Settings.Save();
             UpdateButtonColor(null, EventArgs.Empty);
         }
@@ -246,7 +246,7 @@ namespace App
             textBox.Text = text;
             if (IsSessionReady)
             {
-                Session.Save();
+                Session.SaveConfiguration();
             }
             Talnelia._360Sync.Platform.Program.Settings.Save();
             UpdateButtonColor(null, EventArgs.Empty);

@@ -65,10 +65,10 @@ namespace App
 		private void CopyFile(string currentFile, string tFile, DataRow fRow)
 		{
 			IIntegrationExtension source = Talnelia._360Sync.WindowsSync.FileSync.FindIntegration(currentFile);
-			IProjectConnection sourceConnection = source.Connect(Sync.Host.ToArray());
+			IProjectConnection sourceConnection = source.Connect(Sync.Host.Connections);
 			IIntegrationExtension target = Talnelia._360Sync.WindowsSync.FileSync.FindIntegration(tFile);
-			IProjectConnection targetConnection = target.Connect(Sync.Host.ToArray());
-			using (MappingDialog dialog = new MappingDialog(source.ExtensionName, target.ExtensionName, sourceConnection, targetConnection) { parentRow = fRow })
+			IProjectConnection targetConnection = target.Connect(Sync.Host.Connections);
+			using (MappingDialog dialog = new MappingDialog(source.ExtensionName, target.ExtensionName, sourceConnection, targetConnection) { ExistingRow = fRow })
 			{
 				if (!dialog.ValidateInputs(EmbeddedDataReader.ReadInt32(9996) != 0, EmbeddedDataReader.ReadInt32(10000) != 0))
 				{
@@ -83,16 +83,16 @@ namespace App
 						dialog.overwriteCheckBox.Checked = (bool)fRow[EmbeddedStringReader.ReadString(26404)];
 						dialog.sourceItem.ProjectId = Convert.ToString(fRow[EmbeddedStringReader.ReadString(29028)]);
 						dialog.sourceItem.FolderId = Convert.ToString(fRow[EmbeddedStringReader.ReadString(29059)]);
-						dialog.sourceItem.ItemId = Convert.ToString(fRow[EmbeddedStringReader.ReadString(28983)]);
+						dialog.sourceItem.AdditionalData = Convert.ToString(fRow[EmbeddedStringReader.ReadString(28983)]);
 						dialog.destinationItem.ProjectId = Convert.ToString(fRow[EmbeddedStringReader.ReadString(29139)]);
 						dialog.destinationItem.FolderId = Convert.ToString(fRow[EmbeddedStringReader.ReadString(29180)]);
-						dialog.destinationItem.ItemId = Convert.ToString(fRow[EmbeddedStringReader.ReadString(29084)]);
+						dialog.destinationItem.AdditionalData = Convert.ToString(fRow[EmbeddedStringReader.ReadString(29084)]);
 					}
 					if (dialog.ShowDialog(this) != DialogResult.OK)
 					{
 						return;
 					}
-					FillRow(dialog, dialog.parentRow);
+					FillRow(dialog, dialog.ExistingRow);
 				}
 				catch (Exception ex)
 				{
@@ -110,25 +110,25 @@ namespace App
 			if (fRow == null)
 			{
 				fRow = MappingTable.NewRow();
-				int maxOrder = (from r in MappingTable.AsEnumerable() where (int)r["Level"] == 0 select (int)r["Order"]).DefaultIfEmpty(EmbeddedDataReader.ReadInt32(10008)).Max();
+				int maxOrder = (from r in MappingTable.AsEnumerable() where r.RowState != DataRowState.Deleted select (int)r["Order"]).DefaultIfEmpty(EmbeddedDataReader.ReadInt32(10008)).Max();
 				fRow.SetField("Order", (object)(maxOrder + EmbeddedDataReader.ReadInt32(10012)));
 			}
 			HashSet<DataColumn> readOnlyColumns = CollectColumns(MappingTable);
 			string noValue = EmbeddedStringReader.ReadString(30819);
 			fRow.SetField(EmbeddedStringReader.ReadString(26210), dialog.targetTextBox.Text.Trim());
 			fRow.SetField(EmbeddedStringReader.ReadString(26404), (object)dialog.overwriteCheckBox.Checked);
-			fRow.SetField(EmbeddedStringReader.ReadString(6609), dialog.SourceExtensionName);
+			fRow.SetField(EmbeddedStringReader.ReadString(6609), dialog.SourceName);
 			fRow.SetField(EmbeddedStringReader.ReadString(29028), dialog.sourceItem.ProjectId);
 			fRow.SetField(EmbeddedStringReader.ReadString(30790), dialog.sourceItem.GetProjectName() ?? noValue);
 			fRow.SetField(EmbeddedStringReader.ReadString(29059), dialog.sourceItem.FolderId);
 			fRow.SetField(EmbeddedStringReader.ReadString(30842), dialog.sourceItem.GetFolderName() ?? noValue);
-			fRow.SetField(EmbeddedStringReader.ReadString(28983), dialog.sourceItem.ItemId);
-			fRow.SetField(EmbeddedStringReader.ReadString(6622), dialog.DestinationExtensionName);
+			fRow.SetField(EmbeddedStringReader.ReadString(28983), dialog.sourceItem.AdditionalData);
+			fRow.SetField(EmbeddedStringReader.ReadString(6622), dialog.DestinationName);
 			fRow.SetField(EmbeddedStringReader.ReadString(29139), dialog.destinationItem.ProjectId);
 			fRow.SetField(EmbeddedStringReader.ReadString(30869), dialog.destinationItem.GetProjectName() ?? noValue);
 			fRow.SetField(EmbeddedStringReader.ReadString(29180), dialog.destinationItem.FolderId);
 			fRow.SetField(EmbeddedStringReader.ReadString(30908), dialog.destinationItem.GetFolderName() ?? noValue);
-			fRow.SetField(EmbeddedStringReader.ReadString(29084), dialog.destinationItem.ItemId);
+			fRow.SetField(EmbeddedStringReader.ReadString(29084), dialog.destinationItem.AdditionalData);
 			if (fRow.RowState == DataRowState.Detached)
 			{
 				MappingTable.Rows.Add(fRow);

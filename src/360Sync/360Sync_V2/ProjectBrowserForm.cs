@@ -120,7 +120,7 @@ namespace App
 			{
 				return;
 			}
-			if (this.project.Type == 0 && this.IsRootFolder(this.FilterText))
+			if ((int)this.project.ProjectType == 0 && this.IsRootFolder(this.FilterText))
 			{
 				MessageDialogs.ShowError("Can't add an assembly or drawing to a parts list!", "Error");
 				return;
@@ -159,7 +159,7 @@ namespace App
 			{
 				this.client.RequestRefresh(rootFolder, this.defaultPatterns);
 				this.project.Folders = new List<Folder2>();
-				this.project.Folders.AddRange(rootFolder.Folders);
+				this.project.Folders.AddRange(rootFolder.ChildFolders);
 			}
 			TreeNode treeNode = this.CreateProjectNode(this.project, rootFolder);
 			this.nodeTree.Nodes.Add(treeNode);
@@ -226,13 +226,13 @@ namespace App
 
 		private void PopulateChildren(TreeNode parentNode, Folder2 folder)
 		{
-			if (folder.Folders == null)
+			if (folder.ChildFolders == null)
 			{
 				parentNode.Nodes.Add(this.CreateNode((Folder2)null));
 				return;
 			}
 			parentNode.Nodes.Clear();
-			foreach (Folder2 childFolder in folder.Folders)
+			foreach (Folder2 childFolder in folder.ChildFolders)
 			{
 				TreeNode treeNode = this.CreateNode(childFolder);
 				parentNode.Nodes.Add(treeNode);
@@ -240,7 +240,7 @@ namespace App
 			}
 			if (this.includePatterns != null)
 			{
-				foreach (FileEntry file in folder.Files)
+				foreach (FileEntry file in folder.ChildItems)
 				{
 					parentNode.Nodes.Add(this.CreateNode(file));
 				}
@@ -280,8 +280,8 @@ namespace App
 				return treeNode;
 			}
 			TreeNode treeNode2 = new global::System.Windows.Forms.TreeNode();
-			treeNode2.Text = file.Name;
-			treeNode2.Name = file.Name;
+			treeNode2.Text = file.DisplayName;
+			treeNode2.Name = file.DisplayName;
 			treeNode2.ImageIndex = 19;
 			treeNode2.SelectedImageIndex = 19;
 			treeNode2.Tag = file;

@@ -50,12 +50,12 @@ namespace App
                 parentFolder = GetRootFolderById(rootFolder, parentFolderPath);
             }
 
-            if (!parentFolder.IsValid)
+            if (parentFolder.HasError)
             {
                 throw new Exception("Error in parent folder: " + parentFolderPath + ".");
             }
 
-            var matchingFolder = parentFolder.Folders.FirstOrDefault(f => string.Equals(f.Name, folderName, StringComparison.InvariantCultureIgnoreCase));
+            var matchingFolder = parentFolder.Folders.FirstOrDefault(f => string.Equals(f.FolderName, folderName, StringComparison.InvariantCultureIgnoreCase));
             if (matchingFolder != null)
             {
                 return matchingFolder;
@@ -63,7 +63,7 @@ namespace App
 
             var response = Service.FetchFolder(parentFolder, folderName);
             var nextFolder = Get(response);
-            return GetFolder(workspace, nextFolder.FolderPath);
+            return GetFolder(workspace, nextFolder.FolderID);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace App
                  throw new Exception("Root folder not found");
              }
 
-            if (!folder.IsValid)
+            if (folder.HasError)
             {
                 return folder;
             }
@@ -97,11 +97,11 @@ namespace App
         /// <summary>
         /// Builds the path of a folder relative to its workspace, starting with the workspace name
         /// </summary>
-        public string BuildFolderPath(AsiteWorkspace workspace, string folderPath)
+        public string ResolveFolderName(AsiteWorkspace workspace, string folderPath)
         {
             var projectPath = BuildPath(LoadRootFolder(workspace, true), folderPath, null);
             var relativePath = projectPath.Substring(projectPath.IndexOf(Path.DirectorySeparatorChar) + 1);
-            return string.Format("{0}{1}", workspace.Name, Path.DirectorySeparatorChar) + relativePath;
+            return string.Format("{0}{1}", workspace.Workspace_Name, Path.DirectorySeparatorChar) + relativePath;
         }
 
         internal AsiteFolder LoadRootFolder(AsiteWorkspace workspace, bool isInternal)
@@ -119,9 +119,9 @@ namespace App
 
         internal static string BuildPath(AsiteFolder folderWithin, string folderPath, string restOfPath = null)
         {
-            if (string.Equals(folderPath, folderWithin.FolderPath))
+            if (string.Equals(folderPath, folderWithin.FolderID))
             {
-                return string.Format("{0}{1}{2}", folderWithin.Name, Path.DirectorySeparatorChar, restOfPath);
+                return string.Format("{0}{1}{2}", folderWithin.FolderName, Path.DirectorySeparatorChar, restOfPath);
             }
 
             if (folderWithin.Folders.Count() == 0)
@@ -134,9 +134,9 @@ namespace App
             {
                 throw new Exception("Unable to find folder in Asite: " + folderPath);
             }
-            restOfPath = string.Format("{0}{1}{2}", matchingFolder.Name, Path.DirectorySeparatorChar, restOfPath);
+            restOfPath = string.Format("{0}{1}{2}", matchingFolder.FolderName, Path.DirectorySeparatorChar, restOfPath);
 
-            var pathToReturn = BuildPath(folderWithin, matchingFolder.ParentFolderPath, restOfPath);
+            var pathToReturn = BuildPath(folderWithin, matchingFolder.ParentFolderID, restOfPath);
             var charsToRemove = new char[1];
             charsToRemove[0] = Path.DirectorySeparatorChar;
             return pathToReturn.Trim(charsToRemove);
@@ -169,7 +169,7 @@ namespace App
         /// </summary>
         private static AsiteFolder GetRootFolderById(AsiteFolder folderWithin, string value)
         {
-            return GetRootFolderById(new[] { folderWithin }, folder => HeaderHelper.HeaderNamesEqual(folder.FolderPath, value));
+            return GetRootFolderById(new[] { folderWithin }, folder => HeaderHelper.HeaderNamesEqual(folder.FolderID, value));
         }
     }
 }

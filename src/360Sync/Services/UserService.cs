@@ -13,7 +13,7 @@ namespace App
         public SessionManager(string username, string password)
         {
             User = Login(username, password);
-            Service = User != null ? new AsiteAuthClient(User.AccessToken) : new AsiteAuthClient();
+            Service = User != null ? new AsiteAuthClient(User.Sessionid) : new AsiteAuthClient();
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace App
                 throw new Exception("Cannot re-authenticate if service has no valid user");
             }
 
-            bool results = string.Equals(Service.RequestToken(User.AccessToken), "true");
+            bool results = string.Equals(Service.RequestToken(User.Sessionid), "true");
 
             if (results)
             {

@@ -18,22 +18,22 @@ namespace App
         /// <summary>
         /// Gets all workspaces in the Asite project
         /// </summary>
-        public IEnumerable<AsiteWorkspace> ListWorkspaces()
+        public IEnumerable<AsiteWorkspace> GetWorkspaces()
         {
-            return GetResponse<WorkspaceListResponse>(Service.GetFirstUri()).Entities;
+            return GetResponse<WorkspaceListResponse>(Service.GetFirstUri()).Workspaces;
         }
 
         /// <summary>
         /// Gets a workspace by name in the Asite project
         /// </summary>
-        public AsiteWorkspace FindWorkspace(string value)
+        public AsiteWorkspace GetWorkspace(string value)
         {
             if (string.IsNullOrEmpty(value))
             {
                 throw new System.ArgumentException("Folder to create has no name");
             }
 
-            return ListWorkspaces().FirstOrDefault(w => HeaderHelper.HeaderNamesEqual(w.Name, value));
+            return GetWorkspaces().FirstOrDefault(w => HeaderHelper.HeaderNamesEqual(w.Workspace_Id, value));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Talnelia._360Sync.Extensions;
 using Talnelia._360Sync.WindowsSync.ProjectDataTableAdapters;
 // ReSharper disable InconsistentNaming
 
@@ -7,6 +6,11 @@ namespace Talnelia._360Sync.WindowsSync
 {
     public partial class File
     {
+        public int ID { get; set; }
+        public string LocalPath { get; set; }
+        public string VaultPath { get; set; }
+        public bool Active { get; set; } = true;
+
         public void SetAsInActive()
         {
             Active = false;
@@ -38,6 +42,23 @@ namespace Talnelia._360Sync.WindowsSync
         public int ID { get; set; }
         public string LocalPath { get; set; }
         public string VaultPath { get; set; }
+
+        /// <summary>When the entry was last updated.</summary>
+        public DateTime LastUpdated { get; set; } = DateTime.Now;
+
+        /// <summary>The version (checksum) of the source file at the last sync.</summary>
+        public string SourceVersion { get; set; }
+
+        /// <summary>The version (checksum) of the destination file at the last sync.</summary>
+        public string DestinationVersion { get; set; }
+
+        /// <summary>The value the last transfer stored: the destination version.</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string Value
+        {
+            get => DestinationVersion;
+            set { DestinationVersion = value; LastUpdated = DateTime.Now; }
+        }
 
         string IIndexLookup.Name
         {

@@ -21,6 +21,19 @@ namespace Talnelia._360Sync.WindowsSync
         private string _markAsHidden;
         public string MarkAsHidden { get => _markAsHidden; set => _markAsHidden = value; }
 
+        /// <summary>Where the index file lies (not written into the file).</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string Path { get => FilePath; set => FilePath = value; }
+
+        /// <summary>"True" when the index lies in the synced folder itself (and is hidden there).</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string CreateIndexFile { get => MarkAsHidden; set => MarkAsHidden = value; }
+
+        internal string GetSource() => FilePath;
+        internal void SetSource(string value) => FilePath = value;
+        internal string GetSourceTemp() => MarkAsHidden;
+        internal void SetSourceTemp(string value) => MarkAsHidden = value;
+
         internal SyncIndexProject FindOrAddProject(string name)
         {
             var projectLookup = Projects.Where(p => string.Equals(p.Name, name, StringComparison.InvariantCultureIgnoreCase));
@@ -42,6 +55,9 @@ namespace Talnelia._360Sync.WindowsSync
 
         private DateTime _lastUpdated;
         public DateTime LastUpdated { get => _lastUpdated; set => _lastUpdated = value; }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public DateTime LastModified { get => LastUpdated; set => LastUpdated = value; }
 
         public List<IndexLookup<SyncIndexFile>> Files;
 

@@ -1,4 +1,4 @@
-using System.Reflection.Emit;
+using System.Runtime.Remoting;
 namespace App
 {
   internal sealed class SharedHolder6

@@ -13,18 +13,18 @@ namespace App
                 Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo document = documentList[index];
                 Talnelia.Viewpoint.Soap.DocumentService.RevisionInfo[] revisions = new Talnelia.Viewpoint.Soap.DocumentService.RevisionInfo[1];
                 revisions[0] = new Talnelia.Viewpoint.Soap.DocumentService.RevisionInfo();
-                document.Revision = revisions;
+                document.Revisions = revisions;
             }
 
-            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.CheckinFiles(GuidExtensions.ToStringOrDefault(parentId, ""), 
+            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.Create(GuidExtensions.ToStringOrDefault(parentId, ""), 
                 ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, documents);
 
             if (results.Length > 0)
             {
                 if (!results[0].Success)
                 {
-                    int errorCode = results[0].ErrorCode;
-                    throw new System.ServiceModel.FaultException(errorCode.ToString() + ": " + results[0].ErrorMessages);
+                    int errorCode = results[0].ID;
+                    throw new System.ServiceModel.FaultException(errorCode.ToString() + ": " + results[0].Message);
                 }
             }
 
@@ -33,11 +33,11 @@ namespace App
 
         internal static bool DeleteDocument(string sessionToken, System.Guid documentId, string comment)
         {
-            Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo document = GetDocumentInfo(sessionToken, documentId, Talnelia.Viewpoint.Soap.DocumentService.RetrievalType.RevisionInfo);
+            Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo document = GetDocumentInfo(sessionToken, documentId, Talnelia.Viewpoint.Soap.DocumentService.RetrievalType.RetrieveParentAndAllChildrenInfo);
 
-            if (document != null && document.Revision != null)
+            if (document != null && document.Revisions != null)
             {
-                for (int revisionIndex = 0; revisionIndex <= document.Revision.Length - 1; revisionIndex += 1)
+                for (int revisionIndex = 0; revisionIndex <= document.Revisions.Length - 1; revisionIndex += 1)
                 {
                     bool revisionDeleted = RevisionServiceHelper.DeleteDocument(sessionToken, documentId, comment);
                 }
@@ -51,7 +51,7 @@ namespace App
             requests[0].Comment = comment;
             requests[0].AssociatedDocumentsStrategy = System.Guid.Empty;
 
-            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.DeleteMultiple(GuidExtensions.ToStringOrDefault(documentId, ""), 
+            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.Delete(GuidExtensions.ToStringOrDefault(documentId, ""), 
                 ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, requests);
 
             if (results.Length > 0)
@@ -67,7 +67,7 @@ namespace App
 
         internal static Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo GetDocumentInfo(string sessionToken, System.Guid documentId)
         {
-            return GetDocumentInfo(sessionToken, documentId, Talnelia.Viewpoint.Soap.DocumentService.RetrievalType.Complete);
+            return GetDocumentInfo(sessionToken, documentId, Talnelia.Viewpoint.Soap.DocumentService.RetrievalType.RetrieveParentAndAllChildrenInfo);
         }
 
         internal static Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo GetDocumentInfo(string sessionToken, 
@@ -82,7 +82,7 @@ namespace App
             requests[0].ID = documentId;
             requests[0].Retrieval = retrievalType;
             Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo[] documentInfos = SharedHolder432.DocumentInfos;
-            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.GetMultipleDocumentsInformation(GuidExtensions.ToStringOrDefault(documentId, ""), 
+            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.RetrieveDocumentInfo(GuidExtensions.ToStringOrDefault(documentId, ""), 
                 ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, requests, out documentInfos);
             if (results.Length > 0)
             {

@@ -30,7 +30,7 @@ namespace Talnelia._360Sync.WindowsSync
                 srcReadFrom = Path.GetTempFileName();
                 logger.Info(EmbeddedStringReader.ReadString(9263), srcReadFrom);
             }
-            File.WriteAllText(srcReadFrom, XmlExtensions.ToXml(index));
+            System.IO.File.WriteAllText(srcReadFrom, XmlExtensions.ToXml(index));
             Thread.Sleep(EmbeddedDataReader.ReadInt32(1408));
             if (srcReadFrom != src)
             {
@@ -65,7 +65,7 @@ namespace Talnelia._360Sync.WindowsSync
                 if (!ConstantHolder04.Matches(indexFile.Value, value, EmbeddedDataReader.ReadInt32(1432) != 0))
                 {
                     indexFile.Value = value;
-                    File.WriteAllText(filter.IndexPath, XmlExtensions.ToXml(idx));
+                    System.IO.File.WriteAllText(filter.IndexPath, XmlExtensions.ToXml(idx));
                 }
             }
         }
@@ -155,8 +155,36 @@ namespace Talnelia._360Sync.WindowsSync
         {
             public IIntegrationExtension Source { get; set; }
             public IIntegrationExtension Destination { get; set; }
+            public IIntegrationExtension Target { get { return Destination; } set { Destination = value; } }
             public string SyncId { get; set; }
+            public string SyncPath { get; set; }
             public FileStats Stats { get; set; }
+        }
+
+        /// <summary>
+        /// The limits the licence puts on one run (files per folder, folder depth) and the files queued under them.
+        /// </summary>
+        internal struct FileQueue
+        {
+            public int MaxFilesPerFolder;
+            public int MaxFolderLevel;
+            public string LimitMessage;
+            public int Count;
+
+            public override string ToString()
+            {
+                return string.Format("Limits: {0} files per folder, {1} folder levels. {2}", MaxFilesPerFolder, MaxFolderLevel, LimitMessage).TrimEnd();
+            }
+        }
+
+        /// <summary>
+        /// Names the entry of a sync index file that a transferred file belongs to.
+        /// </summary>
+        internal sealed class FileFilter
+        {
+            public string IndexPath { get; set; }
+            public string SyncId { get; set; }
+            public string FileName { get; set; }
         }
 
         internal sealed partial class FileStats

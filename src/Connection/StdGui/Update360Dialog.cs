@@ -31,8 +31,8 @@ namespace App
 
             // Assign variables
             this._Connection = connection;
-            this._RootSite = connection.Api
-                .GetItems(projectId, ItemTypeResolver.CreateItemTypePredicate((ItemType)EmbeddedDataReader.ReadInt32(74788)))
+            this._RootSite = connection.Query
+                .GetProjectRows(projectId, ItemTypeResolver.CreateItemTypePredicate((ItemType)EmbeddedDataReader.ReadInt32(74788)))
                 .First(x => x.Id == filterId);
 
             // Draw tree of nodes
@@ -88,7 +88,7 @@ namespace App
         /// <returns>The sub-nodes at the given folder</returns>
         private IEnumerable<ItemTreeNode> _Get_360_SubNodes(ItemTreeNode irFolder)
         {
-            return irFolder.GetChildren(this._Connection.Api) ?? Array.Empty<ItemTreeNode>();
+            return irFolder.GetChildren(this._Connection.Query) ?? Array.Empty<ItemTreeNode>();
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace App
             ItemTreeNode item = this.SelectedItem;
             if ((int)item.Type == EmbeddedDataReader.ReadInt32(74340) || ((int)item.Type == 0 || (int)item.Type == EmbeddedDataReader.ReadInt32(74344)))
             {
-                return item.ContainerId;
+                return item.Id;
             }
 
             TreeNode parentNode = this.windows_TreeView1.SelectedNode.Parent;

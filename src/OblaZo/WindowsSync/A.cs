@@ -237,6 +237,8 @@ namespace App
             return EmbeddedDataReader.ReadInt32(2160) != 0;
         }
 
+        public bool FileExists(string path) => DirectoryExists(path);
+
         public bool DirectoryExists(string path)
         {
             if ((int)TaskSlot072.Call(this) == EmbeddedDataReader.ReadInt32(2164))

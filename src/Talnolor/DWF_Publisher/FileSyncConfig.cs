@@ -16,20 +16,20 @@ namespace App
 		private IProjectConnection GetMapping(ConfigFileSyncMappingEndPoint endPoint)
 		{
 			IProjectConnection connection;
-			if (!PendingItems.TryGetValue(endPoint.Key, out connection))
+			if (!PendingItems.TryGetValue(endPoint.Name, out connection))
 			{
-				IIntegrationExtension Vault = Talnelia._360Sync.WindowsSync.FileSync.FindIntegration(endPoint.Key);
+				IIntegrationExtension Vault = Talnelia._360Sync.WindowsSync.FileSync.FindIntegration(endPoint.Name);
 				if (Vault == null) {
-				throw new ConfigurationErrorsException(string.Format("Vault with key '{0}' does not exist in FileSyncDialog.Connects dictionary", endPoint.Key));
+				throw new ConfigurationErrorsException(string.Format("Vault with key '{0}' does not exist in FileSyncDialog.Connects dictionary", endPoint.Name));
 			}
 				connection = Vault.Connect(this.Sync.Host.Connections);
-				this.PendingItems.Add(endPoint.Key, connection);
+				this.PendingItems.Add(endPoint.Name, connection);
 			}
 			if (connection != null)
 			{
-				connection.SetServerAppFolders(endPoint.ServerAppFolders);
-				connection.SetAddress(endPoint.Address);
-				connection.SetProtocol(endPoint.Protocol);
+				connection.ProjectId = endPoint.ProjectId;
+				connection.FolderId = endPoint.FolderId;
+				connection.AdditionalData = endPoint.AdditionalData;
 				return connection;
 			}
 			return null;
@@ -72,7 +72,7 @@ namespace App
 		}
 		private void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (this.HasUnsavedChanges() && !MessageDialogs.ConfirmAbandonChanges("DialogResult.OK", "DialogResult.Cancel"))
+			if (this.HasUnsavedChanges() && !MessageDialogs.ConfirmAbandonChanges())
 			{
 				e.Cancel = true;
 			}
@@ -83,54 +83,54 @@ namespace App
 		}
 		private void ReloadMappings(object sender, EventArgs e)
 		{
-			this.Sync.Host.Settings.SyncHostVault = this.SaveItem.Checked;
-			this.Sync.Host.Settings.SyncVault = this.addRowItem.Checked;
-			this.Sync.Host.Settings.SyncDev = this.removeMenuItem.Checked;
-			this.Sync.Host.Settings.SyncUat = this.closeMenuItem.Checked;
-			this.Sync.Host.Settings.SyncNsw = this.clearItem.Checked;
-			this.Sync.Host.Settings.SyncBne = this.exitItem.Checked;
-			this.Sync.Host.Settings.Mappings.Clear();
+			this.Sync.Host.Configuration.KeepDestinationFiles = this.SaveItem.Checked;
+			this.Sync.Host.Configuration.ShowStatistics = this.addRowItem.Checked;
+			this.Sync.Host.Configuration.RetryFailedTransfers = this.removeMenuItem.Checked;
+			this.Sync.Host.Configuration.NormalizeFileNames = this.closeMenuItem.Checked;
+			this.Sync.Host.Configuration.StoreWindowsMetadataLocally = this.clearItem.Checked;
+			this.Sync.Host.Configuration.SetMetadataForExistingFiles = this.exitItem.Checked;
+			this.Sync.Host.Configuration.Mappings.Clear();
 			foreach (DataRow dataRow in from DataRow r in this.MappingTable.Rows
-			where r.Field<int>("Local (0) or Config file (1)") == 1
-			orderby r.Field<int>("row order")
+			where r.RowState != DataRowState.Deleted
+			orderby r.Field<int>("Order")
 			select r)
 			{
-				List<ConfigFileSyncMapping> Mappings = this.Sync.Host.Settings.Mappings;
+				List<ConfigFileSyncMapping> Mappings = this.Sync.Host.Configuration.Mappings;
 				ConfigFileSyncMapping configFileSyncMapping = new ConfigFileSyncMapping();
-				string ignorePaths = dataRow.Field<string>("Ignore Paths");
-				configFileSyncMapping.IgnorePaths = (ignorePaths == null) ? string.Empty : ignorePaths.Trim();
-				configFileSyncMapping.Ignore = dataRow.Field<bool>("ignore");
-				configFileSyncMapping.HostVault = new ConfigFileSyncMappingEndPoint
+				string name = dataRow.Field<string>("Name");
+				configFileSyncMapping.Name = (name == null) ? string.Empty : name.Trim();
+				configFileSyncMapping.Enabled = dataRow.Field<bool>("Enabled");
+				configFileSyncMapping.Source = new ConfigFileSyncMappingEndPoint
 				{
-					Key = dataRow.Field<string>("Host Vault Folder"),
-					Server = dataRow.Field<string>("Target"),
-					ServerAppFolders = dataRow.Field<string>("appServerFolder"),
-					Address = dataRow.Field<string>("LiveVault")
+					Name = dataRow.Field<string>("Source"),
+					ProjectId = dataRow.Field<string>("SourceProjectId"),
+					FolderId = dataRow.Field<string>("SourceFolder"),
+					AdditionalData = dataRow.Field<string>("Source Additional Data")
 				};
-				configFileSyncMapping.Vault = new ConfigFileSyncMappingEndPoint
+				configFileSyncMapping.Destination = new ConfigFileSyncMappingEndPoint
 				{
-					Key = dataRow.Field<string>("Vault Folder"),
-					Server = dataRow.Field<string>("VaultServerCode"),
-					ServerAppFolders = dataRow.Field<string>("VaultServerFolder"),
-					Address = dataRow.Field<string>("Vault")
+					Name = dataRow.Field<string>("Destination"),
+					ProjectId = dataRow.Field<string>("DestinationProjectId"),
+					FolderId = dataRow.Field<string>("DestinationFolder"),
+					AdditionalData = dataRow.Field<string>("Destination Additional Data")
 				};
 				Mappings.Add(configFileSyncMapping);
 			}
-			this.Sync.InitFilters();
+			this.Sync.SaveConfiguration();
 			this.MappingTable.AcceptChanges();
-			MessageDialogs.ShowNotice("Saving Settings...", "BUTTON 1");
+			MessageDialogs.ShowNotice("The configuration has been saved.", "Saved");
 			this.isBusy = false;
 			this.Connection.ClearDirty();
 		}
 		private void OnShowFolderDialog(object sender, EventArgs e)
 		{
-			using (FolderPairDialog folderDialog = new FolderPairDialog())
+			using (FormSyncConfigPair folderDialog = new FormSyncConfigPair())
 			{
 				if (folderDialog.ShowDialog(this) != DialogResult.OK)
 				{
 					return;
 				}
-				this.CopyFile(folderDialog.SourcePathBox.Text, folderDialog.TargetPathBox.Text, null);
+				this.CopyFile(folderDialog.cboxLocalConfig.Text, folderDialog.cboxRemoteConfig.Text, null);
 			}
 		}
 		private void OnEditSelected(object sender, EventArgs e)
@@ -140,7 +140,7 @@ namespace App
 				return;
 			}
 			DataRow dataRow = ((DataRowView)this.mappingGrid.SelectedRows[0].DataBoundItem).Row;
-			this.CopyFile(dataRow["Host Vault Folder"].ToString(), dataRow["Vault Folder"].ToString(), dataRow);
+			this.CopyFile(dataRow["Source"].ToString(), dataRow["Destination"].ToString(), dataRow);
 		}
 	}
 }

@@ -112,7 +112,7 @@ namespace App
             {
                 try
                 {
-                    ConfigFileSyncMapping mapping = ((IEnumerable<ConfigFileSyncMapping>)Sync.Host.Config.Mappings).Where(context.MatchesCellMapping).First();
+                    ConfigFileSyncMapping mapping = ((IEnumerable<ConfigFileSyncMapping>)Sync.Host.Configuration.Mappings).Where(context.MatchesCellMapping).First();
                     mapping.Enabled = (mapping.Enabled ? 1 : 0) == EmbeddedDataReader.ReadInt32(9904);
                     MappingTable.Rows[context.cellArgs.RowIndex][EmbeddedStringReader.ReadString(26404)] = mapping.Enabled;
                     RefreshButtonColor(sender, context.cellArgs);

@@ -174,7 +174,7 @@ namespace App
             this.lblFileName.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(9680));
             this.lblFileName.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(9684), EmbeddedDataReader.ReadInt32(9688));
             this.lblFileName.TabIndex = EmbeddedDataReader.ReadInt32(9692);
-            this.lblFileName.Text = resources.GetString(EmbeddedStringReader.ReadString(28748));
+            this.lblFileName.Text = EmbeddedStringReader.ReadString(28748);
             this.lblFileName.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(9696);
             // 
             // PublishSettingsForm

@@ -19,7 +19,7 @@ namespace App
         internal PublishSettingsForm current;
         private DataRow existingRowValue;
 
-        internal string SourceName { get => sourceName; private set => sourceName = value; }
+        internal string SourceName { get => sourceName; set => sourceName = value; }
         internal string DestinationName { get => destinationName; private set => destinationName = value; }
         internal DataRow _existingRow { get => existingRowValue; set => existingRowValue = value; }
 
@@ -67,6 +67,11 @@ namespace App
                 { EmbeddedStringReader.ReadString(1594), "" },
                 { EmbeddedStringReader.ReadString(26508), "" }
             };
+        }
+
+        private static bool ShouldEmbedItem(string name, IProjectConnection item)
+        {
+            return !string.IsNullOrEmpty(name) && item is Control;
         }
 
         private void EnabledCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -14,7 +14,7 @@ namespace App
         {
             try
             {
-                bool isExecutedScreenSearch = typeof(SyncSingle.SyncVaultsSettingsForm).IsVersioned1();
+                bool isExecutedScreenSearch = SlotHolder090.Get();
                 if (e.Control)
                 {
                     if (e.Shift && e.Alt)
@@ -47,7 +47,7 @@ namespace App
                                             (current as ToolStripMenuItem).Checked = EmbeddedDataReader.ReadInt32(17432) != 0;
                                             IntegrationExtensions.Requirements requirements = (IntegrationExtensions.Requirements) (current as ToolStripMenuItem).Tag;
                                             ApplicationSettings platFormApplicationSettings = Program.Settings;
-                                            platFormApplicationSettings.ApplicationSettingsType = platFormApplicationSettings.ApplicationSettingsType ^ (ulong) requirements;
+                                            platFormApplicationSettings.DisabledDataSources = platFormApplicationSettings.DisabledDataSources ^ (ulong) requirements;
                                         }
                                         PopulateMenu(current as ToolStripMenuItem);
                                     }
@@ -63,7 +63,7 @@ namespace App
                             }
                             if (T != null)
                             {
-                                T.Hide();
+                                ((Control)T).Hide();
                             }
                             Program.Settings.Save();
                             return;
@@ -97,7 +97,7 @@ namespace App
                                     disposable.Dispose();
                                 }
                             }
-                            Program.Settings.ApplicationSettingsType = (ulong)EmbeddedDataReader.ReadInt32(17444);
+                            Program.Settings.DisabledDataSources = (ulong)EmbeddedDataReader.ReadInt32(17444);
                             Program.Settings.Save();
                         }
                     }

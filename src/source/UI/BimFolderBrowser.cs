@@ -1,5 +1,4 @@
 using Talnelia.Bim360.Glue.Dto.Response.V1;
-using TALNELIA.FourProjectsSync.CrossPlatform;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -205,7 +204,7 @@ namespace App
         static void LoadProjects()
         {
             session.LoadAllProjects(EmbeddedDataReader.ReadInt32(6204));
-            Dictionary<string, string> projects = session.GetProjects();
+            Dictionary<string, string> projects = session.ProjectList;
             projectTable = new DataTable();
             projectTable.Columns.Add(EmbeddedStringReader.ReadString(14840) , typeof(string));
             projectTable.Columns.Add(EmbeddedStringReader.ReadString(18530), typeof(string));
@@ -251,7 +250,7 @@ namespace App
             if (!projectCache.TryGetValue(ProjectId, out projectInfo))
             {
                 session.SetAuthorizationToken(ProjectId);
-                projectInfo = session.GetProjectInfo();
+                session.GetProjectInfo(ProjectId); projectInfo = session.ProjectInfo;
                 projectCache.Add(ProjectId, projectInfo);
             }
         }

@@ -17,6 +17,21 @@ namespace Talnelia._360Sync.WindowsSync
         
         public List<ConfigPublishModelMapping> Mappings { get { return mMaps; } set { mMaps = value; } }
 
+        bool mPublishChildModels;
+        public bool PublishChildModels { get { return this.mPublishChildModels; } set { this.mPublishChildModels = value; } }
+
+        /// <summary>A new configuration starts with one mapping, enabled or not.</summary>
+        public void CreateDefaultEnableForPublish(bool enabled)
+        {
+            if (this.Mappings.Count == 0)
+            {
+                ConfigPublishModelMapping mapping = new ConfigPublishModelMapping();
+                mapping.Name = "Mapping 1";
+                mapping.Enabled = enabled;
+                this.Mappings.Add(mapping);
+            }
+        }
+
         bool mShowStatistics;
         public bool ShowStatistics { get { return this.mShowStatistics; } set { this.mShowStatistics = value; } }
     }

@@ -53,5 +53,25 @@ namespace Talnelia._360Sync.WindowsSync
             get { return mDestination; }
             set { mDestination = value; }
         }
+
+        /// <summary>The model (item) the mapping publishes, at the source and at the target.</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public ModelPair Model
+        {
+            get { return new ModelPair(mSource == null ? null : mSource.ItemId, mDestination == null ? null : mDestination.ItemId); }
+        }
+
+        public sealed class ModelPair
+        {
+            internal ModelPair(string sourceId, string targetId)
+            {
+                SourceId = sourceId;
+                TargetId = targetId;
+            }
+
+            public string SourceId { get; private set; }
+
+            public string TargetId { get; private set; }
+        }
     }
 }

@@ -71,7 +71,7 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
             // Populate the mappings
             var connections = new Dictionary<string, IProjectConnection>();
             int order = 1;
-            foreach (var mapping in this.integration.Host.AppSettings.PublishModels)
+            foreach (var mapping in this.integration.Host.ConfigPublishModel.Mappings)
             {
                 try
                 {
@@ -80,17 +80,17 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
                     var connection = (ItemPickerControl)GetConnection(connections, mapping.Source);
                     row[ColumnNames.ProcessOrder] = order;
                     row[ColumnNames.SourceName] = mapping.Source.Name;
-                    row[ColumnNames.PublishName] = mapping.PublishName;
+                    row[ColumnNames.PublishName] = mapping.Name;
                     row[ColumnNames.PublishEnabled] = mapping.Source.Enabled;
-                    row[ColumnNames.ForgeHubId] = mapping.Source.ForgeHubId;
-                    row[ColumnNames.ForgeProjectId] = mapping.Source.ForgeProjectId;
-                    row[ColumnNames.ForgeFolderId] = mapping.Source.ForgeFolderId;
-                    row[ColumnNames.ForgeProjectName] = mapping.Source.ForgeProjectName;
-                    row[ColumnNames.ForgeItemId] = mapping.Source.ForgeFileId;
-                    row[ColumnNames.ForgeItemName] = mapping.Source.ForgeFileName;
+                    row[ColumnNames.ForgeHubId] = mapping.Source.HubId;
+                    row[ColumnNames.ForgeProjectId] = mapping.Source.ProjectId;
+                    row[ColumnNames.ForgeFolderId] = mapping.Source.FolderId;
+                    row[ColumnNames.ForgeProjectName] = mapping.Source.ProjectName;
+                    row[ColumnNames.ForgeItemId] = mapping.Source.ItemId;
+                    row[ColumnNames.ForgeItemName] = mapping.Source.ItemName;
 
                     mappingTable.Rows.Add(row);
-                    decimal progress = decimal.Divide(order, this.integration.Host.AppSettings.PublishModels.Count);
+                    decimal progress = decimal.Divide(order, this.integration.Host.ConfigPublishModel.Mappings.Count);
                     feedback(progress.ToString("P0"));
                 }
                 catch (Exception ex)
@@ -106,7 +106,7 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
         {
             lblInfo.Text = string.Format(lblInfo.Text, ColumnNames.ProcessOrder);
             this.FormClosing += PublishModelConfig_FormClosing;
-            this.integration.Host.AppSettings.AutoSync = false;
+            menuPublishChildrenOf.Checked = this.integration.Host.ConfigPublishModel.PublishChildModels;
             dirtyTracker = new FormDirtyTracker(this);
             dirtyTracker.Dirty += new FormDirtyTracker.DirtyHandler(UpdateSaveButton);
             dirtyTracker.Changed += new FormDirtyTracker.DirtyHandler(UpdateSaveButton);
@@ -128,32 +128,32 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
         private void btnSaveChanges_Click(object sender, EventArgs e)
         {
             dgvMappings.EndEdit();
-            this.integration.Host.AppSettings.AllowPublishChildren = menuPublishChildrenOf.Checked;
-            this.integration.Host.AppSettings.PublishModels.Clear();
+            this.integration.Host.ConfigPublishModel.PublishChildModels = menuPublishChildrenOf.Checked;
+            this.integration.Host.ConfigPublishModel.Mappings.Clear();
             var rows = mappingTable.AsEnumerable()
                 .Where(r => r.RowState != DataRowState.Deleted)
                 .OrderBy(r => (int)r[ColumnNames.ProcessOrder]);
             foreach (DataRow row in rows)
             {
-                var publishModels = this.integration.Host.AppSettings.PublishModels;
+                var publishModels = this.integration.Host.ConfigPublishModel.Mappings;
                 var mapping = new ConfigPublishModelMapping();
-                mapping.PublishName = row[ColumnNames.PublishName].ToString();
+                mapping.Name = row[ColumnNames.PublishName].ToString();
                 mapping.Enabled = (bool)row[ColumnNames.PublishEnabled];
                 var endPoint = new ConfigPublishModelMappingEndPoint();
                 endPoint.Name = row[ColumnNames.SourceName].ToString();
-                endPoint.ForgeProjectId = row[ColumnNames.ForgeProjectId].ToString();
-                endPoint.ForgeFolderId = row[ColumnNames.ForgeFolderId].ToString();
-                endPoint.ForgeHubId = row[ColumnNames.ForgeHubId].ToString();
+                endPoint.ProjectId = row[ColumnNames.ForgeProjectId].ToString();
+                endPoint.FolderId = row[ColumnNames.ForgeFolderId].ToString();
+                endPoint.HubId = row[ColumnNames.ForgeHubId].ToString();
                 endPoint.Enabled = (bool)row[ColumnNames.PublishEnabled];
-                endPoint.ForgeFileId = (string)row[ColumnNames.ForgeItemId];
-                endPoint.ForgeFileName = (string)row[ColumnNames.ForgeItemName];
-                endPoint.ForgeProjectName = (string)row[ColumnNames.ForgeProjectName];
+                endPoint.ItemId = (string)row[ColumnNames.ForgeItemId];
+                endPoint.ItemName = (string)row[ColumnNames.ForgeItemName];
+                endPoint.ProjectName = (string)row[ColumnNames.ForgeProjectName];
                 mapping.Source = endPoint;
                 publishModels.Add(mapping);
             }
             try
             {
-                this.integration.SaveSettings();
+                this.integration.SaveModelPublishConfiguration();
             }
             catch (Exception ex)
             {
@@ -208,7 +208,7 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
 
         private void menuPublishChildrenOf_Click(object sender, EventArgs e)
         {
-            this.integration.Host.AppSettings.AllowPublishChildren = menuPublishChildrenOf.Checked;
+            this.integration.Host.ConfigPublishModel.PublishChildModels = menuPublishChildrenOf.Checked;
         }
 
         /// <summary>
@@ -223,8 +223,8 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
             {
                 try
                 {
-                    var mapping = this.integration.Host.AppSettings.PublishModels
-                        .Where(m => m.PublishName == mappingTable.Rows[e.RowIndex][ColumnNames.PublishName].ToString())
+                    var mapping = this.integration.Host.ConfigPublishModel.Mappings
+                        .Where(m => m.Name == mappingTable.Rows[e.RowIndex][ColumnNames.PublishName].ToString())
                         .First();
                     mapping.Enabled = !mapping.Enabled;
                     mapping.Source.Enabled = !mapping.Source.Enabled;
@@ -388,7 +388,7 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
                         settingsForm.pathTextBox.Text = (string)row[ColumnNames.PublishName];
                         settingsForm.enabledCheckBox.Checked = (bool)row[ColumnNames.PublishEnabled];
                         settingsForm.Item.ProjectId = (string)row[ColumnNames.ForgeProjectId];
-                        settingsForm.Item.HubId = (string)row[ColumnNames.ForgeHubId];
+                        settingsForm.Item.AdditionalData = (string)row[ColumnNames.ForgeHubId];
                         settingsForm.Item.FolderId = (string)row[ColumnNames.ForgeFolderId];
                         settingsForm.settings[ColumnNames.PublishName] = (string)row[ColumnNames.PublishName];
                         settingsForm.settings[ColumnNames.PublishEnabled] = (bool)row[ColumnNames.PublishEnabled];
@@ -401,7 +401,7 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
                     }
                     if (settingsForm.ShowDialog(this) != DialogResult.OK)
                         return;
-                    ApplyMapping(settingsForm, settingsForm.Row);
+                    ApplyMapping(settingsForm, settingsForm._existingRow);
                 }
                 catch (Exception ex)
                 {
@@ -430,9 +430,9 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
             }
             if (connection == null) return null;
             var picker = connection as ItemPickerControl;
-            picker.ProjectId = endPoint.ForgeProjectId;
-            picker.FolderId = endPoint.ForgeFolderId;
-            picker.ItemId = endPoint.ForgeFileId;
+            picker.ProjectId = endPoint.ProjectId;
+            picker.FolderId = endPoint.FolderId;
+            picker.ItemId = endPoint.ItemId;
             return picker;
         }
 
@@ -491,6 +491,14 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
             else
                 color = Color.Gold;
             button.BackColor = color;
+        }
+
+        /// <summary>
+        /// whether the mappings table holds rows not saved yet
+        /// </summary>
+        private bool HasUnsavedChanges()
+        {
+            return (dirtyTracker != null && dirtyTracker.IsDirty) || hasPendingChanges || mappingTable.GetChanges() != null;
         }
 
         private void menuPublishChildrenOf_CheckedChanged(object sender, EventArgs e)

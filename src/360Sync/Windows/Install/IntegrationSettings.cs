@@ -17,15 +17,15 @@ namespace App
 
             targetComboBox.Items.Clear();
             IList<IIntegrationExtension> integrations = Enumerable.ToList(FileSync.GetIntegrations());
-            bool hasDPD = Program.Settings.Has(IntegrationExtensions.Requirements.Dpd);
-            bool hasAlpisCore = Program.Settings.Has(IntegrationExtensions.Requirements.AlpisCore);
+            bool hasDPD = Program.Settings.HasRequirement(IntegrationExtensions.Requirements.Bim360TeamDocs);
+            bool hasAlpisCore = Program.Settings.HasRequirement(IntegrationExtensions.Requirements.Bim360HQ);
             Type dpdType = Type.GetTypeFromHandle(ModelTypeHandle.GetTypeHandle());
             Type alpisCoreType = Type.GetTypeFromHandle(EleventhTypeHandleProvider.GetTypeHandle());
             foreach (IIntegrationExtension integration in integrations)
             {
                 if (!integration.IsEnabled)
                     continue;
-                if ((integration.GetType() != dpdType || hasDPD) && (integration.GetType() != alpisCoreType || hasAlpisCore))
+                if ((integration.GetType() != dpdType || !hasDPD) && (integration.GetType() != alpisCoreType || !hasAlpisCore))
                     continue;
                 targetComboBox.Items.Add(integration.ExtensionName);
             }

@@ -228,6 +228,8 @@ namespace App
 			return EmbeddedDataReader.ReadInt32(1488) != 0;
 		}
 
+		public bool FileExists(string path) => DirectoryExists(path);
+
 		public bool DirectoryExists(string path)
 		{
 			return InstanceHolder0343.Invoke(OptionHolder.Invoke(InstanceHolder874.Invoke(this)).GetFolder(WorkspaceHolder.Invoke(this), path));

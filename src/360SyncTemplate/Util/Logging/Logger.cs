@@ -21,6 +21,10 @@ namespace Talnelia.Util.Logging {
       }
     }
 
+    public Logger(string name) {
+      Log = name != null ? LogManager.GetLogger(typeof(Logger).Assembly, name) : new NullLogAppender();
+    }
+
     public Logger(ILog log) {
       Log = log ?? new NullLogAppender();
     }
@@ -103,6 +107,16 @@ namespace Talnelia.Util.Logging {
       this.Log.Debug(message, exception);
     }
 
+    public void Debug(string message, Exception exception) {
+      this.HasDebugMessage = true;
+      this.Log.Debug(message, exception);
+    }
+
+    public void Debug(string format, params object[] args) {
+      this.HasDebugMessage = true;
+      this.Log.DebugFormat(format, args);
+    }
+
     public void DebugFormat(string format, params object[] args) {
       this.HasDebugMessage = true;
       this.Log.DebugFormat(format, args);
@@ -137,6 +151,16 @@ namespace Talnelia.Util.Logging {
     public void Info(object message, Exception exception) {
       this.HasInfoMessage = true;
       this.Log.Info(message, exception);
+    }
+
+    public void Info(string message, Exception exception) {
+      this.HasInfoMessage = true;
+      this.Log.Info(message, exception);
+    }
+
+    public void Info(string format, params object[] args) {
+      this.HasInfoMessage = true;
+      this.Log.InfoFormat(format, args);
     }
 
     public void InfoFormat(string format, params object[] args) {
@@ -175,6 +199,16 @@ namespace Talnelia.Util.Logging {
       this.Log.Warn(message, exception);
     }
 
+    public void Warn(string message, Exception exception) {
+      this.HasWarnMessage = true;
+      this.Log.Warn(message, exception);
+    }
+
+    public void Warn(string format, params object[] args) {
+      this.HasWarnMessage = true;
+      this.Log.WarnFormat(format, args);
+    }
+
     public void WarnFormat(string format, params object[] args) {
       this.HasWarnMessage = true;
       this.Log.WarnFormat(format, args);
@@ -209,6 +243,16 @@ namespace Talnelia.Util.Logging {
     public void Error(object message, Exception exception) {
       this.HasErrorMessage = true;
       this.Log.Error(message, exception);
+    }
+
+    public void Error(string message, Exception exception) {
+      this.HasErrorMessage = true;
+      this.Log.Error(message, exception);
+    }
+
+    public void Error(string format, params object[] args) {
+      this.HasErrorMessage = true;
+      this.Log.ErrorFormat(format, args);
     }
 
     public void ErrorFormat(string format, params object[] args) {
@@ -247,6 +291,16 @@ namespace Talnelia.Util.Logging {
       this.Log.Fatal(message, exception);
     }
 
+    public void Fatal(string message, Exception exception) {
+      this.HasFatalMessage = true;
+      this.Log.Fatal(message, exception);
+    }
+
+    public void Fatal(string format, params object[] args) {
+      this.HasFatalMessage = true;
+      this.Log.FatalFormat(format, args);
+    }
+
     public void FatalFormat(string format, params object[] args) {
       this.HasFatalMessage = true;
       this.Log.FatalFormat(format, args);
@@ -270,6 +324,10 @@ namespace Talnelia.Util.Logging {
     public void FatalFormat(IFormatProvider provider, string format, params object[] args) {
       this.HasFatalMessage = true;
       this.Log.FatalFormat(provider, format, args);
+    }
+
+    public void WriteLine(string format, params object[] args) {
+      this.Info(format, args);
     }
 
     public bool IsDebugEnabled { get { return this.Log.IsDebugEnabled; } }

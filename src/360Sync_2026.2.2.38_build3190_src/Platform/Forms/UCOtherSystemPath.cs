@@ -26,7 +26,7 @@ namespace App
 
         private void SiteSelector_Load(object sender, EventArgs e)
         {
-            AdditionalData = GuidExtensions.ToStringOrDefault(Program.Settings.FourProjects.EnterpriseId, "");
+            AdditionalData = GuidExtensions.ToStringOrDefault(Program.Settings.ViewpointConnection.EnterpriseId, "");
             if (!string.IsNullOrEmpty(AdditionalData))
             {
                 Enterprise = _Connection.GetEnterprise(GuidExtensions.ParseGuid(AdditionalData, null));

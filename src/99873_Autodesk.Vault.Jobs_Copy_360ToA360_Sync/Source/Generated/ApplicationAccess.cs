@@ -21,17 +21,17 @@ namespace App
             if (LoginCredentials == null)
                 throw new InvalidOperationException(EmbeddedStringReader.ReadString(138619));
             AuthorizationManager = new SessionManager(LoginCredentials.Username, LoginCredentials.Password);
-            if (AuthorizationManager.GetSession() == null)
+            if (AuthorizationManager.User == null)
             {
                 ConnectionErrorInfo error = new ConnectionErrorInfo();
-                error.APIError = AuthorizationManager.GetError();
+                error.APIError = AuthorizationManager.AuthorizationError;
                 AsiteConnectionError = error;
                 return false;
             }
-            CurrentUser = AuthorizationManager.GetSession();
+            CurrentUser = AuthorizationManager.User;
             WorkspaceManager = new WorkspaceService(CurrentUser);
-            FolderManager = new FolderService(CurrentUser.UserId);
-            DocumentManager = new DocumentClient2(CurrentUser.UserId);
+            FolderManager = new FolderService(CurrentUser.UserID);
+            DocumentManager = new DocumentClient2(CurrentUser.UserID);
             return true;
         }
 
@@ -49,7 +49,7 @@ namespace App
         {
             get
             {
-                string result = CurrentUser == null ? null : CurrentUser.Name;
+                string result = CurrentUser == null ? null : CurrentUser.User_Name;
                 return result == null ? "" : result;
             }
         }
@@ -86,7 +86,7 @@ namespace App
         {
             get
             {
-                return APIError != null && APIError.StatusCode == "APIError";
+                return APIError != null && APIError.ERROR_CODE != 0;
             }
         }
     }

@@ -1,6 +1,7 @@
 using Talnelia.Asite.Dto.APIResponse;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using Talnelia.Asite.Dto.Workspace;
 
 namespace Talnelia.Asite.Dto.Folder
 {
@@ -48,6 +49,16 @@ namespace Talnelia.Asite.Dto.Folder
 
         [System.Xml.Serialization.XmlElementAttribute("URI")]
         public string[] URI {
+            get;
+            set;
+        }
+
+        public string SyncFolderPath {
+            get;
+            set;
+        }
+
+        public AsiteDBConnectionDetails AsiteDBConnectionDetails {
             get;
             set;
         }

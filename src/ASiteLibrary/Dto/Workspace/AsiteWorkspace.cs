@@ -179,6 +179,11 @@ namespace Talnelia.Asite.Dto.Workspace
             set;
         }
 
+        public AsiteDBConnectionDetails AsiteDBConnectionDetails {
+            get;
+            set;
+        }
+
         [System.Xml.Serialization.XmlAttributeAttribute("BIM")]
         public bool BIM {
             get;

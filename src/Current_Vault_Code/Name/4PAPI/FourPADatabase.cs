@@ -14,6 +14,10 @@ namespace App
         {
             try
             {
+                if (value != null && value.IndexOf('<') < 0 && File.Exists(value))
+                {
+                    value = File.ReadAllText(value);
+                }
                 if (validateRegistration)
                 {
                     value = value.Validate().OutputString;
@@ -248,8 +252,8 @@ namespace App
 
     internal sealed class ProcessSettings
     {
-        public string Executable { get; set; }
-        public string Parameters { get; set; }
+        public string FileName { get; set; }
+        public string Arguments { get; set; }
         public string WorkingDirectory { get; set; }
     }
 }

@@ -484,7 +484,7 @@ namespace App
             {
                 ComponentDisposer.Call(this.components);
             }
-            ValueHolder094.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -80,9 +80,9 @@ namespace App
     }
     internal sealed class StringArrayCounter
     {
-        internal static UIntPtr CountOfStrings(string[] value)
+        internal static int CountOfStrings(string[] value)
         {
-            return new UIntPtr((uint)value.Length);
+            return value.Length;
         }
     }
     internal sealed class BhvCfgArrayCounter

@@ -6,7 +6,7 @@ namespace App {
     using Talnelia;
     using Talnelia._360Sync.Platform;
     using Talnelia._360Sync.Platform.Extension;
-    using Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
+    using static Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
     using Talnelia._360Sync.WindowsSync;
     using Talnelia.Util.Logging;
 

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Talnelia._360Sync.Platform;
 using Talnelia._360Sync.WindowsSync;
-using Talnelia._360Sync.WindowsSync.FeatureSetManager;
+using static Talnelia._360Sync.WindowsSync.FeatureSetManager;
 
 namespace App {
     #region Form
@@ -29,7 +29,7 @@ namespace App {
             if(!FilterGroup.Enabled)
                 return;
 
-            if(FeatureManager.Instance.IsFeatureEnabled(Feature.SkipIntegrationRequirementCheck)) {
+            if(!Program.SyncContext.Requirements.Any()) {
                 string[] entries = Directory.GetFiles(Program.SecondaryPath, "*.xml");
 
                 foreach(string entryPath in entries) {
@@ -59,10 +59,10 @@ namespace App {
 
                 if(elementName.Equals(typeof(ConfigPublishModel).Name) && IsReadOnlyMode) {
                     ConfigPublishModel publishModel = XmlExtensions.FromXml<ConfigPublishModel>(entryPath, false, false) ?? new ConfigPublishModel();
-                    List<string> keys = publishModel.Mappings.Select(mapping => mapping.Key).ToList();
-                    List<string> labels = publishModel.Mappings.Select(mapping => mapping.Label).ToList();
-                    bool keyRequired = keys.Intersect(Program.SyncContext.Requirements.Select(requirement => requirement.Name)).Count() > 0;
-                    bool labelRequired = labels.Intersect(Program.SyncContext.Requirements.Select(requirement => requirement.Description)).Count() > 0;
+                    List<string> keys = publishModel.Mappings.Select(SelectorCache.Instance.GetPublishKey).ToList();
+                    List<string> labels = publishModel.Mappings.Select(SelectorCache.Instance.GetPublishLabel).ToList();
+                    bool keyRequired = keys.Intersect(Program.SyncContext.Requirements.Select(SelectorCache.Instance.GetRequirementName)).Count() > 0;
+                    bool labelRequired = labels.Intersect(Program.SyncContext.Requirements.Select(SelectorCache.Instance.GetRequirementDescription)).Count() > 0;
 
                     if(!keyRequired && !labelRequired) {
                         DataRow row = ResultTable.NewRow();
@@ -74,10 +74,10 @@ namespace App {
 
                 if(elementName.Equals(typeof(ConfigFileSync).Name)) {
                     ConfigFileSync fileSync = XmlExtensions.FromXml<ConfigFileSync>(entryPath, false, false) ?? new ConfigFileSync();
-                    List<string> keys = fileSync.Mappings.Select(mapping => mapping.Key).ToList();
-                    List<string> labels = fileSync.Mappings.Select(mapping => mapping.Label).ToList();
-                    bool keyRequired = keys.Intersect(Program.SyncContext.Requirements.Select(requirement => requirement.Title)).Count() > 0;
-                    bool labelRequired = labels.Intersect(Program.SyncContext.Requirements.Select(requirement => requirement.Caption)).Count() > 0;
+                    List<string> keys = fileSync.Mappings.Select(SelectorCache.Instance.GetFileKey).ToList();
+                    List<string> labels = fileSync.Mappings.Select(SelectorCache.Instance.GetFileLabel).ToList();
+                    bool keyRequired = keys.Intersect(Program.SyncContext.Requirements.Select(SelectorCache.Instance.GetRequirementTitle)).Count() > 0;
+                    bool labelRequired = labels.Intersect(Program.SyncContext.Requirements.Select(SelectorCache.Instance.GetRequirementCaption)).Count() > 0;
 
                     if(!keyRequired && !labelRequired) {
                         DataRow row = ResultTable.NewRow();
@@ -96,7 +96,7 @@ namespace App {
             string path = Path.Combine(Program.SecondaryPath,
                 string.Concat(ResultGrid.SelectedRows[0].Cells[Messages.LookupKey11].Value.ToString(), ".xml"));
 
-            if(!File.Exists(path))
+            if(!System.IO.File.Exists(path))
                 return null;
 
             return path;
@@ -117,8 +117,8 @@ namespace App {
                     pathTextBox.Tag = null;
                 else
                     pathTextBox.Tag = Tuple.Create(typeof(Program).Assembly.Location,
-                        string.Format("Selected configuration: {0}",
-                        string.Concat(ResultGrid.SelectedRows[0].Cells[Messages.LookupKey11].Value.ToString(), ".xml")));
+                        string.Format("\"{0}\"", Path.Combine(Program.SecondaryPath,
+                        string.Concat(ResultGrid.SelectedRows[0].Cells[Messages.LookupKey11].Value.ToString(), ".xml"))));
             }
 
             return (Tuple<string, string>)pathTextBox.Tag;

@@ -48,7 +48,7 @@ namespace App {
                 item.Name = pair.Display;
                 item.Tag = pair.Value;
                 item.CheckOnClick = EmbeddedDataReader.ReadInt32(16836) != 0;
-                item.Checked = Program.Settings.Contains(pair.Value);
+                item.Checked = Program.Settings.HasRequirement(pair.Value);
                 item.CheckedChanged += ToggleRequirement;
             }
 
@@ -83,7 +83,7 @@ namespace App {
             PageComboBox.Items.Clear();
             PageComboBox.Enabled = EmbeddedDataReader.ReadInt32(16880) != 0;
             var ks = PageComboBox.Items;
-            object[] l = ServiceLocator.ResolveAll<IConnectionSettings>()
+            object[] l = PluginCache.GetIntegrations()
                 .Select(SelectorCache.Instance.GetItemName).ToArray();
             ks.AddRange(l);
             PageComboBox.SelectedIndexChanged += HandleItemChecked;

@@ -10,9 +10,9 @@ namespace App
 {
     internal sealed class WorkspaceControl : UserControl, IProjectConnection
     {
-        private AsiteSession2 _connection;
+        internal AsiteSession2 _connection;
 
-        private Dictionary<string, string> _workspaceCache;
+        internal Dictionary<string, string> _workspaceCache;
 
         private IIntegrationExtension endPoint;
 
@@ -143,7 +143,7 @@ namespace App
                     ComponentDisposer.Invoke(this.components);
                 }
             }
-            ValueHolder094.Call(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -12,12 +12,15 @@ namespace App {
             ConstantHolder1052.Invoke(this, hasChildren);
         }
 
+        internal ItemTreeNode(FourProjectsAPI.QueryListService.QueryListResponseRowInfo row) : base(row, new string[] { FirstStringTable.Third }) {
+        }
+
         public bool HasChildren {
             get {
                 return this.hasChildren;
             }
 
-            private set {
+            internal set {
                 this.hasChildren = value;
             }
         }

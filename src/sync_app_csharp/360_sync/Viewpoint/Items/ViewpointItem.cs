@@ -39,7 +39,7 @@ namespace App {
                 return id;
             }
 
-            private set {
+            internal set {
                 id = value;
             }
         }
@@ -49,7 +49,7 @@ namespace App {
                 return name;
             }
 
-            private set {
+            internal set {
                 name = value;
             }
         }
@@ -59,19 +59,19 @@ namespace App {
                 return fullPath;
             }
 
-            private set {
+            internal set {
                 fullPath = value;
             }
         }
 
-        public ItemType ItemType { get; private set; }
-        public ItemType ParentType { get; protected set; }
+        public ItemType Type { get; internal set; }
+        public ItemType ParentType { get; protected internal set; }
         public Guid ParentId {
             get {
                 return parentId;
             }
 
-            protected set {
+            protected internal set {
                 parentId = value;
             }
         }

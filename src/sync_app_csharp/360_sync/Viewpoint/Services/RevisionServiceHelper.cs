@@ -62,7 +62,7 @@ namespace App {
                 OperationResult[] result = TaskSentinel67.Results;
                 FileInfo fileInfo = new FileInfo();
                 DefaultHolder552.Invoke(fileInfo, filePath);
-                fileInfo.FileType = FileType.File;
+                fileInfo.FileType = FileType.RegisteredFile;
                 ElmHolder.Invoke(fileInfo, versionId);
                 HingeAnchor.Invoke(fileInfo, uploadFlag);
                 System.IO.Stream fileStream = System.IO.File.Open(filePath, System.IO.FileMode.Open);
@@ -97,7 +97,7 @@ namespace App {
             StaticHolder1132.Invoke(binding, SingletonHolder1304.Invoke(binding));
             StaticHolder67.Invoke(binding, ConstantHolder014.Invoke());
             Bramble.Invoke(binding, TransferMode.Buffered);
-            var endpointAddress = InstanceHolder0552.Invoke(BodyBuilder.Invoke("{0}/fp/services/v11_1/RevisionService.svc", TaskSlot047.Invoke(DefaultAtom.Invoke()), EmbeddedStringReader.ReadString(281257)));
+            var endpointAddress = InstanceHolder0552.Invoke(string.Format("{0}/fp/services/v11_1/RevisionService.svc", TaskSlot047.Invoke(DefaultAtom.Invoke()), EmbeddedStringReader.ReadString(281257)));
             return InstanceHolder332.Invoke(binding, endpointAddress);
         }
     }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Forge2LegAuthenticationType = Talnelia.Bim360.Forge.Dto.Credentials.AuthenticationType;
 
 
 namespace Talnelia._360Sync.Platform.Extension
@@ -23,13 +24,13 @@ namespace Talnelia._360Sync.Platform.Extension
             set => _FilePath = value;
         }
 
-        public string PluginFile
+        public string DisplayName
         {
             get => _PluginFile;
             set => _PluginFile = value;
         }
 
-        public string PluginClass
+        public string IntegrationType
         {
             get => _PluginClass;
             set => _PluginClass = value;
@@ -64,6 +65,7 @@ namespace Talnelia._360Sync.Platform.Extension
         public enum Requirements : ulong
         {
             Windows = 0,
+            None = 0,
             Bim360Field = 1,
             Bim360Glue = 2,
             Bim360HQ = 4,
@@ -93,6 +95,42 @@ namespace Talnelia._360Sync.Platform.Extension
                 default:
                     return requirement.ToString();
             }
+        }
+
+        public static void Connect(this IIntegration integration, IIntegrationConnection[] connections)
+        {
+            integration.SetConnections(connections);
+        }
+
+        public static IIntegrationConfig CreateConfig(this IIntegration integration, string configFile)
+        {
+            return integration.SetConfiguration(configFile);
+        }
+
+        public static IIntegrationConfig CreateRequirementsConfig(this IIntegration integration, string configFile)
+        {
+            return integration.SetPublishModelConfiguration(configFile);
+        }
+
+        public static void Save(this IIntegration integration, bool isNew)
+        {
+            integration.OpenConfigEditor(isNew);
+        }
+
+        public static void SaveRequirements(this IIntegration integration, bool isNew)
+        {
+            integration.OpenPublishModelConfigEditor(isNew);
+        }
+
+        /// <summary>The data sources the settings do not provide.</summary>
+        internal static IEnumerable<Requirements> GetMissingRequirements(this ApplicationSettings settings)
+        {
+            return ServiceLocator.ResolveAll<Requirements>().Where(requirement => !settings.HasRequirement(requirement));
+        }
+
+        public static object[] GetData(this IIntegration integration, Requirements dataSource)
+        {
+            return null;
         }
 
         public static string GetFileName(this IIntegration integration)

@@ -1,7 +1,7 @@
 using System;
 using Talnelia._360Sync.Platform.Extension;
 using Talnelia.Util.Logging;
-using Talnelia._360Sync.WindowsSync.FileSync;
+using static Talnelia._360Sync.WindowsSync.FileSync;
 
 namespace App
 {
@@ -74,5 +74,27 @@ namespace App
         string[] Categories { get; }
 
         bool CompareEntries(bool isAssembly, SourceFileInfo source, SourceFileInfo target);
+    }
+
+    /// <summary>
+    /// The names the file sync uses for the members of an integration extension.
+    /// </summary>
+    internal static class IntegrationExtensionMembers
+    {
+        internal static SourceFileInfo[] GetFiles(this IIntegrationExtension extension, string path) => extension.GetEntries(path);
+
+        internal static string[] GetFilePaths(this IIntegrationExtension extension, string path) => extension.ListNames(path);
+
+        internal static string GetRelativePath(this IIntegrationExtension extension, string path) => extension.GetFileUrl(path);
+
+        internal static string GetFullPath(this IIntegrationExtension extension, string path) => extension.ReadText(path);
+
+        internal static string FindMatchingPath(this IIntegrationExtension extension, string parentPath, string name) => extension.ResolvePath(parentPath, name);
+
+        internal static void CreateDirectory(this IIntegrationExtension extension, string path) => extension.ResolvePath(path, "");
+
+        internal static void CopyFile(this IIntegrationExtension extension, SourceFileInfo entry) => extension.RemoveEntry(entry);
+
+        internal static void DeleteFile(this IIntegrationExtension extension, string path) => extension.DeleteFile2(path);
     }
 }

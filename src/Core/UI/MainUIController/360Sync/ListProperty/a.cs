@@ -75,6 +75,11 @@ namespace App
 			InitializeComponent();
 		}
 
+		internal void Initialize(IIntegrationExtension integration)
+		{
+			EndPoint = integration;
+		}
+
 		public string GetProjectName()
 		{
 			return "";

@@ -205,6 +205,8 @@ namespace App
 			return false;
 		}
 
+		public bool FileExists(string folderId) => DirectoryExists(folderId);
+
 		public bool DirectoryExists(string folderId)
 		{
 			return true;

@@ -1,0 +1,36 @@
+using System;
+
+namespace Talnelia.Bim360.Forge
+{
+	public enum ProjectType
+	{
+		UNKNOWN,
+		PROJECTS,
+		DOCUMENT_MANAGEMENT
+	}
+
+	public enum ServerLocation
+	{
+		PROD,
+		Development
+	}
+}
+
+namespace Talnelia.Bim360.Forge.Dto.Credentials
+{
+	[Flags]
+	public enum PermissionScope
+	{
+		None = 0,
+		ViewData = 1,
+		Write = 2,
+		AccountAdmin = 4
+	}
+
+	public enum AuthenticationType
+	{
+		ThreeLegged,
+		TwoLegged,
+		Impersonate
+	}
+}

@@ -1,0 +1,21 @@
+using System.IO;
+
+namespace App
+{
+	internal static class InstanceHolder129
+	{
+		internal static long Invoke(Stream stream) { return stream.Length; }
+		internal static long Call(Stream stream) { return stream.Length; }
+	}
+
+	internal static class Dagger
+	{
+		internal static void Invoke(Stream stream, string path)
+		{
+			using (FileStream file = File.Create(path))
+			{
+				stream.CopyTo(file);
+			}
+		}
+	}
+}

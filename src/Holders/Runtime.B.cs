@@ -1,0 +1,56 @@
+using System;
+using Talnelia.Util.Logging;
+
+namespace App
+{
+	internal static class FormatLogger
+	{
+		internal static void Invoke(Logger logger, string format, object arg0) { logger.InfoFormat(format, arg0); }
+	}
+
+	internal static class SingletonHolder0043
+	{
+		internal static void Invoke(Logger logger, string format, object[] args) { logger.InfoFormat(format, args); }
+	}
+
+	internal static class SingletonHolder059
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1) { logger.InfoFormat(format, arg0, arg1); }
+	}
+
+	internal static class SingletonHolder0604
+	{
+		internal static void Invoke(Logger logger, object message) { logger.Warn(message); }
+	}
+
+	internal static class CoralHolder
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1, object arg2) { logger.InfoFormat(format, arg0, arg1, arg2); }
+		internal static void Call(Logger logger, string format, object arg0, object arg1, object arg2) { logger.InfoFormat(format, arg0, arg1, arg2); }
+	}
+
+	internal static class AnchorHolder2
+	{
+		internal static void Invoke(Logger logger, string format, object[] args) { logger.DebugFormat(format, args); }
+	}
+
+	internal static class DefaultHolder070
+	{
+		internal static void Invoke(Logger logger, string format, object arg0) { logger.DebugFormat(format, arg0); }
+	}
+
+	internal static class MissingNode
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1) { logger.DebugFormat(format, arg0, arg1); }
+	}
+
+	internal static class ProtectedSlotHolder027
+	{
+		internal static bool Invoke(Logger logger) { return logger.IsDebugEnabled; }
+	}
+
+	internal static class SingletonHolder0983
+	{
+		internal static int Call(string value) { return int.Parse(value); }
+	}
+}
