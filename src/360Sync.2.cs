@@ -122,6 +122,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder1010
 	{
+		internal static string Invoke(Talnelia.Asite.Dto.Document.AsiteDocument document) { return document.RevisionId; }
 		protected internal static readonly InstanceHolder1010 Instance;
 	}
 	internal sealed class InstanceHolder1110
@@ -204,6 +205,7 @@ namespace App
 	internal sealed class DefaultHolder28
 	{
 		internal static readonly DefaultHolder28 Default;
+		internal static bool Invoke(string path) { return System.IO.Directory.Exists(path); }
 	}
 	internal sealed class InstanceHolder292
 	{
@@ -224,6 +226,7 @@ namespace App
 	}
 	internal sealed class DefaultHolder33
 	{
+		internal static Talnelia.Asite.Dto.Document.DocumentUploadPropertiesDto Invoke() { return new Talnelia.Asite.Dto.Document.DocumentUploadPropertiesDto(); }
 		internal static readonly DefaultHolder33 Default;
 	}
 	internal sealed class InstanceHolder342
@@ -408,6 +411,10 @@ namespace App
 	internal sealed class DefaultHolder72
 	{
 		internal static readonly DefaultHolder72 Default;
+		internal static Talnelia._360Sync.Platform.Extension.IntegrationConnection Invoke(object connection, string userId) { return new Talnelia._360Sync.Platform.Extension.IntegrationConnection(connection, userId); }
+		internal static Talnelia._360Sync.Platform.Extension.IntegrationConnection Call(object connection, string userId) { return new Talnelia._360Sync.Platform.Extension.IntegrationConnection(connection, userId); }
+		internal static Talnelia._360Sync.Platform.Extension.IntegrationConnection Create(object connection, string userId) { return new Talnelia._360Sync.Platform.Extension.IntegrationConnection(connection, userId); }
+		internal static Talnelia._360Sync.Platform.Extension.IntegrationConnection ToConnection(object connection, string userId) { return new Talnelia._360Sync.Platform.Extension.IntegrationConnection(connection, userId); }
 	}
 	internal sealed class DefaultHolder73
 	{

@@ -136,6 +136,8 @@ namespace App
     internal sealed class ConstantHolder1042 {
 		internal static readonly ConstantHolder1042
 			Instance = new ConstantHolder1042();
+		internal static string Call(string format, params object[] args) { return string.Format(format, args); }
+		internal static string Format(string format, params object[] args) { return string.Format(format, args); }
 	}
     internal sealed class ConstantHolder1072 {
 		internal static readonly ConstantHolder1072
@@ -355,7 +357,7 @@ namespace App
     internal sealed class ConstantHolder46 {
 		protected internal static readonly ConstantHolder46
 			Shared = new ConstantHolder46();
-		internal static string Invoke(Talnelia.Asite.Dto.Workspace.AsiteWorkspace workspace) { return workspace.Workspace_Id; }
+		internal static string Invoke(Talnelia.Asite.Dto.Workspace.AsiteWorkspace workspace) { return workspace.Workspace_Name; }
 	}
     internal sealed class ConstantHolder47 {
 		internal static readonly ConstantHolder47

@@ -179,6 +179,7 @@ namespace App {
         internal static readonly InstanceHolder47 Instance;
     }
     internal sealed class InstanceHolder58 {
+        internal static void Invoke(AsiteSyncSource source, Talnelia.Asite.Dto.Workspace.AsiteWorkspace workspace) { source.Workspace = workspace; }
         internal static readonly InstanceHolder58 Instance;
     }
     internal sealed class InstanceHolder44 {
@@ -430,6 +431,7 @@ namespace App {
     }
     internal sealed class InstanceHolder81 {
         protected internal static readonly InstanceHolder81 SharedInstance;
+        internal static void Apply(FourProjectsAPI.QueryListService.QueryListRequestInfo request, System.Guid value) { request.ParentID = value; }
     }
     internal sealed class InstanceHolder14 {
         internal static readonly InstanceHolder14 Instance;

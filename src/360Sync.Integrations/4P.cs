@@ -23,12 +23,12 @@ namespace App
 
         public IntegrationExtensions.Requirements Requirements
         {
-            get { return IntegrationExtensions.Requirements.Folders; }
+            get { return IntegrationExtensions.Requirements.Viewpoint; }
         }
 
         public string ExtensionName
         {
-            get { return Requirements.ToRelativeProjectPath(); }
+            get { return Requirements.RequirementDisplayString(); }
         }
 
         public string[] SupportedFormats

@@ -79,7 +79,7 @@ namespace App
 
 			try
 			{
-				using (HttpResponseMessage response = this.CreateHttpClient().GetAsync(url, HttpCompletionOption.ResponseHeadersRead).GetAwaiter().GetResult())
+				using (HttpResponseMessage response = this.CreateHttpClient().GetAsync(ResolveAddress(url), HttpCompletionOption.ResponseHeadersRead).GetAwaiter().GetResult())
 				{
 					response.EnsureSuccessStatusCode();
 					long totalBytesRead = 0;

@@ -72,8 +72,27 @@ namespace App
             return MethodTiming.Measure<string>(ServiceLogger, function);
         }
 
+        // The Asite API answers at the host of its login address; appSettings "AsiteApiUri" of the program's config
+        // (e.g. a local service) takes the place of that scheme and host for every request.
+        protected static string ResolveAddress(string url)
+        {
+            string configured = System.Configuration.ConfigurationManager.AppSettings["AsiteApiUri"];
+            Uri address;
+            if (string.IsNullOrEmpty(configured) || !Uri.TryCreate(url, UriKind.Absolute, out address))
+            {
+                return url;
+            }
+            Uri apiHost = new Uri(EmbeddedStringReader.ReadString(290283));
+            if (!string.Equals(address.Host, apiHost.Host, StringComparison.OrdinalIgnoreCase))
+            {
+                return url;
+            }
+            return new Uri(new Uri(configured), address.PathAndQuery).ToString();
+        }
+
         protected string SendRequest(string method, string accessPath, HttpContent content = null)
         {
+            accessPath = ResolveAddress(accessPath);
             HttpResponseMessage response;
             using (HttpClient client = CreateHttpClient())
             {

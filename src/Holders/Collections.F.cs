@@ -85,6 +85,8 @@ namespace App
 	internal static class ValueHolder006
 	{
 		internal static TValue Invoke<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) { return pair.Value; }
+		internal static TValue Call<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) { return pair.Value; }
+		internal static TValue GetValue<TKey, TValue>(ref KeyValuePair<TKey, TValue> pair) { return pair.Value; }
 	}
 
 	// Nullable<bool>
@@ -137,6 +139,7 @@ namespace App
 	internal static class SingletonHolder493
 	{
 		internal static string Invoke(string path) { return Path.GetFileName(path); }
+		internal static string Get(string path) { return Path.GetFileName(path); }
 	}
 
 	internal static class CompassHolder
@@ -148,5 +151,6 @@ namespace App
 	{
 		internal static ArgumentException Invoke(string message) { return new ArgumentException(message); }
 		internal static ArgumentException Call(string message) { return new ArgumentException(message); }
+		internal static ArgumentException Create(string message) { return new ArgumentException(message); }
 	}
 }

@@ -400,3 +400,32 @@ namespace App
 		internal static bool Call(ItemTreeNode node) { return node.HasChildren; }
 	}
 }
+
+namespace App
+{
+	// FourProjectsAPI query-list service (QueryListClient)
+	internal static class Sentinel019
+	{
+		internal static SdkResult Invoke(Guid parentId, string token) { return FourProjectsAPI.QueryListService.QueryList.GetChildren(parentId, token); }
+	}
+
+	internal static class InstanceHolder1087
+	{
+		internal static SdkResult Invoke(FourProjectsAPI.QueryListService.QueryListRequestInfo request, string token) { return FourProjectsAPI.QueryListService.QueryList.Execute(request, token); }
+	}
+
+	internal static class DefaultHolder1182
+	{
+		internal static void Apply(FourProjectsAPI.QueryListService.QueryListRequestInfo request, string value) { request.ListName = value; }
+	}
+
+	internal static class FlagSetterHolder
+	{
+		internal static void Apply(FourProjectsAPI.QueryListService.QueryListRequestInfo request, bool value) { request.IncludeSubItems = value; }
+	}
+
+	internal static class SingletonHolder0424
+	{
+		internal static void Apply(FourProjectsAPI.QueryListService.QueryListRequestInfo request, bool value) { request.IncludeDeleted = value; }
+	}
+}

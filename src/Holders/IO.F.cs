@@ -19,3 +19,11 @@ namespace App
 		}
 	}
 }
+
+namespace App
+{
+	internal static class Holder1002
+	{
+		internal static System.IO.DirectoryInfo Invoke(string path) { return System.IO.Directory.CreateDirectory(path); }
+	}
+}

@@ -147,3 +147,45 @@ namespace App
 		internal static string Invoke(Uri uri) { return uri.GetLeftPart(UriPartial.Authority); }
 	}
 }
+
+namespace App
+{
+	internal static class HttpWebRequestTryCaster
+	{
+		internal static System.Net.HttpWebRequest TryCast(System.Net.WebRequest request) { return request as System.Net.HttpWebRequest; }
+	}
+
+	internal static class HttpWebRequestCaster
+	{
+		internal static System.Net.HttpWebRequest Cast(System.Net.WebRequest request) { return (System.Net.HttpWebRequest)request; }
+	}
+
+	internal static class Slot34
+	{
+		internal static void SetTimeout(System.Net.HttpWebRequest request, int value) { request.Timeout = value; }
+		internal static void Invoke(System.Net.HttpWebRequest request, int value) { request.AutomaticDecompression = (System.Net.DecompressionMethods)value; }
+	}
+}
+
+namespace App
+{
+	internal static class SoapExceptionTryCastHelper
+	{
+		internal static System.Web.Services.Protocols.SoapException TryCast(System.Exception exception) { return exception as System.Web.Services.Protocols.SoapException; }
+	}
+
+	internal static class InstanceHolder1264
+	{
+		internal static System.Xml.XmlNode Invoke(System.Web.Services.Protocols.SoapException exception) { return exception.Detail; }
+	}
+
+	internal static class MissingDowel
+	{
+		internal static System.Xml.XmlElement Invoke(System.Xml.XmlNode node, string name) { return node[name]; }
+	}
+
+	internal static class Lattice
+	{
+		internal static System.Xml.XmlNodeList Invoke(System.Xml.XmlNode node) { return node.ChildNodes; }
+	}
+}

@@ -112,7 +112,9 @@ namespace FourProjectsAPI
 		public static STSService.UserInfo GetUserInfo(string token)
 		{
 			string user = Store.RequireUser(token);
-			return new STSService.UserInfo { UserName = user, Token = token };
+			// A user's id is derived from the user name, so it stays the same across sessions.
+			Guid userId = new Guid(System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(user.ToLowerInvariant())));
+			return new STSService.UserInfo { UserName = user, UserID = userId, Token = token };
 		}
 	}
 
@@ -227,12 +229,15 @@ namespace FourProjectsAPI
 			DocumentContainerParentType parentType;
 			Enum.TryParse(properties.GetValue("ParentType"), out parentType);
 			this.ParentType = parentType;
+			this.Url = new Uri(directory).AbsoluteUri;
 		}
 
 		public Guid Id { get; private set; }
 		public string Name { get; set; }
 		public Guid ParentId { get; set; }
 		public DocumentContainerParentType ParentType { get; set; }
+		/// <summary>Where the container can be opened: its folder in the store.</summary>
+		public string Url { get; private set; }
 
 		public Guid GetId()
 		{
@@ -269,6 +274,7 @@ namespace FourProjectsAPI
 					{ "Name", this.Name },
 					{ "ParentType", this.ParentType.ToString() }
 				});
+				this.Url = new Uri(directory).AbsoluteUri;
 				return new SdkResult { Succeeded = true, ObjectID = this.Id, TotalCount = 1 };
 			});
 		}
@@ -303,6 +309,7 @@ namespace FourProjectsAPI.STSService
 {
 	public class UserInfo
 	{
+		public Guid UserID { get; set; }
 		public string UserName { get; set; }
 		public string Token { get; set; }
 	}

@@ -33,7 +33,7 @@ namespace App
                 throw new System.ArgumentException("Folder to create has no name");
             }
 
-            return GetWorkspaces().FirstOrDefault(w => HeaderHelper.HeaderNamesEqual(w.Workspace_Id, value));
+            return GetWorkspaces().FirstOrDefault(w => HeaderHelper.HeaderNamesEqual(w.Workspace_Name, value));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace App
 
 		private string downloadFileToCleanup;
 
-		private AsiteSession2 Connection
+		internal AsiteSession2 Connection
 		{
 			get
 			{
@@ -34,7 +34,7 @@ namespace App
 			}
 		}
 
-		private AsiteWorkspace Workspace
+		internal AsiteWorkspace Workspace
 		{
 			get
 			{
@@ -46,7 +46,7 @@ namespace App
 			}
 		}
 
-		private string CurrentFolderId
+		internal string CurrentFolderId
 		{
 			get
 			{
@@ -318,6 +318,27 @@ namespace App
 			{
 				return HeronHolder.Invoke(folder);
 			}
+		}
+	}
+
+	/// <summary>
+	/// The names the Asite sync source uses for the folder service's members.
+	/// </summary>
+	internal static class AsiteFolderServiceMembers
+	{
+		internal static AsiteFolder ResolvePath(this FolderService service, AsiteWorkspace workspace, string folderName, string parentFolderPath)
+		{
+			return service.GetOrCreateFolder(workspace, folderName, parentFolderPath);
+		}
+
+		internal static AsiteFolder FindFolder(this FolderService service, AsiteWorkspace workspace, string folderPath)
+		{
+			return service.GetFolder(workspace, folderPath);
+		}
+
+		internal static string ReadText(this FolderService service, AsiteWorkspace workspace, string folderPath)
+		{
+			return service.ResolveFolderName(workspace, folderPath);
 		}
 	}
 }

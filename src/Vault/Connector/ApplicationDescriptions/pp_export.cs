@@ -31,6 +31,10 @@ namespace App
             {
                 return XmlElementTryCaster.TryCast(node);
             }
+            internal bool FilterElement(XmlElement element)
+            {
+                return element != null;
+            }
             internal string     GetAttributeValue(XmlElement element)
             {
                 return     DefaultHolder1083.c77f3bbcec5ce064711a6842b35803218(element, "group_id");

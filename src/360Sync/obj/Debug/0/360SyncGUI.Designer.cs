@@ -17,7 +17,7 @@ namespace App
         protected override System.Net.WebRequest GetWebRequest(System.Uri address)
         {
             System.Net.WebRequest request =
-                InstanceHolder92.GetBaseWebRequest(this, address);
+                base.GetWebRequest(address);
             if (HttpWebRequestTryCaster.TryCast(request) != null)
             {
                 Slot34.SetTimeout(

@@ -47,8 +47,8 @@ namespace App
             string detailsFormat = EmbeddedStringReader.ReadString(148713);
             object[] detailsArgs = ObjectArrayFactory.CreateObjectArray(EmbeddedDataReader.ReadInt32(58208));
             detailsArgs[EmbeddedDataReader.ReadInt32(58212)] = SingletonHolder1176.Call();
-            detailsArgs[EmbeddedDataReader.ReadInt32(58216)] = GetErrorDetails(WrenchHolder.Invoke(exception));
-            detailsArgs[EmbeddedDataReader.ReadInt32(58220)] = GetErrorHint(WrenchHolder.Invoke(exception));
+            detailsArgs[EmbeddedDataReader.ReadInt32(58216)] = MapKey(WrenchHolder.Invoke(exception));
+            detailsArgs[EmbeddedDataReader.ReadInt32(58220)] = Resolve(WrenchHolder.Invoke(exception));
             detailsArgs[EmbeddedDataReader.ReadInt32(58224)] = ShadowToken.Call(SingletonHolder1176.Call(), soapDetails);
             string errorAccumulator = Zephyr2.Invoke(ConstantHolder1042.Call(detailsFormat, detailsArgs));
 

@@ -542,6 +542,11 @@ namespace App
         {
             public static readonly FolderQueries Instance = new FolderQueries();
 
+            internal bool IsVisible(FolderNode node)
+            {
+                return IsFolderItem(node.Type);
+            }
+
             internal IEnumerable<FolderNode> GetChildren(FolderNode node)
             {
                 return node.Children;

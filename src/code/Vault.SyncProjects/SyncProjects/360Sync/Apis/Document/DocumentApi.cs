@@ -48,7 +48,7 @@ namespace App
             SingletonHolder993.Invoke(this, new FileTransferClient2(serviceUrl));
         }
 
-        private FileTransferClient2 DocumentService
+        internal FileTransferClient2 DocumentService
         {
             get
             {

@@ -44,7 +44,7 @@ namespace App
 
 		public IntegrationExtensions.Requirements Requirements
 		{
-			get { return IntegrationExtensions.Requirements.SUPPORTS_FILE_MOVE; }
+			get { return IntegrationExtensions.Requirements.Bluebeam; }
 		}
 
 		public string ExtensionName
