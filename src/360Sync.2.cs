@@ -170,6 +170,8 @@ namespace App
 	internal sealed class HolderBoth20
 	{
 		internal static string Invoke(string value, string oldValue, string newValue) { return value.Replace(oldValue, newValue); }
+		internal static string Call(string value, string oldValue, string newValue) { return value.Replace(oldValue, newValue); }
+		internal static string Execute(string value, string oldValue, string newValue) { return value.Replace(oldValue, newValue); }
 		protected internal static readonly HolderBoth20 Instance;
 		internal static readonly HolderBoth20 Default;
 	}
@@ -213,6 +215,7 @@ namespace App
 	}
 	internal sealed class HolderBoth30
 	{
+		internal static void Invoke(System.Windows.Forms.Form form, System.Drawing.Icon icon) { form.Icon = icon; }
 		protected internal static readonly HolderBoth30 Instance;
 		internal static readonly HolderBoth30 Default;
 	}
@@ -261,6 +264,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder412
 	{
+		internal static bool Invoke(System.Func<SignedActivation, Activation, bool> predicate, SignedActivation signed, Activation activation) { return predicate(signed, activation); }
 		protected internal static readonly InstanceHolder412 Instance;
 	}
 	internal sealed class DefaultHolder42
@@ -327,6 +331,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder543
 	{
+		internal static void Invoke(RegistrationDetails details, ProductActivationRequest request) { details.SyncData = request; }
 		protected internal static readonly InstanceHolder543 Instance;
 	}
 	internal sealed class DefaultHolder55
@@ -351,6 +356,7 @@ namespace App
 	internal sealed class InstanceHolder592
 	{
 		protected internal static readonly InstanceHolder592 Instance;
+		internal static void Invoke(Folder2 folder, System.Collections.Generic.List<Folder2> folders) { folder.ChildFolders = folders; }
 	}
 	internal sealed class DefaultHolder60
 	{
@@ -398,6 +404,7 @@ namespace App
 	}
 	internal sealed class DefaultHolder69
 	{
+		internal static System.Windows.Forms.ToolStripSeparator Call() { return new System.Windows.Forms.ToolStripSeparator(); }
 		internal static readonly DefaultHolder69 Default;
 	}
 	internal sealed class DefaultHolder70
@@ -444,6 +451,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder793
 	{
+		internal static Talnelia._360Sync.Platform.LogFileDeletionSettings Invoke(Talnelia._360Sync.Platform.ApplicationSettings settings) { return settings.LogDeletion; }
 		protected internal static readonly InstanceHolder793 Instance;
 	}
 	internal sealed class DefaultHolder80
@@ -529,6 +537,7 @@ namespace App
 	internal sealed class InstanceHolder1005
 	{
 		protected internal static readonly InstanceHolder1005 Instance;
+		internal static string Get(IFileUploadRequest request) { return request.GlueTargetFolderGuid; }
 	}
 	internal sealed class DefaultHolder101
 	{

@@ -43,6 +43,8 @@ namespace App
     internal sealed class ConstantHolder09 {
 		protected internal static readonly ConstantHolder09
 			Shared = new ConstantHolder09();
+		internal static string Get(IFileUploadRequest request) { return request.FileFullPath; }
+		internal static string Run(IFileUploadRequest request) { return request.FileFullPath; }
 	}
     internal sealed class ConstantHolder10 {
 		protected internal static readonly ConstantHolder10
@@ -83,6 +85,7 @@ namespace App
 		internal static bool MoveNext(System.Collections.IEnumerator enumerator) { return enumerator.MoveNext(); }
 	}
     internal sealed class ConstantHolder1282 {
+		internal static System.DateTime Invoke(System.IO.FileInfo file) { return file.LastWriteTime; }
 		protected internal static readonly ConstantHolder1282
 			Shared = new ConstantHolder1282();
 	}
@@ -105,6 +108,7 @@ namespace App
 			Shared = new ConstantHolder132();
 	}
     internal sealed class ConstantHolder97 {
+		internal static void Invoke(RegistrationDetails details, string value) { details.Reference = value; }
 		protected internal static readonly ConstantHolder97
 			Shared = new ConstantHolder97();
 	}
@@ -128,6 +132,9 @@ namespace App
     internal sealed class ConstantHolder1022 {
 		internal static readonly ConstantHolder1022
 			Instance = new ConstantHolder1022();
+		internal static ClientSettings Call(ForgeConnectionBase client) { return client.ForgeConnectionData; }
+		internal static ClientSettings Invoke(ForgeConnectionBase client) { return client.ForgeConnectionData; }
+		internal static ClientSettings GetSettings(ForgeConnectionBase client) { return client.ForgeConnectionData; }
 	}
     internal sealed class ConstantHolder1032 {
 		protected internal static readonly ConstantHolder1032
@@ -326,6 +333,7 @@ namespace App
 			Instance = new ConstantHolder38();
 	}
     internal sealed class ConstantHolder39 {
+		internal static System.Action Invoke(System.Collections.Generic.IEnumerator<System.Action> enumerator) { return enumerator.Current; }
 		protected internal static readonly ConstantHolder39
 			Shared = new ConstantHolder39();
 	}
@@ -380,8 +388,10 @@ namespace App
     internal sealed class ConstantHolder51 {
 		internal static readonly ConstantHolder51
 			Instance = new ConstantHolder51();
+		internal static string Invoke(UploadRequest request) { return request.FileFullPath; }
 	}
     internal sealed class ConstantHolder52 {
+		internal static void Invoke(MachineActivationInfo info, int value) { info.ActivationId = value; }
 		protected internal static readonly ConstantHolder52
 			Shared = new ConstantHolder52();
 	}
@@ -444,6 +454,8 @@ namespace App
     internal sealed class ConstantHolder66 {
 		internal static readonly ConstantHolder66
 			Instance = new ConstantHolder66();
+		internal static string Invoke() { return System.Environment.MachineName; }
+		internal static string Call() { return System.Environment.MachineName; }
 	}
     internal sealed class ConstantHolder67 {
 		protected internal static readonly ConstantHolder67
@@ -478,6 +490,7 @@ namespace App
 			Shared = new ConstantHolder74();
 	}
     internal sealed class ConstantHolder75 {
+		internal static void Invoke(System.Windows.Forms.ToolStripItemCollection items, System.Windows.Forms.ToolStripItem[] toAdd) { items.AddRange(toAdd); }
 		protected internal static readonly ConstantHolder75
 			Shared = new ConstantHolder75();
 	}
@@ -516,6 +529,7 @@ namespace App
 			Instance = new ConstantHolder83();
 	}
     internal sealed class ConstantHolder84 {
+		internal static System.Drawing.Color Call() { return System.Drawing.Color.Magenta; }
 		internal static readonly ConstantHolder84
 			Instance = new ConstantHolder84();
 	}

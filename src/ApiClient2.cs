@@ -128,7 +128,7 @@ namespace App
 			this.ClientId = clientId;
 			this.ClientSecret = StringExtensions.ToSecureString(clientSecret);
 			this.CallbackUrl = callbackUrl;
-			ApiClient2.Log.Log(string.Format(EmbeddedStringReader.ReadString(145893), EmbeddedStringReader.ReadString(145787)), LogLevel.DEBUG_INFO);
+			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(145893), EmbeddedStringReader.ReadString(145787)));
 			HttpClient client = this.CreateHttpClient();
 
 			try
@@ -213,7 +213,7 @@ namespace App
 		{
 			string baseAddress = this.UseSandbox ? EmbeddedStringReader.ReadString(145836) : EmbeddedStringReader.ReadString(145787);
 
-			ApiClient2.Log.Log(string.Format(EmbeddedStringReader.ReadString(145893), baseAddress), LogLevel.DEBUG_INFO);
+			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(145893), baseAddress));
 
 			HttpClientHandler httpClientHandler = new HttpClientHandler();
 			httpClientHandler.SslProtocols = (SslProtocols)EmbeddedDataReader.ReadInt32(56888);
@@ -237,7 +237,7 @@ namespace App
 			{
 				isValidResponse = response => response.IsSuccessStatusCode;
 			}
-			ApiClient2.Log.Log(string.Format(EmbeddedStringReader.ReadString(145964), path, method), LogLevel.DEBUG_INFO);
+			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(145964), path, method));
 			string responseText = string.Empty;
 			string requestUri = ApiClient2.BuildRequestUri(path, queryParameters);
 			Stopwatch stopwatch = new Stopwatch();
@@ -282,7 +282,7 @@ namespace App
 			finally
 			{
 				stopwatch.Stop();
-				ApiClient2.Log.Log(string.Format(EmbeddedStringReader.ReadString(146119), path, method, (object)stopwatch.ElapsedMilliseconds), LogLevel.DEBUG_INFO);
+				ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(146119), path, method, (object)stopwatch.ElapsedMilliseconds));
 			}
 			return new JavaScriptSerializer().Deserialize<T>(responseText);
 		}
@@ -322,7 +322,7 @@ namespace App
 				dictionary.Add(pair.Key, pair.Value);
 			}
 			FormUrlEncodedContent formUrlEncodedContent = new FormUrlEncodedContent(dictionary);
-			ApiClient2.Log.Log(string.Format(EmbeddedStringReader.ReadString(146266), grantType), LogLevel.DEBUG_INFO);
+			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(146266), grantType));
 			HttpClient httpClient = this.CreateHttpClient();
 			try
 			{
@@ -331,7 +331,7 @@ namespace App
 				string responseText = httpResponseMessage.Content.ReadAsStringAsync().Result;
 				if (!httpResponseMessage.IsSuccessStatusCode)
 				{
-					ApiClient2.Log.Log(string.Concat(EmbeddedStringReader.ReadString(146396), httpResponseMessage.StatusCode.ToString()), LogLevel.ERROR);
+					ApiClient2.Log.Error(string.Concat(EmbeddedStringReader.ReadString(146396), httpResponseMessage.StatusCode.ToString()));
 					throw new Exception(string.Concat(EmbeddedStringReader.ReadString(146552), responseText));
 				}
 				result = new JavaScriptSerializer().Deserialize<TokenResponse>(responseText);
@@ -421,7 +421,7 @@ namespace App
 			}
 			basicHttpBinding.ReceiveTimeout = ApiClient2.RequestTimeout;
 			basicHttpBinding.SendTimeout = ApiClient2.RequestTimeout;
-			ApiClient2.Log.Log(string.Format(EmbeddedStringReader.ReadString(145893), EmbeddedStringReader.ReadString(144204)), LogLevel.DEBUG_INFO);
+			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(145893), EmbeddedStringReader.ReadString(144204)));
 			return new OAuthServiceClient2(basicHttpBinding, new EndpointAddress(EmbeddedStringReader.ReadString(144204)));
 		}
 
@@ -604,7 +604,7 @@ namespace App
 
 		private FileVersion UploadEntry(string path, Dictionary<string, string> queryParameters, FolderItem folder, FileIdSelector loadVersion, FolderEntry entry, long? folderId = null)
 		{
-			if (!File.Exists(entry.FilePath))
+			if (!File.Exists(entry.path))
 			{
 				throw new Exception(EmbeddedStringReader.ReadString(147313));
 			}
@@ -613,7 +613,7 @@ namespace App
 			{
 				return loadVersion(existing.id);
 			}
-			FileStream fileStream = new FileStream(entry.FilePath, (FileMode)EmbeddedDataReader.ReadInt32(56972));
+			FileStream fileStream = new FileStream(entry.path, (FileMode)EmbeddedDataReader.ReadInt32(56972));
 			try
 			{
 				MultipartFormDataContent content = new MultipartFormDataContent();
@@ -647,7 +647,7 @@ namespace App
 				description = description,
 				is_tracked = isTracked,
 				explicit_permissions = explicitPermissions,
-				FilePath = filePath
+				path = filePath
 			};
 			FolderItem folder = this.ListFileVersions(projectId, folderId, EmbeddedDataReader.ReadInt32(56976) != 0, EmbeddedDataReader.ReadInt32(56980) != 0);
 			return this.UploadEntry(EmbeddedStringReader.ReadString(147548), ApiClient2.AddProjectId(projectId, null), folder, fileId => this.UploadFileVersionForProject(filePath, projectId, fileId, null), entry, folderId);
@@ -660,7 +660,7 @@ namespace App
 				description = description,
 				is_tracked = isTracked,
 				explicit_permissions = explicitPermissions,
-				FilePath = filePath
+				path = filePath
 			};
 			FolderItem folder = this.GetFileVersion(companyId, folderId, EmbeddedDataReader.ReadInt32(56984) != 0, EmbeddedDataReader.ReadInt32(56988) != 0);
 			string path = string.Format(EmbeddedStringReader.ReadString(147571), companyId);
@@ -685,7 +685,7 @@ namespace App
 		private static void DownloadLatestVersion(FileItem file, string filePath)
 		{
 			FileVersion[] versions = file.file_versions;
-			string url = versions.OrderBy(version => version.version).Select(version => version.url).Last();
+			string url = versions.OrderBy(version => version.number).Select(version => version.url).Last();
 			WebClient webClient = new WebClient();
 			try
 			{

@@ -78,7 +78,7 @@ namespace App {
 					EmbeddedStringReader.ReadString( 129674 ), Environment.NewLine, adminEmail } );
 				
 				case UserPrompt.ActivationSucceeded:
-					return String.Format( EmbeddedStringReader.ReadString( 129926 ), licenseManager.licenseID );
+					return String.Format( EmbeddedStringReader.ReadString( 129926 ), licenseManager.LicenseKey );
 				
 				case UserPrompt.Connecting:
 					return EmbeddedStringReader.ReadString( 130001 );
@@ -102,8 +102,8 @@ namespace App {
 				case UserPrompt.ExistingRegistrationInfo:
 					string registrationInfo = String.Concat( new string[] { EmbeddedStringReader.ReadString( 131055 ), Environment.NewLine,
 					EmbeddedStringReader.ReadString( 131130 ), Environment.NewLine, EmbeddedStringReader.ReadString( 131193 ) } );
-					string activationDate = licenseManager.activationValidUntil.ToShortDateString();
-					return String.Format( registrationInfo, activationDate, licenseManager.registrationValidUntil.ToShortDateString() );
+					string activationDate = licenseManager.ExpiryDate.ToShortDateString();
+					return String.Format( registrationInfo, activationDate, licenseManager.IntervalExpiryDate.ToShortDateString() );
 
 				case UserPrompt.InternalServerError:
 					return EmbeddedStringReader.ReadString( 131288 ) + Environment.NewLine + EmbeddedStringReader.ReadString( 131409 );
@@ -115,21 +115,21 @@ namespace App {
 					return EmbeddedStringReader.ReadString( 131890 ) + Environment.NewLine + EmbeddedStringReader.ReadString( 128642 );
 				
 				case UserPrompt.IntervalSyncRequired:
-					string regDate = licenseManager.registrationExpiration.ToShortDateString();
+					string regDate = licenseManager.IntervalExpiryDate.ToShortDateString();
 					return String.Format( EmbeddedStringReader.ReadString( 132556 ) + Environment.NewLine + EmbeddedStringReader.ReadString( 132828 ), regDate );
 
 				case UserPrompt.LicenseHasExpired:
-					string expDate = licenseManager.activationValidUntil.ToShortDateString();
+					string expDate = licenseManager.ExpiryDate.ToShortDateString();
 					return String.Format( EmbeddedStringReader.ReadString( 132009 ) + Environment.NewLine + EmbeddedStringReader.ReadString( 132124 ), expDate );
 
 				case UserPrompt.LicenseKeyIsInvalid:
 					string infoMessage = EmbeddedStringReader.ReadString( 132229 ) + Environment.NewLine + EmbeddedStringReader.ReadString( 132308 );
 					string failedlicenseID = "";
-					if ( String.IsNullOrWhiteSpace( licenseManager.licenseID ) ) {
+					if ( String.IsNullOrWhiteSpace( licenseManager.LicenseKey ) ) {
 						failedlicenseID = String.Empty;
 					}
 					else {
-						failedlicenseID = ACSS.Shared.BuildExtendedPropMsg( EmbeddedStringReader.ReadString( 132397 ), licenseManager.licenseID );
+						failedlicenseID = ACSS.Shared.BuildExtendedPropMsg( EmbeddedStringReader.ReadString( 132397 ), licenseManager.LicenseKey );
 					}
 					return String.Format( infoMessage, failedlicenseID );
 				

@@ -177,6 +177,7 @@ namespace App {
     }
     internal sealed class InstanceHolder47 {
         internal static readonly InstanceHolder47 Instance;
+        internal static System.Delegate Combine(System.Delegate source, System.Delegate value) { return System.Delegate.Combine(source, value); }
     }
     internal sealed class InstanceHolder58 {
         internal static void Invoke(AsiteSyncSource source, Talnelia.Asite.Dto.Workspace.AsiteWorkspace workspace) { source.Workspace = workspace; }
@@ -248,6 +249,7 @@ namespace App {
     }
     internal sealed class InstanceHolder52 {
         internal static readonly InstanceHolder52 Instance;
+        internal static string Invoke(UploadRequest request) { return request.ApiSecret; }
     }
     internal sealed class InstanceHolder672 {
         internal static string Invoke(Talnelia._360Sync.WindowsSync.ConfigPublishModelMappingEndPoint endPoint) { return endPoint.ProjectId; }

@@ -37,8 +37,8 @@ namespace App
         public void ApplyProfile(LicenseManager notifiableSettings)
         {
             optionFromSettings = notifiableSettings;
-            label1.Text = optionFromSettings.Title;
-            openC360.Controls.Add(Brands.CreateBrandControl(optionFromSettings.Brand));
+            label1.Text = optionFromSettings.ProductDescription;
+            openC360.Controls.Add(Brands.CreateBrandControl(optionFromSettings.GetBranding()));
 
             UpdateOptions();
 
@@ -86,7 +86,7 @@ namespace App
 
         private void saveSettings()
         {
-            if (optionFromSettings.Settings == null)
+            if (optionFromSettings.MachineActivationData == null)
             {
                 Prompt((PromptMessages.UserPrompt)EmbeddedDataReader.ReadInt32(53444), null, CurrentName.Name);
                 return;
@@ -117,7 +117,7 @@ namespace App
             }
 
             optionFromSettings.ValidateLicense();
-            if ((int)optionFromSettings.Status == EmbeddedDataReader.ReadInt32(53452))
+            if ((int)optionFromSettings.CurrentLicenseStatus == EmbeddedDataReader.ReadInt32(53452))
             {
                 Prompt((PromptMessages.UserPrompt)EmbeddedDataReader.ReadInt32(53456), null, CurrentName.Name);
                 return;

@@ -20,7 +20,7 @@ namespace App
         private Color userChangedValueFeedbackColor;
         private string taskNameProperty;
         private string taskSchedulerGroupProperty;
-        private ColumnInfo taskFolder;
+        private TaskFolder taskFolder;
         private string taskActionProperty;
         private IContainer components;
         private ToolStripContainer toolStripContainer;
@@ -52,6 +52,63 @@ namespace App
         private Label lblDuration;
         private DateTimePicker dtpTaskStartDate;
         private Label lblStartDate;
+
+        public TaskSchedulerDialog(string taskName, string taskSchedulerGroup, ProcessSettings taskCommandToExecute, bool createFolder, bool throwOnError)
+        {
+            this.InitializeComponent();
+            this.chklstDaysOfWeek.Items.AddRange(ServiceLocator.ListNames<DayOfWeek>().ToArray());
+            this.TaskName = taskName;
+            this.TaskSchedulerGroup = taskSchedulerGroup;
+            this.TaskCommandToExecute = taskCommandToExecute;
+            try
+            {
+                var service = new TaskService();
+                this.taskFolder = string.IsNullOrEmpty(taskSchedulerGroup) ? service.RootFolder : service.RootFolder.SubFolders.Exists(taskSchedulerGroup) ? service.RootFolder.SubFolders[taskSchedulerGroup] : createFolder ? service.RootFolder.CreateFolder(taskSchedulerGroup) : service.RootFolder;
+                this.LoadTask(this.FindTask(taskName));
+            }
+            catch (Exception ex)
+            {
+                if (throwOnError)
+                {
+                    throw;
+                }
+
+                MessageDialogs.ShowError(ex.Message, EmbeddedStringReader.ReadString(14260));
+            }
+        }
+
+        private void LoadTask(Task task)
+        {
+            this.TaskEnabled = task != null;
+            this.grpTaskScheduler.Enabled = this.TaskEnabled;
+            this.grpExecution.Enabled = this.RepeatEnabled;
+            if (task == null)
+            {
+                return;
+            }
+
+            var definition = task.Definition;
+            var trigger = definition.Triggers.OfType<WeeklyTrigger>().FirstOrDefault();
+            if (trigger != null)
+            {
+                this.StartTime = trigger.StartBoundary;
+                this.DaysOfWeek = Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().Where(d => (trigger.DaysOfWeek & (DaysOfTheWeek)(1 << (int)d)) != 0);
+                this.RepeatEnabled = trigger.Repetition.Interval > TimeSpan.Zero;
+                if (this.RepeatEnabled)
+                {
+                    this.Duration = Math.Min(this.numDuration.Maximum, Math.Max(this.numDuration.Minimum, (decimal)trigger.Repetition.Duration.TotalMinutes));
+                    this.RepeatInterval = Math.Min(this.numInterval.Maximum, Math.Max(this.numInterval.Minimum, (decimal)trigger.Repetition.Interval.TotalMinutes));
+                }
+            }
+
+            this.grpExecution.Enabled = this.RepeatEnabled;
+            this.UserName = definition.Principal.LogonType == TaskLogonType.Password ? definition.Principal.UserId : null;
+        }
+
+        private void SetTaskAction(string action)
+        {
+            this.TaskAction = action;
+        }
 
         public Color UserChangedValueFeedbackColor
         {
@@ -167,11 +224,11 @@ namespace App
                 }
             }
 
-            ScheduledTask existingTask = this.FindTask(this.TaskName);
+            Task existingTask = this.FindTask(this.TaskName);
 
             var message = EmbeddedStringReader.ReadString(60772);
             this.SetTaskAction(message);
-            TaskDefinitionBuilder definition = this.taskFolder.TaskService.NewTask();
+            TaskDefinition definition = this.taskFolder.TaskService.NewTask();
             if (existingTask != null)
             {
                 definition = existingTask.Definition;
@@ -349,7 +406,7 @@ namespace App
             this.taskFolder.DeleteTask(taskName, EmbeddedDataReader.ReadInt32(37208) != 0);
         }
 
-        private ScheduledTask FindTask(string taskName)
+        private Task FindTask(string taskName)
         {
             this.SetTaskAction(EmbeddedStringReader.ReadString(61105) + taskName);
             return this.taskFolder.Tasks.FirstOrDefault(t => string.Equals(t.Name, taskName, (StringComparison)EmbeddedDataReader.ReadInt32(78296)));

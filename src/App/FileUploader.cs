@@ -24,17 +24,17 @@ namespace App
                 string message = "";
                 try
                 {
-                    HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(item.Url);
+                    HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(item.FullUrl);
                     // ヘッダ設定
-                    httpRequest.ContentType = item.ContentType;
+                    httpRequest.Method = item.HttpMethod;
                     if (chunkOffset > EmbeddedDataReader.ReadInt32(80736) || chunkLength > EmbeddedDataReader.ReadInt32(80740))
                     {
                         httpRequest.AddRange(chunkOffset, chunkLength);
                     }
-                    httpRequest.Method = EmbeddedStringReader.ReadString(278562);
-                    if (item.ContentType != EmbeddedStringReader.ReadString(140649) && item.ContentType != EmbeddedStringReader.ReadString(293504))
+                    httpRequest.ContentType = EmbeddedStringReader.ReadString(278562);
+                    if (item.HttpMethod != EmbeddedStringReader.ReadString(140649) && item.HttpMethod != EmbeddedStringReader.ReadString(293504))
                     {
-                        WriteRequestBody(httpRequest, item.Body);
+                        WriteRequestBody(httpRequest, item.PostBody);
                     }
 
                     HttpWebResponse response = (HttpWebResponse)httpRequest.GetResponse();
@@ -77,11 +77,11 @@ namespace App
             string message = string.Empty;
             ServicePointManager.Expect100Continue = EmbeddedDataReader.ReadInt32(74068) != 0;
 
-            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(uploader.UploadUrl);
+            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(uploader.FullUrl);
             // ヘッダ設定
             httpRequest.Accept = EmbeddedStringReader.ReadString(278489);
-            httpRequest.ContentType = EmbeddedStringReader.ReadString(140704);
-            httpRequest.Method = EmbeddedStringReader.ReadString(278562);
+            httpRequest.Method = EmbeddedStringReader.ReadString(140704);
+            httpRequest.ContentType = EmbeddedStringReader.ReadString(278562);
             httpRequest.Timeout = EmbeddedDataReader.ReadInt32(74072);
 
             List<PostDataParam> paramList = new List<PostDataParam>();
@@ -91,15 +91,15 @@ namespace App
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278736), EmbeddedStringReader.ReadString(277451).ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(146724), uploader.CompanyId.ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278749), uploader.ApiKey.ToString(), PostDataParamType.Metadata));
-            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278764), uploader.AuthToken.ToString(), PostDataParamType.Metadata));
+            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278764), uploader.AuthorizationToken.ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(146218), uploader.ProjectId.ToString(), PostDataParamType.Metadata));
-            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278785), uploader.FolderId.ToString(), PostDataParamType.Metadata));
+            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278785), uploader.GlueTargetFolderGuid.ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278814), chunkIndex.ToString(), PostDataParamType.Metadata));
-            if (uploader.IsFirstChunk)
+            if (chunkCount == 0)
             {
                 paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278837), EmbeddedStringReader.ReadString(11112), PostDataParamType.Metadata));
             }
-            if (uploader.IsLastChunk)
+            if (chunkCount == chunkIndex - 1)
             {
                 paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278850), EmbeddedStringReader.ReadString(11112), PostDataParamType.Metadata));
             }
@@ -127,7 +127,7 @@ namespace App
                 responseDataObject.StatusCode = response.StatusCode;
             }
 
-            if (uploader.IsLastChunk)
+            if (chunkCount == chunkIndex - 1)
             {
                 try
                 {

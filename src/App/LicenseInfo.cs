@@ -29,6 +29,14 @@ namespace App
         }
 
 
+        public int? ProductId
+        {
+            get {
+                return license == null ? (int?)null : license.ProductId;
+            }
+        }
+
+
         public int MajorVersion
         {
             get {

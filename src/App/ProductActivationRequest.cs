@@ -99,6 +99,17 @@ namespace App
                 productId = value;
             }
         }
+
+
+        public string ProductDescription { get; set; }
+
+        public string Company { get; set; }
+
+        public string UserName { get; set; }
+
+        public string Email { get; set; }
+
+        public string Reference { get; set; }
     }
 
 }

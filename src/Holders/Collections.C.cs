@@ -182,7 +182,7 @@ namespace App
 
 	internal static class TaskSlot062
 	{
-		internal static ForgeTypes Call(Hub hub) { return hub.ForgeType; }
+		internal static Talnelia.Bim360.Forge.Dto.ApiObjects.ForgeTypes Call(Hub hub) { return hub.ForgeType; }
 	}
 
 	internal static class SharedHolder472

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using IWshRuntimeLibrary;
 using Microsoft.CSharp.RuntimeBinder;
@@ -12,7 +13,12 @@ namespace App
 
 	internal static class Holder442
 	{
-		internal static Type Call(Guid clsid) { return Type.GetTypeFromCLSID(clsid); }
+		// Without COM (Mono) the class of the given CLSID is the loaded class that carries that Guid.
+		internal static Type Call(Guid clsid)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT) { return Type.GetTypeFromCLSID(clsid); }
+			return typeof(WshShell).Assembly.GetTypes().FirstOrDefault(t => t.IsClass && t.GUID == clsid);
+		}
 	}
 
 	internal static class WshShortcutTypeHandleHelper

@@ -62,6 +62,7 @@ namespace App
 	internal static class FileNameReader
 	{
 		internal static string Invoke(ConfigFileSyncMappingEndPoint endPoint) { return endPoint.Name; }
+		internal static string Invoke(FileEntry entry) { return entry.DisplayName; }
 	}
 
 	internal static class TaskSentinel05

@@ -34,8 +34,8 @@ namespace App
 
         public static void ConfigureCredentials(string devId, string devKey)
         {
-            Config.DevId = devId;
-            Config.DevKey = devKey;
+            ApiConfig.DevId = devId;
+            ApiConfig.DevKey = devKey;
         }
 
         #region Public properties
@@ -228,23 +228,23 @@ namespace App
         private bool IsMachineMatch()
         {
             Activation machdata = MachineActivationData;
-            string machineId = (machdata == null) ? null : machdata.MachineId;
+            string machineId = (machdata == null) ? null : machdata.MachineData;
             return string.Equals(machineId, SecurityHelper.GetMachineId());
         }
 
         private bool IsSystemMatch()
         {
             RegistrationDetails regdata = UserRegistrationData;
-            string systemId = (regdata == null) ? null : regdata.SystemId;
+            string systemId = (regdata == null) ? null : regdata.MachineUserName;
             return string.Equals(systemId, SecurityHelper.GetSystemIdentifier());
         }
 
         private bool IsUserMatch()
         {
             Activation machdata = MachineActivationData;
-            string machineUser = (machdata == null) ? null : machdata.UserId;
+            string machineUser = (machdata == null) ? null : machdata.ActivationId.ToString();
             RegistrationDetails regdata = UserRegistrationData;
-            string registeredUser = (regdata == null) ? CurrentName.Name : regdata.UserId;
+            string registeredUser = (regdata == null) ? CurrentName.Name : regdata.ActivationId.ToString();
             return string.Equals(machineUser, registeredUser);
         }
 
@@ -321,8 +321,8 @@ namespace App
                 message = JsonHttpHelper.SendWithFallback(info, url, out signed);
                 if (signed != null)
                 {
-                    ProductId = info.ProductId;
-                    LicenseKey = info.LicenseKey;
+                    ProductId = info.License.ProductId.ToString();
+                    LicenseKey = info.License.LicenseKey;
                     LicenseStorage.SaveActivation(ProductId, signed);
                 }
             }
@@ -347,7 +347,7 @@ namespace App
             ForceIntervalSync = EmbeddedDataReader.ReadInt32(52584) != 0;
             try
             {
-                RegistrationDetails registration = SecurityHelper.DeserializeJson<RegistrationDetails>(signed.Data);
+                RegistrationDetails registration = SecurityHelper.DeserializeJson<RegistrationDetails>(signed.RegistrationData);
                 IntervalSyncStatus = (IntervalSyncStatuses)EmbeddedDataReader.ReadInt32(52588);
                 ProductActivationRequest request = new ProductActivationRequest();
                 request.ProductVersion = ApiConfig.SanitizeText(ProductVersion);
@@ -389,14 +389,14 @@ namespace App
                 (SignedActivation signed, Activation candidate) =>
                 {
                     if (!string.IsNullOrEmpty(ProductId) &&
-                        string.Equals(ProductId, candidate != null ? candidate.ProductId : CurrentName.Name))
+                        string.Equals(ProductId, candidate != null ? candidate.ProductId.ToString() : CurrentName.Name))
                     {
                         isTrial = EmbeddedDataReader.ReadInt32(79736) != 0;
                         ApplyActivation(candidate);
                     }
                     if (revalidate)
                     {
-                        return IsSignatureValid(signed.Data, signed.Signature);
+                        return IsSignatureValid(signed.ActivationData, signed.Signature);
                     }
                     return EmbeddedDataReader.ReadInt32(79740) != 0;
                 },
@@ -426,8 +426,8 @@ namespace App
             try
             {
                 SignedRegistration signed = ApiConfig.Serializer.Deserialize<SignedRegistration>(File.ReadAllText(path));
-                ApplyRegistration(SecurityHelper.DeserializeJson<RegistrationDetails>(signed.Data));
-                if (IsSignatureValid(signed.Data, signed.Signature))
+                ApplyRegistration(SecurityHelper.DeserializeJson<RegistrationDetails>(signed.RegistrationData));
+                if (IsSignatureValid(signed.RegistrationData, signed.Signature))
                 {
                     SynchronizeInterval(signed);
                     return EmbeddedDataReader.ReadInt32(52624) != 0;
@@ -463,13 +463,13 @@ namespace App
             MachineActivationData = activation;
 
             Activation machdata = MachineActivationData;
-            AdditionalData = (machdata == null) ? CurrentName.Name : machdata.Version.ToString();
+            AdditionalData = (machdata == null) ? CurrentName.Name : machdata.MachineOsVersion;
 
             machdata = MachineActivationData;
-            ProductId = (machdata == null) ? CurrentName.Name : machdata.ProductId;
+            ProductId = (machdata == null) ? CurrentName.Name : machdata.ProductId.ToString();
 
             machdata = MachineActivationData;
-            string userId = (machdata == null) ? CurrentName.Name : machdata.UserId;
+            string userId = (machdata == null) ? CurrentName.Name : machdata.ActivationId.ToString();
             EncryptionKey = SecurityHelper.EncryptText(userId);
         }
 
@@ -495,7 +495,7 @@ namespace App
 
             DateTime baseDate = IntervalBase;
             regdata = UserRegistrationData;
-            int days = (regdata == null) ? EmbeddedDataReader.ReadInt32(52656) : regdata.IntervalDays;
+            int days = (regdata == null) ? EmbeddedDataReader.ReadInt32(52656) : regdata.Interval;
             IntervalExpiryDate = baseDate.AddDays(days).Date;
 
             string key = EncryptionKey;

@@ -43,6 +43,16 @@ namespace Talnelia._360Sync.Platform
 		/// Creates the integration <paramref name="typeName"/> from the assembly <paramref name="assemblyFile"/>;
 		/// null when the assembly does not hold such an integration.
 		/// </summary>
+		/// <summary>The e-mail settings of the program's settings, made when there are none yet.</summary>
+		internal static EmailSettings CreateEmailSettings()
+		{
+			if (Settings.Email == null)
+			{
+				Settings.Email = new EmailSettings();
+			}
+			return Settings.Email;
+		}
+
 		internal static IIntegration CreateIntegration(string assemblyFile, string typeName, bool initialize)
 		{
 			return CreateIntegration(assemblyFile, typeName, initialize, new string[0]);

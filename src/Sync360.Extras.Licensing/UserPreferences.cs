@@ -13,5 +13,7 @@ namespace Talnelia.Licensing
             get => doNotSendFeatureUsageStats;
             set => doNotSendFeatureUsageStats = value;
         }
+
+        public bool OfflineMode { get; set; }
     }
 }

@@ -46,7 +46,7 @@ namespace App
         {
             licenseManager = manager;
 
-            brandPanel.Controls.Add(Brands.CreateBrandControl(licenseManager.Brand));
+            brandPanel.Controls.Add(Brands.CreateBrandControl(licenseManager.GetBranding()));
 
             RequiredProductIds = productIds ?? RequiredProductIds;
         }
@@ -248,7 +248,7 @@ namespace App
 
         bool MatchesActivation(SignedActivation signedActivation, Activation activation)
         {
-            return StringExtensions.EqualsIgnoreCase(licenseKeyTextBox.Text, SecurityHelper.EncryptText(activation.Key));
+            return StringExtensions.EqualsIgnoreCase(licenseKeyTextBox.Text, SecurityHelper.EncryptText(activation.LicenseKey));
         }
 
         void CheckLicense()
@@ -349,13 +349,13 @@ namespace App
                         throw new Exception(EmbeddedStringReader.ReadString(134356));
                 }
 
-                var licenseFilePath = licenseManager.LicenseFilePath;
+                var licenseFilePath = licenseManager.ProductId;
                 licenseManager.DeactivateMachine();
 
                 if (!KeepLicenseFilesOnDeactivate)
                 {
-                    LicenseStorage.MarkFileHidden(licenseManager.LicenseFilePath);
-                    LicenseStorage.RunActivationPrompt(licenseManager.LicenseFilePath);
+                    LicenseStorage.MarkFileHidden(licenseManager.ProductId);
+                    LicenseStorage.RunActivationPrompt(licenseManager.ProductId);
                 }
                 licenseManager.ValidateLicense();
 

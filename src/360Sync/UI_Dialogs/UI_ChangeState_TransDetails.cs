@@ -30,7 +30,7 @@ namespace App
                     ComponentDisposer.Apply(components);
                 }
             }
-            BaseDisposer.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

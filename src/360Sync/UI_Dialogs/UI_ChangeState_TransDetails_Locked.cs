@@ -34,7 +34,7 @@ namespace App
                     ComponentDisposer.Apply(components);
                 }
             }
-            BaseDisposer.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -13,7 +13,7 @@ namespace App
             ForgeConnectionData = aForgeConnectionData;
         }
 
-        protected ClientSettings ForgeConnectionData { get => m_ForgeConnectionData; private set => m_ForgeConnectionData = value; }
+        protected internal ClientSettings ForgeConnectionData { get => m_ForgeConnectionData; private set => m_ForgeConnectionData = value; }
 
         internal static JavaScriptSerializer JsonSerializer { get => new JavaScriptSerializer(); }
 

@@ -300,6 +300,14 @@ namespace Talnelia._360Sync.Platform
 			set => _port = value;
 		}
 
+		public string MailType { get; set; }
+
+		public bool UseOwa { get; set; }
+
+		public bool UseImap { get; set; }
+
+		public bool UsePop3 { get; set; }
+
 		public string FromEmail
 		{
 			get => _fromEmail;

@@ -148,7 +148,7 @@ namespace App
                     components.Dispose();
                 }
             }
-            BaseDisposer.Call(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

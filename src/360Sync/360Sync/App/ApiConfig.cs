@@ -19,6 +19,8 @@ namespace App
 
         internal static string ApiAddress { private get { return apiAddress; } set { apiAddress = value; } }
         internal static string ApiVersion { private get { return apiVersion; } set { apiVersion = value; } }
+        internal static string DevId { get; set; }
+        internal static string DevKey { get; set; }
         
         public static HttpClient CreateHttpClient()
         {

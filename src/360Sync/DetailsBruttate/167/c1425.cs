@@ -6,9 +6,9 @@ using System.ComponentModel;
 
 namespace App
 {
-	internal sealed class BrandBanner : UserControl
+	internal sealed class BrandBanner2 : UserControl
 	{
-		public BrandBanner()
+		public BrandBanner2()
         {
             this.openWebsiteOnClick = (EmbeddedDataReader.ReadInt32(39468) != 0);
 			Holder87.Invoke(this, EmbeddedDataReader.ReadInt32(39472) != 0);

@@ -119,6 +119,12 @@ namespace App
             get { return syncData; }
             set { syncData = value; }
         }
+
+        public string Company { get; set; }
+
+        public string UserName { get; set; }
+
+        public string Reference { get; set; }
     }
 
     internal sealed class License

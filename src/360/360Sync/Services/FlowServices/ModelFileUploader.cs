@@ -95,23 +95,23 @@ namespace App
 
         private ApiResponse _UploadFileToS3(IGlueUploader uploader)
         {
-            byte[] fileBytes = uploader.FileBytes;
-            long totalBytes = uploader.LocalFile.Length;
+            byte[] fileBytes = uploader.FileBuffer;
+            long totalBytes = uploader.FileToUpload.Length;
 
             ApiResponse response = Dune2.CurrentProfile;
             long lastByteSent = 0, currByteIndex = 0;
             int currPart = 0;
-            int partLength = (int)Math.Ceiling((float)totalBytes / (float)uploader.ChunkSize + EmbeddedDataReader.ReadDouble(73896));
+            int partLength = (int)Math.Ceiling((float)totalBytes / (float)uploader.CHUNK_SIZE + EmbeddedDataReader.ReadDouble(73896));
             if (partLength == 0) partLength = 1;
             int uploadedByteSize = 0;
             while (uploadedByteSize < totalBytes)
             {
                 long bytesLeft = totalBytes - lastByteSent;
                 long currentChunkSize;
-                if (bytesLeft > uploader.ChunkSize)
+                if (bytesLeft > uploader.CHUNK_SIZE)
                 {
                     // Si el tamaño de los bytes que quedan es mayor que el tamaño de la parte, se usa el tamaño de la parte
-                    currentChunkSize = uploader.ChunkSize;
+                    currentChunkSize = uploader.CHUNK_SIZE;
                 }
                 else
                 {
@@ -136,7 +136,7 @@ namespace App
                 currByteIndex += currentChunkSize;
                 lastByteSent += currentChunkSize;
                 currPart += 1;
-                uploadedByteSize += uploader.ChunkSize;
+                uploadedByteSize += uploader.CHUNK_SIZE;
             }
 
             return response;

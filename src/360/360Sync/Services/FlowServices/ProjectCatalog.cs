@@ -25,6 +25,12 @@ namespace App
             set { _projectList = value; }
         }
 
+        public List<GlueProjectListResponseDto_V1> Projects
+        {
+            get { return _projectList; }
+            set { _projectList = value; }
+        }
+
         public ProjectInfoResponseDto_V1 ProjectInfo
         {
             get { return _projectInfo; }

@@ -26,6 +26,12 @@ namespace App
 			}
 		}
 
+		/// <summary>Whether the token's expiry time is reached, so it must be refreshed</summary>
+		public static bool IsSet(this OAuthToken token)
+		{
+			return !token.IsValid();
+		}
+
 		public static Dictionary<string, object> ToPropertyDictionary(this object source)
 		{
 			return DictionaryCaster05.CastToDictionary05(source);

@@ -50,7 +50,7 @@ namespace App {
 				return;
 			}
 			try {
-				var settings = new EmailSettings(hostTextBox.Text,Convert.ToInt32(portUpDown.Value),testModeCheckBox.Checked,userTextBox.Text,passwordTextBox.Text,tagTextBox.Text);
+				var settings = new EmailSettings(hostTextBox.Text,Convert.ToInt32(portUpDown.Value),testModeCheckBox.Checked,tagTextBox.Text,userTextBox.Text,passwordTextBox.Text);
 				string subject = EmbeddedStringReader.ReadString(43905);
 				string body = EmbeddedStringReader.ReadString(43930);
 				DateTime now = DateTime.Now;
@@ -64,12 +64,12 @@ namespace App {
 		internal static EmailSettingsForm CreateWithSettings() {
 			var form = new EmailSettingsForm();
 			var settings = Talnelia._360Sync.Platform.Program.CreateEmailSettings();
-			form.hostTextBox.Text = settings.SmtpServer;
-			form.portUpDown.Value = settings.SmtpPort;
-            form.testModeCheckBox.Checked = settings.TestMode;
-			form.userTextBox.Text = settings.SmtpUser;
-			form.passwordTextBox.Text = settings.SmtpPassword;
-			form.tagTextBox.Text = settings.UserTag;
+			form.hostTextBox.Text = settings.Server;
+			form.portUpDown.Value = settings.Port;
+            form.testModeCheckBox.Checked = settings.UseSSL;
+			form.userTextBox.Text = settings.UserName;
+			form.passwordTextBox.Text = settings.Password;
+			form.tagTextBox.Text = settings.FromEmail;
 			form.mailTypeTextBox.Text = Program.Settings.Email.MailType;
 			form.owaCheckBox.Checked = Program.Settings.Email.UseOwa;
 			form.imapCheckBox.Checked = Program.Settings.Email.UseImap;
@@ -445,7 +445,7 @@ namespace App {
 			// 
 			// saveButton
 			// 
-			saveButton.Image = Properties.Resources.Save;
+			saveButton.Image = Talnelia._360Sync.WindowsSync.Properties.Resources.Save;
 			saveButton.ImageTransparentColor = Color.FromArgb(((int) (((byte) (255)))), ((int) (((byte) (0)))), ((int) (((byte) (255)))));
 			saveButton.Name = EmbeddedStringReader.ReadString(27307);
 			saveButton.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(16340), EmbeddedDataReader.ReadInt32(16344));
@@ -459,7 +459,7 @@ namespace App {
 			// 
 			// testButton
 			// 
-			testButton.Image = Properties.Resources.TestEmail;
+			testButton.Image = Talnelia._360Sync.WindowsSync.Properties.Resources.Edit;
 			testButton.ImageTransparentColor = Color.FromArgb(((int) (((byte) (255)))), ((int) (((byte) (0)))), ((int) (((byte) (255)))));
 			testButton.Name = EmbeddedStringReader.ReadString(45150);
 			testButton.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(16356), EmbeddedDataReader.ReadInt32(16360));
