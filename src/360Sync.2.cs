@@ -221,6 +221,7 @@ namespace App
 	}
 	internal sealed class DefaultHolder31
 	{
+		internal static int Invoke(System.IntPtr ptr) { return System.Runtime.InteropServices.Marshal.ReadInt32(ptr); }
 		internal static readonly DefaultHolder31 Default;
 	}
 	internal sealed class DefaultHolder32
@@ -342,6 +343,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder563
 	{
+		internal static string Execute(System.Security.Principal.WindowsIdentity identity) { return identity.Name; }
 		protected internal static readonly InstanceHolder563 Instance;
 	}
 	internal sealed class DefaultHolder57

@@ -376,6 +376,7 @@ namespace App
 			Instance = new ConstantHolder48();
 	}
     internal sealed class ConstantHolder49 {
+		internal static void Invoke(NativeMethods.SafeTokenHandle handle) { handle.Dispose(); }
 		internal static readonly ConstantHolder49
 			Instance = new ConstantHolder49();
 		protected internal static readonly ConstantHolder49

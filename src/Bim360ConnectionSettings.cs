@@ -25,7 +25,7 @@ namespace Talnelia._360Sync.Platform
             Password = "";
             Timeout = 60;
             GlueCompanyId = "";
-            FieldServer = FieldClient.ApiServerLocation.Production.ToString();
+            FieldServer = FieldClient.ApiServerLocation.US.ToString();
             ForgeServer = Talnelia.Bim360.Forge.ServerLocation.Development.ToString();
             ForgeHQClientId = "";
             ForgeHQClientSecret = "";

@@ -345,6 +345,7 @@ namespace App {
         protected internal static readonly InstanceHolder33 SharedInstance;
     }
     internal sealed class InstanceHolder24 {
+        internal static void Invoke(System.IntPtr ptr, byte value) { System.Runtime.InteropServices.Marshal.WriteByte(ptr, value); }
         internal static readonly InstanceHolder24 Instance;
     }
     internal sealed class InstanceHolder41 {
@@ -394,6 +395,7 @@ namespace App {
         internal static readonly InstanceHolder422 Instance;
     }
     internal sealed class InstanceHolder98 {
+        internal static long Invoke(ref System.IntPtr ptr) { return ptr.ToInt64(); }
         internal static readonly InstanceHolder98 Instance;
     }
     internal sealed class InstanceHolder1092 {
@@ -420,6 +422,7 @@ namespace App {
         protected internal static readonly InstanceHolder36 SharedInstance;
     }
     internal sealed class InstanceHolder75 {
+        internal static string Invoke() { return "Negative length not allowed."; }
         internal static readonly InstanceHolder75 Instance;
     }
     internal sealed class InstanceHolder512 {

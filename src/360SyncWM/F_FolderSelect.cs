@@ -25,7 +25,7 @@ namespace App {
         public FolderPickerForm(FieldClient connection, string viewPath, bool select = true) {
             InitializeComponent();
             this.connection = connection;
-            this.connection.SetViewPath(viewPath);
+            this.connection.ProjectId = viewPath;
             AllowRootSelection = EmbeddedDataReader.ReadInt32(72624) != 0;
             AllowPhotosModelsSelection = EmbeddedDataReader.ReadInt32(72628) != 0;
             Text = EmbeddedStringReader.ReadString(269860);
@@ -63,7 +63,7 @@ namespace App {
             string filename = SelectedPath;
             string foldername = ControlExtensions.PromptForInput(string.Format(EmbeddedStringReader.ReadString(138794), filename), EmbeddedStringReader.ReadString(138932), "");
             if (!string.IsNullOrEmpty(foldername)) {
-                TreeNode node = CreateFolderNode(connection.GetFolder(string.Concat(filename, EmbeddedStringReader.ReadString(14077), foldername)).FullName);
+                TreeNode node = CreateFolderNode(connection.GetFolder(string.Concat(filename, EmbeddedStringReader.ReadString(14077), foldername)).path);
                 folderList.SelectedNode.Nodes.Add(node);
                 FolderAdded = EmbeddedDataReader.ReadInt32(72280) != 0;
             }

@@ -31,3 +31,30 @@ namespace App
 		internal static string Invoke(string value) { return Uri.EscapeDataString(value ?? ""); }
 	}
 }
+
+namespace App
+{
+	internal static class DefaultSubstitute
+	{
+		internal static void Invoke(FileUploadRequest target, string value) { target.AuthorizationToken = value; }
+	}
+
+	internal static class FolderEntryLabel
+	{
+		internal static string Get(FolderEntry entry) { return entry.path; }
+	}
+}
+
+namespace App
+{
+	internal static class Holder242
+	{
+		internal static ClientCredentials Invoke(ClientSettings settings) { return settings.Credentials; }
+		internal static ClientCredentials GetCredentials(ClientSettings settings) { return settings.Credentials; }
+	}
+
+	internal static class StaticHolder063
+	{
+		internal static bool Invoke(System.Collections.Generic.Dictionary<string, object> dictionary, string key, out object value) { return dictionary.TryGetValue(key, out value); }
+	}
+}

@@ -419,7 +419,7 @@ namespace App
             string method    = "POST";
             bool includeTicket = false;
             bool includeClientHeaders = false;
-            var timeStamp       = jsonSerializer.Deserialize<ServerTimestamp>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false)).Timestamp;
+            var timeStamp       = jsonSerializer.Deserialize<ServerTimestamp>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false)).current_date;
             return ParseDate(timeStamp);
         }
 
@@ -690,7 +690,7 @@ namespace App
             bool includeClientHeaders = false;
             var customRequestHeaders = BuildParameters(includeTicket, includeClientHeaders, null);
             List<Talnelia.Bim360.Field.Folder> folders = jsonSerializer.Deserialize<List<Talnelia.Bim360.Field.Folder>>(GetResponseText(uri, method, customRequestHeaders, false));
-            return folders.Select(f => f.name).ToArray();
+            return folders.Select(f => f.path).ToArray();
         }
 
         /// <summary>
@@ -763,7 +763,7 @@ namespace App
             bool includeClientHeaders = false;
             var customRequestHeaders = new[] { Tuple.Create("folder_id", folderPath) };
             var deleteResponse  = jsonSerializer.Deserialize<DeleteFolderResponse>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, customRequestHeaders), true));
-            return deleteResponse.DeletedObjects;
+            return deleteResponse.documents_deleted;
         }
         #endregion
 

@@ -38,9 +38,9 @@ namespace App
     }
     internal sealed class ObfuscatedArrayFactory04
     {
-        internal static ColumnInfo[] CreateArrayOf04(int value)
+        internal static Microsoft.Win32.TaskScheduler.TaskFolder[] CreateArrayOf04(int value)
         {
-            return new ColumnInfo[value];
+            return new Microsoft.Win32.TaskScheduler.TaskFolder[value];
         }
     }
     internal sealed class NullableIntResetter

@@ -10,6 +10,8 @@ namespace App
         public string login { get; set; }
 
         public string name { get; set; }
+
+        public long Id { get { return id; } }
     }
 
     /// <summary>
@@ -26,6 +28,12 @@ namespace App
         public string project_number { get; set; }
 
         public bool active { get; set; }
+
+        public long Id { get { return id; } }
+
+        public string Name { get { return name; } }
+
+        public bool IsActive { get { return active; } }
     }
 
     /// <summary>
