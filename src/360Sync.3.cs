@@ -197,6 +197,7 @@ namespace App
 			Instance = new ConstantHolder1162();
 	}
     internal sealed class ConstantHolder1172 {
+		internal static void Invoke(FileItemInfo item, ResourceLink value) { item.Thumbnails = value; }
 		protected internal static readonly ConstantHolder1172
 			Shared = new ConstantHolder1172();
 	}
@@ -547,6 +548,7 @@ namespace App
 			Instance = new ConstantHolder87();
 	}
     internal sealed class ConstantHolder88 {
+		internal static void Invoke(FileItemInfo item, ResourceLink value) { item.Storage = value; }
 		protected internal static readonly ConstantHolder88
 			Shared = new ConstantHolder88();
 	}

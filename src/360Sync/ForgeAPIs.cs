@@ -59,6 +59,7 @@ namespace App
         public string Type { get; set; }
         public string Name { get; set; }
         public string Id { get; set; }
+        public string ProjectId { get => Id; set => Id = value; }
         public string SelfUrl { get; set; }
         public string ForgeType { get; set; }
         public ProjectType ProjectType { get; set; }
@@ -72,6 +73,7 @@ namespace App
         public string RawJsonResponse { get; set; }
         public string Type { get; set; }
         public string Id { get; set; }
+        public string ObjectId { get => Id; set => Id = value; }
         public string UploadFolderId { get; set; }
         public string UploadFolderLink { get; set; }
 

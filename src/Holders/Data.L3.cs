@@ -29,6 +29,7 @@ namespace App
 	internal static class Builder
 	{
 		internal static string Invoke(string value) { return Uri.EscapeDataString(value ?? ""); }
+		internal static string Build(string value) { return Uri.EscapeDataString(value ?? ""); }
 	}
 }
 

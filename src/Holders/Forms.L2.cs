@@ -75,3 +75,11 @@ namespace App
 		internal static void Invoke(Form form) { form.Close(); }
 	}
 }
+
+namespace App
+{
+	internal static class Verifier
+	{
+		internal static DialogResult Invoke(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+	}
+}

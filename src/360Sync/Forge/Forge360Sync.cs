@@ -48,6 +48,14 @@ namespace App
 
         public bool IsAuthorized() => HandleException<bool>(CheckAuthorization);
 
+        private bool CheckAuthorization()
+        {
+            var client = new FileTransferClient(ForgeConnectionData);
+            ForgeConnectionData.Credentials.Token = client.GetCurrent();
+            ForgeConnectionData.RefreshAuthenticationToken = CheckAuthorization;
+            return ForgeConnectionData.Credentials.Token != null;
+        }
+
         public bool TryDownloadFile(string token, Action<string> statusOut)
         {
             var state = new DownloadState();
@@ -66,7 +74,7 @@ namespace App
         /// <summary>
         /// Return the available hubs.
         /// </summary>
-        public IEnumerable<Hub> GetProjects() => HandleException(() => new ForgeHubsClient(ForgeConnectionData).GetHubs().ToList());
+        public IEnumerable<Hub> GetProjects() => HandleException(() => new ForgeHubsClient(ForgeConnectionData).GetHubs().Hubs);
 
         /// <summary>
         /// Return the hub with the given id.
@@ -81,7 +89,7 @@ namespace App
         /// </summary>
         public void SetActiveProject(Hub hub) => HandleException(() =>
         {
-            hub.Projects = new ForgeHubsClient(ForgeConnectionData).GetProjects(hub.Id).ToList();
+            hub.Projects = new ForgeHubsClient(ForgeConnectionData).GetProjects(hub.Id).Projects;
         });
 
         public UserProfile2 FindFolder(string hubId, string projectId) => HandleException(() => new HubItemClient(ForgeConnectionData).FetchFirstItem(hubId, projectId));
@@ -155,7 +163,7 @@ namespace App
             if (string.Equals(node.Id, project.RootFolderId))
                 return EmbeddedStringReader.ReadString(14332);
 
-            Folder2 parent = GetNode(project.ProjectId, node.ParentId);
+            Folder2 parent = GetNode(project.ProjectId, node.ParentFolderId);
             string path = string.Concat(GetNodeDisplayName(project, parent), EmbeddedStringReader.ReadString(14077), node.Name);
 
             if (path.StartsWith(EmbeddedStringReader.ReadString(14332)))
@@ -268,7 +276,7 @@ namespace App
         /// </summary>
         public FileItemInfo GetLatestVersion(Folder2 node, string fileName) => HandleException(() =>
         {
-            ProjectType type = node.ProjectId.GetProjectType();
+            ProjectType type = ForgeConnectionBase.GetForgeProjectType(node.ProjectId);
 
             if (type != default(ProjectType))
                 throw new NotSupportedException(string.Format(EmbeddedStringReader.ReadString(291111), type.ToString()));
@@ -324,7 +332,7 @@ namespace App
 
             IEnumerable<FileItemInfo> candidates = node.Files
                 .SelectMany(p => p.Versions)
-                .Where(p => string.Equals(fileName, p.FileName, (StringComparison)EmbeddedDataReader.ReadInt32(80540)));
+                .Where(p => string.Equals(fileName, p.Name, (StringComparison)EmbeddedDataReader.ReadInt32(80540)));
 
             FileItemInfo match = candidates
                 .Where(p => p.VersionNumber == (version != EmbeddedDataReader.ReadInt32(80536) ? version : p.VersionNumber))
@@ -334,7 +342,7 @@ namespace App
             if (match == null)
                 return EmbeddedDataReader.ReadInt32(80532) != 0;
 
-            return DownloadFile(match.Storage.Href, localPath);
+            return DownloadFile(match.Storage.Url, localPath);
         });
 
         /// <summary>
@@ -506,6 +514,17 @@ namespace App
             public string Token;
             public EventHandler<string> StatusHandler;
             public Func<bool> RetryHandler;
+
+            internal bool Run()
+            {
+                var client = new FileTransferClient(Owner.ForgeConnectionData);
+                StatusHandler = OnStatusChanged;
+                client.StatusChanged += StatusHandler;
+                Owner.ForgeConnectionData.Credentials.Token = client.GetItem(Token);
+                RetryHandler = RetryWithRefreshToken;
+                Owner.ForgeConnectionData.RefreshAuthenticationToken = RetryHandler;
+                return Owner.ForgeConnectionData.Credentials.Token != null;
+            }
 
             internal void OnStatusChanged(object sender, string status)
             {

@@ -232,6 +232,8 @@ namespace App
 				this.childItems = value;
 			}
 		}
+		public List<FileEntry> Files { get => ChildItems; set => ChildItems = value; }
+		public List<Folder2> Children { get => ChildFolders; set => ChildFolders = value; }
 		public List<Folder2> ChildFolders
 		{
 			get

@@ -9,7 +9,7 @@ namespace App
 {
     internal static class ApiConfig
     {
-        private static string apiAddress = "https://api.syncvendor.example";
+        private static string apiAddress = System.Configuration.ConfigurationManager.AppSettings["LicenceApiAddress"] ?? "https://api.syncvendor.example";
         private static string apiVersion = "1";
 
         public static JavaScriptSerializer Serializer

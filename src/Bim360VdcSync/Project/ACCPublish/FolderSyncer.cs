@@ -54,10 +54,10 @@ namespace App
                 HttpWebRequest request = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140649), Peak.Call(EmbeddedStringReader.ReadString(271577), SingletonHolder1063.Invoke(folder), FolderIdReader.Invoke(folder)), Aurora.Call(typeFilter, InstanceHolder11.Call(EmbeddedStringReader.ReadString(271660), pageOffset)), null, null, ServiceHolder018.Payload);
                 HttpExtensions.ConfigureDecompression(request, ConstantHolder1022.Call(this), EmbeddedDataReader.ReadInt32(73360) != 0);
                 responseJson = HttpHelper.WriteBodyAndReadResponse(request, CurrentName.Name);
-                StaticHolder063.Invoke(ForgeConnectionBase.JsonSerializer.Deserialize<Dictionary<string, object>>(responseJson), EmbeddedStringReader.ReadString(271727), ref value);
+                StaticHolder063.Invoke(ForgeConnectionBase.JsonSerializer.Deserialize<Dictionary<string, object>>(responseJson), EmbeddedStringReader.ReadString(271727), out value);
                 hasMore = (StringChecker.Call(HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(value, EmbeddedStringReader.ReadString(271738)), EmbeddedStringReader.ReadString(271747))) ? 1 : 0) == EmbeddedDataReader.ReadInt32(73364);
                 pageOffset += EmbeddedDataReader.ReadInt32(73368);
-                StaticHolder063.Invoke(ForgeConnectionBase.JsonSerializer.Deserialize<Dictionary<string, object>>(responseJson), EmbeddedStringReader.ReadString(59059), ref value);
+                StaticHolder063.Invoke(ForgeConnectionBase.JsonSerializer.Deserialize<Dictionary<string, object>>(responseJson), EmbeddedStringReader.ReadString(59059), out value);
                 if (value == null)
                 {
                     return;
@@ -178,7 +178,7 @@ namespace App
                 result = HttpExtensions.ToDictionaryAtPath(result, EmbeddedStringReader.ReadString(59059));
             }
             object id = ServiceHolder018.Payload;
-            StaticHolder063.Invoke(result, EmbeddedStringReader.ReadString(106927), ref id);
+            StaticHolder063.Invoke(result, EmbeddedStringReader.ReadString(106927), out id);
             return StringCaster.CastToString(id);
         }
         private static string BuildPrimaryStorageBody(string fileName, string parentFolderId)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Security;
 using Talnelia._360Sync.Platform;
 using Talnelia._360Sync.Platform.Extension;
-using Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
+using static Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
 
 namespace App
 {

@@ -4,9 +4,9 @@ namespace Talnelia.Bim360.Forge
 {
 	public enum ProjectType
 	{
-		UNKNOWN,
+		DOCUMENT_MANAGEMENT,
 		PROJECTS,
-		DOCUMENT_MANAGEMENT
+		UNKNOWN
 	}
 
 	public enum ServerLocation

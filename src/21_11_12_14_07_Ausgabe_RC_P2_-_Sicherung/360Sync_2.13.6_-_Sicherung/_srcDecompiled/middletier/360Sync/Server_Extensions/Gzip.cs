@@ -18,7 +18,7 @@ namespace App
 
 		protected override WebRequest GetWebRequest(Uri address)
 		{
-			WebRequest webRequest = InstanceHolder92.Call(this, address);
+			WebRequest webRequest = base.GetWebRequest(address);
 			if (HttpWebRequestTryCaster.TryCast(webRequest) != null)
 			{
 				Slot34.Invoke(HttpWebRequestCaster.Cast(webRequest), decompression);

@@ -16,7 +16,7 @@ namespace App
         {
             HttpWebRequest httpWebRequest = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140649), string.Format(EmbeddedStringReader.ReadString(272490), projectId, itemId), null, null, null, ServiceHolder018.Payload);
 
-            HttpExtensions.ConfigureDecompression(httpWebRequest, Settings, EmbeddedDataReader.ReadInt32(73404) != 0);
+            HttpExtensions.ConfigureDecompression(httpWebRequest, ForgeConnectionData, EmbeddedDataReader.ReadInt32(73404) != 0);
 
             var responseContent = HttpHelper.WriteBodyAndReadResponse(httpWebRequest, CurrentName.Name);
 
@@ -52,7 +52,7 @@ namespace App
 
                 HttpWebRequest request = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140704), url, null, null, EmbeddedStringReader.ReadString(271932), body);
 
-                HttpExtensions.ConfigureDecompression(request, Settings, EmbeddedDataReader.ReadInt32(73416) != 0);
+                HttpExtensions.ConfigureDecompression(request, ForgeConnectionData, EmbeddedDataReader.ReadInt32(73416) != 0);
 
                 string result = HttpHelper.WriteBodyAndReadResponse(request, body);
 
@@ -86,7 +86,7 @@ namespace App
 
             HttpWebRequest request = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140704), url, null, null, EmbeddedStringReader.ReadString(271932), body);
 
-            HttpExtensions.ConfigureDecompression(request, Settings, EmbeddedDataReader.ReadInt32(73432) != 0);
+            HttpExtensions.ConfigureDecompression(request, ForgeConnectionData, EmbeddedDataReader.ReadInt32(73432) != 0);
 
             string result = HttpHelper.WriteBodyAndReadResponse(request, body);
 

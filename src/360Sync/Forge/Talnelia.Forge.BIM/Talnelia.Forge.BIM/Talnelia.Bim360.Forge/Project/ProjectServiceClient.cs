@@ -15,7 +15,7 @@ namespace App
         {
             HttpWebRequest httpWebRequest = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140649), EmbeddedStringReader.ReadString(272402), null, null, null, ServiceHolder018.Payload);
 
-            HttpExtensions.ConfigureDecompression(httpWebRequest, Settings, EmbeddedDataReader.ReadInt32(73396) != 0);
+            HttpExtensions.ConfigureDecompression(httpWebRequest, ForgeConnectionData, EmbeddedDataReader.ReadInt32(73396) != 0);
 
             var responseContent = HttpHelper.WriteBodyAndReadResponse(httpWebRequest, CurrentName.Name);
 
@@ -28,7 +28,7 @@ namespace App
         {
             HttpWebRequest httpWebRequest = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140649), string.Format(EmbeddedStringReader.ReadString(272433), hubId), null, null, null, ServiceHolder018.Payload);
 
-            HttpExtensions.ConfigureDecompression(httpWebRequest, Settings, EmbeddedDataReader.ReadInt32(73400) != 0);
+            HttpExtensions.ConfigureDecompression(httpWebRequest, ForgeConnectionData, EmbeddedDataReader.ReadInt32(73400) != 0);
 
             var responseContent = HttpHelper.WriteBodyAndReadResponse(httpWebRequest, CurrentName.Name);
 

@@ -15,7 +15,7 @@ namespace App
         {
             HttpWebRequest httpWebRequest = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140649), string.Format(EmbeddedStringReader.ReadString(275555), hubId, projectId), null, null, null, ServiceHolder018.Payload);
 
-            HttpExtensions.ConfigureDecompression(httpWebRequest, Settings, EmbeddedDataReader.ReadInt32(73436) != 0);
+            HttpExtensions.ConfigureDecompression(httpWebRequest, ForgeConnectionData, EmbeddedDataReader.ReadInt32(73436) != 0);
 
             var responseContent = HttpHelper.WriteBodyAndReadResponse(httpWebRequest, CurrentName.Name);
 
@@ -30,7 +30,7 @@ namespace App
 
             HttpWebRequest request = HttpHelper.CreateRequest(EmbeddedStringReader.ReadString(140704), string.Format(EmbeddedStringReader.ReadString(275620), projectId), null, EmbeddedStringReader.ReadString(271932), EmbeddedStringReader.ReadString(271932), body);
 
-            HttpExtensions.ConfigureDecompression(request, Settings, EmbeddedDataReader.ReadInt32(73440) != 0);
+            HttpExtensions.ConfigureDecompression(request, ForgeConnectionData, EmbeddedDataReader.ReadInt32(73440) != 0);
 
             string result = HttpHelper.WriteBodyAndReadResponse(request, body);
 
