@@ -510,6 +510,7 @@ namespace App
 	}
 	internal sealed class DefaultHolder93
 	{
+		internal static Talnelia.Util.Logging.Logger Invoke(IntegrationBase integration) { return integration.Log; }
 		internal static readonly DefaultHolder93 Default;
 	}
 	internal sealed class InstanceHolder943

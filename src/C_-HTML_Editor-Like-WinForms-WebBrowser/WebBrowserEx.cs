@@ -17,7 +17,7 @@ namespace App {
             // Map an external object's events to their event handlers
             // on the WebBrowser control.
             this.m_cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ActiveXInstance, m_content
-                , typeof(Talnelia.Bim360.Forge.Dialogs.IWebBrowserEvents2));
+                , typeof(Talnelia.Bluebeam.IWebBrowserEvents2));
         }
         [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
         protected override void DetachSink() {
@@ -46,7 +46,7 @@ namespace App {
             if (handler != null)
                 handler(this, e);
         }
-        private sealed class EventSink : System.Runtime.InteropServices.StandardOleMarshalObject, Talnelia.Bim360.Forge.Dialogs.IWebBrowserEvents2 {
+        private sealed class EventSink : System.Runtime.InteropServices.StandardOleMarshalObject, Talnelia.Bluebeam.IWebBrowserEvents2 {
             private ObservableWebBrowser browser;
             public EventSink(ObservableWebBrowser browser) {
                 this.browser = browser;

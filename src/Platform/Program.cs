@@ -243,7 +243,7 @@ namespace Talnelia._360Sync.Platform
 			{
 				throw new FileNotFoundException(string.Concat("Configuration file not found: ", configPath), configPath);
 			}
-			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Load(configPath).Root;
+			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Parse(System.IO.File.ReadAllText(configPath)).Root;
 			bool isPublishModel = root.Name.LocalName == typeof(ConfigPublishModel).Name;
 			string pluginFile = (string)root.Element("DisplayName");
 			string pluginType = (string)root.Element("IntegrationType");

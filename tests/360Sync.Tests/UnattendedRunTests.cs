@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Talnelia._360Sync.WindowsSync;
 using Xunit;
+using File = System.IO.File;
 
 namespace Talnelia._360Sync.Tests
 {
@@ -27,8 +28,10 @@ namespace Talnelia._360Sync.Tests
 			var mapping = new ConfigFileSyncMapping { Name = name, Enabled = true };
 			mapping.Source.Name = "Windows File Sync";
 			mapping.Source.ProjectId = source;
+			mapping.Source.FolderId = source;
 			mapping.Destination.Name = "Windows File Sync";
 			mapping.Destination.ProjectId = target;
+			mapping.Destination.FolderId = target;
 			return mapping;
 		}
 

@@ -10,7 +10,7 @@ using System.Diagnostics;
 using System.Web;
 using System.Dynamic;
 using System.Runtime.InteropServices;
-using Talnelia.Bim360.Forge.Dialogs;
+using Talnelia.Bluebeam;
 using System.IO;
 using Microsoft.Win32;
     internal sealed class AuthenticationForm2 : Form {

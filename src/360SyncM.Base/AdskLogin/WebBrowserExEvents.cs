@@ -1,4 +1,4 @@
-using Talnelia.Procore;
+using Talnelia.Bluebeam;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 

@@ -112,3 +112,12 @@ namespace App
         }
     }
 }
+
+namespace App
+{
+    /// <summary>Handles a browser's failed navigation.</summary>
+    internal delegate void StatusChangedHandler(object sender, NavigateErrorEventArgs e);
+
+    /// <summary>Handles a failed navigation of the extended browser.</summary>
+    internal delegate void NavigateErrorEventHandler(object sender, NavigateErrorEventArgs2 e);
+}

@@ -119,7 +119,7 @@ namespace App
 			}
 			while (closure.FetchNextPage())
 			{
-				IEnumerable<PageTitlePair<string, string>> pairs = closure.ResultTable.ResultRows.Select((IDictionary<string, object> row) => new PageTitlePair<string, string>(Convert.ToString(row["Size"]), Convert.ToString(row["title"])));
+				IEnumerable<PageTitlePair<string, string>> pairs = closure.ResultTable.ResultRows.Select((IDictionary<string, object> row) => new PageTitlePair<string, string>(Convert.ToString(row["Path"]), Convert.ToString(row["title"])));
 				foreach (PageTitlePair<string, string> current in pairs.Where(closure.FilterPredicate ?? (closure.FilterPredicate = closure.IsMissingKey)))
 				{
 					closure.Properties.Add(current.Key, current.Value);
@@ -233,7 +233,7 @@ namespace App
 		private static void EnsureLoaded<T>(T clientObject) where T : ClientObject
 		{
 			dynamic item = clientObject;
-			if (!item.UniqueProjectId("") || !item.UniqueProjectId(""))
+			if (!item.IsPropertyAvailable("Name") || !item.IsPropertyAvailable("ServerRelativePath"))
 			{
 				if (typeof(T) == typeof(Microsoft.SharePoint.Client.File))
 				{
@@ -271,7 +271,7 @@ namespace App
 			{
 				this.logger.Debug("Opened Filestream");
 				FileCollection files = folder.Files;
-				ResourcePath path = ResourcePath.FromDecodedUrl(string.Concat(folder.ServerRelativePath.DecodedUrl, "ServerRelativeUrl", Path.GetFileName(localPath)));
+				ResourcePath path = ResourcePath.FromDecodedUrl(string.Concat(folder.ServerRelativePath.DecodedUrl, "/", Path.GetFileName(localPath)));
 				FileCollectionAddParameters parameters = new FileCollectionAddParameters();
 				parameters.Overwrite = overwrite;
 				Microsoft.SharePoint.Client.File result = files.AddUsingPath(path, parameters, fileStream);
@@ -304,7 +304,7 @@ namespace App
 				return folder;
 			}
 			this.logger.Debug("Creating {0}", name);
-			Folder newFolder = parent.Folders.AddUsingPath(ResourcePath.FromDecodedUrl(string.Concat(parent.ServerRelativePath.DecodedUrl, "ServerRelativeUrl", name)), new FolderCollectionAddParameters());
+			Folder newFolder = parent.Folders.AddUsingPath(ResourcePath.FromDecodedUrl(string.Concat(parent.ServerRelativePath.DecodedUrl, "/", name)), new FolderCollectionAddParameters());
 			ClientRuntimeContext context = parent.Context;
 			context.Load<Folder>(newFolder);
 			context.ExecuteQuery();

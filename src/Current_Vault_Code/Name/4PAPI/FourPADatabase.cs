@@ -14,8 +14,9 @@ namespace App
         {
             try
             {
-                if (value != null && value.IndexOf('<') < 0 && File.Exists(value))
+                if (value != null && value.IndexOf('<') < 0)
                 {
+                    if (!File.Exists(value)) return default(T);
                     value = File.ReadAllText(value);
                 }
                 if (validateRegistration)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Talnelia._360Sync.Integration.Connections._360Processes.WorkflowAssignments;
 using Talnelia._360Sync.Platform.Extension;
 using FourProjectsAPI;
 
@@ -8,10 +7,10 @@ namespace App
 {
     internal sealed class IntegrationProvider : IntegrationBase
     {
-        public override Type SettingsType => typeof(WorkflowAssignmentsConnectionSettings);
-        public override Type ConnectionType => typeof(WorkflowAssignmentsConnectionForm);
-        public override IntegrationExtensions.Requirements Requirements => IntegrationExtensions.Requirements.Online;
-        public override string ExtensionName => IntegrationExtensions.Requirements.Online.GetDemands();
+        public override Type SettingsType => typeof(Talnelia._360Sync.Platform.Bim360ConnectionSettings);
+        public override Type ConnectionType => typeof(ForgeProjectClient);
+        public override IntegrationExtensions.Requirements Requirements => IntegrationExtensions.Requirements.Bim360HQ;
+        public override string ExtensionName => IntegrationExtensions.Requirements.Bim360HQ.RequirementDisplayString();
         public override string[] SupportedFormats => new string[]
         {
             @"2. CONNECTION SETUPS" + @"\" + "360 > Process improvements",
@@ -21,7 +20,7 @@ namespace App
 
         protected override void SetConnections(params IIntegrationConnection[] connections)
         {
-            Base = connections.GetConnection<ForgeProjectClient>(x => x.Connected);
+            Connection = connections.GetConnection<ForgeProjectClient>(x => x.IsAuthorized());
         }
     }
 }
