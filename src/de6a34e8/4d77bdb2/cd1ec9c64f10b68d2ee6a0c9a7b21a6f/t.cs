@@ -50,20 +50,6 @@ namespace App
             value = default(int?);
         }
     }
-    internal sealed class TypeHandleHelper062
-    {
-        internal static RuntimeTypeHandle GetTypeHandle06()
-        {
-            return typeof(HandleTarget06).TypeHandle;
-        }
-    }
-    internal sealed class TypeHandleHelper072
-    {
-        internal static RuntimeTypeHandle GetTypeHandle07()
-        {
-            return typeof(HandlerBase).TypeHandle;
-        }
-    }
     internal sealed class DescriptionAttributeCaster
     {
         internal static System.ComponentModel.DescriptionAttribute TryCastToDescriptionAttribute(object value)
@@ -85,25 +71,11 @@ namespace App
             return value.Length;
         }
     }
-    internal sealed class BhvCfgArrayCounter
-    {
-        internal static UIntPtr CountOfBhvCfgs(BhvCfg[] value)
-        {
-            return new UIntPtr((uint)value.Length);
-        }
-    }
     internal sealed class NameConverter
     {
         internal static string ConvertToName(ComValueRef value)
         {
             return ComValueRef.GetName(value);
-        }
-    }
-    internal sealed class TypeHandleHelper142
-    {
-        internal static RuntimeTypeHandle GetTypeHandle14()
-        {
-            return typeof(HandleTarget14).TypeHandle;
         }
     }
     internal sealed class TypeHandleHelper152
@@ -176,13 +148,6 @@ namespace App
             return (System.ComponentModel.DescriptionAttribute[])value;
         }
     }
-    internal sealed class CastTarget29Caster
-    {
-        internal static KeyValueEntry CastToCastTarget29(object value)
-        {
-            return (KeyValueEntry)value;
-        }
-    }
     internal sealed class SynchronizeInvokeCaster
     {
         internal static System.ComponentModel.ISynchronizeInvoke TryCastToSynchronizeInvoke(object value)
@@ -239,20 +204,6 @@ namespace App
             return (Talnelia.Bim360.Field.File)value;
         }
     }
-    internal sealed class CastTarget44Caster
-    {
-        internal static ITriggerDefinition CastToCastTarget44(object value)
-        {
-            return (ITriggerDefinition)value;
-        }
-    }
-    internal sealed class TypeHandleHelper45
-    {
-        internal static RuntimeTypeHandle GetTypeHandle45()
-        {
-            return typeof(HandleTarget45).TypeHandle;
-        }
-    }
     internal sealed class EnumerableCaster
     {
         internal static System.Collections.IEnumerable CastToEnumerable(object value)
@@ -274,13 +225,6 @@ namespace App
             return new Tuple<System.Windows.Forms.Control, string>[value];
         }
     }
-    internal sealed class CastTarget50Caster
-    {
-        internal static INamed CastToCastTarget50(object value)
-        {
-            return (INamed)value;
-        }
-    }
     internal sealed class ArgumentInfoArrayFactory
     {
         internal static Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfo[] CreateArgumentInfoArray(int value)
@@ -288,32 +232,11 @@ namespace App
             return new Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfo[value];
         }
     }
-    internal sealed class TypeHandleHelper53
-    {
-        internal static RuntimeTypeHandle GetTypeHandle53()
-        {
-            return typeof(HandleTarget53).TypeHandle;
-        }
-    }
-    internal sealed class NullableEnumResetter
-    {
-        internal static void ResetNullableEnum(ref NativeShareApi.ShareType? value)
-        {
-            value = default(NativeShareApi.ShareType?);
-        }
-    }
     internal sealed class StringDictionaryTryCaster
     {
         internal static Dictionary<string, string> TryCastToStringDictionary(object value)
         {
             return value as Dictionary<string, string>;
-        }
-    }
-    internal sealed class TypeHandleHelper58
-    {
-        internal static RuntimeTypeHandle GetTypeHandle58()
-        {
-            return typeof(HandleTarget58).TypeHandle;
         }
     }
     internal sealed class TypeHandleHelper59
@@ -328,20 +251,6 @@ namespace App
         internal static RuntimeTypeHandle GetTypeHandle60()
         {
             return typeof(BrandBanner2).TypeHandle;
-        }
-    }
-    internal sealed class TypeHandleHelper61
-    {
-        internal static RuntimeTypeHandle GetTypeHandle61()
-        {
-            return typeof(HandleTarget61).TypeHandle;
-        }
-    }
-    internal sealed class CastTarget62Caster
-    {
-        internal static IDualFlagPair CastToCastTarget62(object value)
-        {
-            return (IDualFlagPair)value;
         }
     }
     internal sealed class DataGridViewCaster
@@ -407,27 +316,6 @@ namespace App
             return (System.Data.IDbDataParameter)value;
         }
     }
-    internal sealed class TypeHandleHelper74
-    {
-        internal static RuntimeTypeHandle GetTypeHandle74()
-        {
-            return typeof(UserConnectionIntegration).TypeHandle;
-        }
-    }
-    internal sealed class TypeHandleHelper75
-    {
-        internal static RuntimeTypeHandle GetTypeHandle75()
-        {
-            return typeof(HandleTarget75).TypeHandle;
-        }
-    }
-    internal sealed class WebServiceManagerTypeHelper
-    {
-        internal static RuntimeTypeHandle GetWebServiceManagerHandle()
-        {
-            return typeof(Autodesk.Connectivity.WebServicesTools.WebServiceManager).TypeHandle;
-        }
-    }
     internal sealed class ConvertFromTypeHelper
     {
         internal static RuntimeTypeHandle GetConvertFromHandle()
@@ -449,32 +337,11 @@ namespace App
             return typeof(FlagsAttribute).TypeHandle;
         }
     }
-    internal sealed class TypeHandleHelper79
-    {
-        internal static RuntimeTypeHandle GetTypeHandle79()
-        {
-            return typeof(HandleTarget79).TypeHandle;
-        }
-    }
-    internal sealed class FolderArrayCounter
-    {
-        internal static UIntPtr CountOfFolders(Autodesk.Connectivity.WebServices.Folder[] value)
-        {
-            return new UIntPtr((uint)value.Length);
-        }
-    }
     internal sealed class ObjectRendererCaster
     {
         internal static log4net.ObjectRenderer.IObjectRenderer CastToObjectRenderer(object value)
         {
             return (log4net.ObjectRenderer.IObjectRenderer)value;
-        }
-    }
-    internal sealed class TypeHandleHelper82
-    {
-        internal static RuntimeTypeHandle GetTypeHandle82()
-        {
-            return typeof(VaultServiceHelper).TypeHandle;
         }
     }
     internal sealed class XmlElementCaster
@@ -489,13 +356,6 @@ namespace App
         internal static System.Windows.Forms.TreeNode CastToTreeNode(object value)
         {
             return (System.Windows.Forms.TreeNode)value;
-        }
-    }
-    internal sealed class PropInstArrayCounter
-    {
-        internal static UIntPtr CountOfPropInsts(PropInst[] value)
-        {
-            return new UIntPtr((uint)value.Length);
         }
     }
     internal sealed class WorkstationStatisticsCaster
@@ -517,20 +377,6 @@ namespace App
         internal static Talnelia.Viewpoint.Soap.DocumentService.DeletionMessageRequestSingle[] CreateDeletionMessageRequestArray(int value)
         {
             return new Talnelia.Viewpoint.Soap.DocumentService.DeletionMessageRequestSingle[value];
-        }
-    }
-    internal sealed class TypeHandleHelper88
-    {
-        internal static RuntimeTypeHandle GetTypeHandle88()
-        {
-            return typeof(HandleTarget88).TypeHandle;
-        }
-    }
-    internal sealed class TypeHandleHelper90
-    {
-        internal static RuntimeTypeHandle GetTypeHandle90()
-        {
-            return typeof(HandleTarget90).TypeHandle;
         }
     }
     internal sealed class AppenderArrayCaster
@@ -561,20 +407,6 @@ namespace App
             value = default(Guid?);
         }
     }
-    internal sealed class CastTarget94TryCaster
-    {
-        internal static CastTarget94 TryCastToCastTarget94(object value)
-        {
-            return value as CastTarget94;
-        }
-    }
-    internal sealed class CastTarget95Caster
-    {
-        internal static HandlerBase CastToCastTarget95(object value)
-        {
-            return (HandlerBase)value;
-        }
-    }
     internal sealed class AppenderCaster
     {
         internal static log4net.Appender.IAppender CastToAppender(object value)
@@ -589,25 +421,11 @@ namespace App
             return (StatusChangedHandler)value;
         }
     }
-    internal sealed class FolderArrayFactory2
-    {
-        internal static Autodesk.Connectivity.WebServices.Folder[] CreateFolderArray(int value)
-        {
-            return new Autodesk.Connectivity.WebServices.Folder[value];
-        }
-    }
     internal sealed class XmlRepositoryConfiguratorTryCaster
     {
         internal static log4net.Repository.IXmlRepositoryConfigurator TryCastToXmlRepositoryConfigurator(object value)
         {
             return value as log4net.Repository.IXmlRepositoryConfigurator;
-        }
-    }
-    internal sealed class TypeHandleHelper99
-    {
-        internal static RuntimeTypeHandle GetTypeHandle99()
-        {
-            return typeof(HandleTarget99).TypeHandle;
         }
     }
     internal sealed class TypeHandleHelper100
