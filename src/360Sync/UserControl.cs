@@ -19,12 +19,12 @@ namespace App
 
         public void LoadConfiguration()
         {
-            txtApplicationSecret.Text = Program.Settings.Configuration.ApplicationSecret;
+            txtApplicationSecret.Text = Program.Settings.BluebeamConnection.Email;
         }
 
         public void SaveConfiguration()
         {
-            Program.Settings.Configuration.ApplicationSecret = txtApplicationSecret.Text;
+            Program.Settings.BluebeamConnection.Email = txtApplicationSecret.Text;
         }
 
         public void TestConnection()
@@ -34,7 +34,7 @@ namespace App
 
         public bool ValidateConfiguration()
         {
-            if (!Talnelia._360Sync.Platform.Extension.Extensions.ConnectionIsOnline(Program.Settings.Configuration))
+            if (!Program.Settings.BluebeamConnection.UseCustomApplicationCredentials)
                 return EnableTestConnectionButton;
             var fields = new Tuple<Control, string>[1];
             fields[0] = Tuple.Create<Control, string>(txtApplicationSecret, txtApplicationSecret.Text);

@@ -20,10 +20,10 @@ namespace App
         /// </summary>
         public void LoadConfiguration()
         {
-            textBoxUserName.Text = Program.Settings.Connection.UserName;
-            textBoxPassword.Text = Program.BuildConnectionString(Program.Settings.Connection.Password, false, false);
-            textBoxSiteUrl.Text = Program.Settings.Connection.SiteUrl;
-            textBoxFolder.Text = Program.Settings.Connection.Folder;
+            textBoxUserName.Text = Program.Settings.SharePointConnection.UserName;
+            textBoxPassword.Text = Program.BuildConnectionString(Program.Settings.SharePointConnection.Password, false, false);
+            textBoxSiteUrl.Text = Program.Settings.SharePointConnection.ServerUrl;
+            textBoxFolder.Text = Program.Settings.SharePointConnection.WebLookupQuery;
         }
 
         /// <summary>
@@ -31,10 +31,10 @@ namespace App
         /// </summary>
         public void SaveConfiguration()
         {
-            Program.Settings.Connection.UserName = textBoxUserName.Text;
-            Program.Settings.Connection.Password = Program.BuildConnectionString(textBoxPassword.Text, true, false);
-            Program.Settings.Connection.SiteUrl = textBoxSiteUrl.Text;
-            Program.Settings.Connection.Folder = textBoxFolder.Text;
+            Program.Settings.SharePointConnection.UserName = textBoxUserName.Text;
+            Program.Settings.SharePointConnection.Password = Program.BuildConnectionString(textBoxPassword.Text, true, false);
+            Program.Settings.SharePointConnection.ServerUrl = textBoxSiteUrl.Text;
+            Program.Settings.SharePointConnection.WebLookupQuery = textBoxFolder.Text;
         }
 
         /// <summary>

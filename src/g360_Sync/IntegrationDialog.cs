@@ -12,11 +12,15 @@ namespace App
         {
             private readonly DataGridView integrationGrid;
             private readonly Button okButton;
+            private readonly Button activateButton;
+            private readonly Button registerButton;
 
             private IntegrationDialog(DataTable integrations)
             {
                 this.integrationGrid = new DataGridView();
                 this.okButton = new Button();
+                this.activateButton = new Button();
+                this.registerButton = new Button();
                 ((System.ComponentModel.ISupportInitialize)this.integrationGrid).BeginInit();
                 this.SuspendLayout();
                 this.integrationGrid.AllowUserToAddRows = false;
@@ -45,18 +49,37 @@ namespace App
                 this.okButton.TabIndex = 0;
                 this.okButton.Text = "OK";
                 this.okButton.Click += (sender, e) => this.Close();
+                // The licence dialogs act on the licence client Program.TryActivateLicense set (ShowIntegrationDialog checks it first).
+                this.activateButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+                this.activateButton.Enabled = Talnelia._360Sync.Platform.Program.LicenseClient != null;
+                this.activateButton.Location = new Point(12, 324);
+                this.activateButton.Name = "activateButton";
+                this.activateButton.Size = new Size(100, 23);
+                this.activateButton.TabIndex = 2;
+                this.activateButton.Text = "Activate...";
+                this.activateButton.Click += this.ActivateButtonClick;
+                this.registerButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+                this.registerButton.Enabled = Talnelia._360Sync.Platform.Program.LicenseClient != null;
+                this.registerButton.Location = new Point(118, 324);
+                this.registerButton.Name = "registerButton";
+                this.registerButton.Size = new Size(100, 23);
+                this.registerButton.TabIndex = 3;
+                this.registerButton.Text = "Register...";
+                this.registerButton.Click += this.RegisterButtonClick;
                 this.AcceptButton = this.okButton;
                 this.CancelButton = this.okButton;
                 this.ClientSize = new Size(584, 359);
                 this.Controls.Add(this.integrationGrid);
                 this.Controls.Add(this.okButton);
+                this.Controls.Add(this.activateButton);
+                this.Controls.Add(this.registerButton);
                 this.Icon = Brands.GetBrandIcon(Brands.Brand.Talnelia);
                 this.MinimizeBox = false;
                 this.MinimumSize = new Size(400, 250);
                 this.Name = "IntegrationDialog";
                 this.ShowInTaskbar = false;
                 this.StartPosition = FormStartPosition.CenterParent;
-                this.Text = "Integrations";
+                this.Text = "Integrations and Licences";
                 ((System.ComponentModel.ISupportInitialize)this.integrationGrid).EndInit();
                 this.ResumeLayout(false);
             }
@@ -64,6 +87,21 @@ namespace App
             internal static IntegrationDialog Create()
             {
                 return new IntegrationDialog(MainForm.sourceTable);
+            }
+
+            // Opens the licence activation dialog (ReportDialog hosting ActivationForm).
+            private void ActivateButtonClick(object sender, EventArgs e)
+            {
+                using (ReportDialog dialog = new ReportDialog(Talnelia._360Sync.Platform.Program.LicenseClient))
+                {
+                    dialog.ShowDialog(this);
+                }
+            }
+
+            // Opens the licence registration dialog (PreviewDialog hosting ConfigurationPanel).
+            private void RegisterButtonClick(object sender, EventArgs e)
+            {
+                Talnelia._360Sync.Platform.Program.LicenseClient.ShowRegistrationForm(this);
             }
 
             private void AddColumn(string dataPropertyName, string headerText)

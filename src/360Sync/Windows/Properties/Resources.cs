@@ -45,6 +45,26 @@ namespace Talnelia._360Sync.WindowsSync.Properties
 		internal const string NoFailedSyncs = "No failed files are left; the index file is removed.";
 		internal const string NotFoundCouldNotSyncGeneric = "The file was not found in {0} and could not be synced.";
 
+		private static readonly System.Collections.Generic.Dictionary<string, string> values = new System.Collections.Generic.Dictionary<string, string>
+		{
+			{ "Engine.NoSharePointSettings.Plural", "Asite" },
+			{ "Engine.SharePointConnectionNoticeMessage", "The server refused the login. Please check the user name and password." },
+			{ "Engine.NoSharePointMessage", "Test Connection" },
+			{ "Engine.NoSharePointConnectionMessage", "Could not connect with the entered user name and password." },
+			{ "Engine.SharePointMessage", "Connection Error" },
+			{ "Engine.SharePointConnectionTestedSuccessfulMessage", "Successfully connected to {0}." },
+			{ "Engine.SharePointConnectionTestFailedMessage", "The connection test failed:\n{0}" },
+		};
+
+		/// <summary>A named message of the connection pages (SharePoint16v2.ConfigurationControl); an unknown name throws, naming it.</summary>
+		internal static string GetValue(string name)
+		{
+			string value;
+			if (!values.TryGetValue(name, out value))
+				throw new System.Collections.Generic.KeyNotFoundException("Resource not found: " + name);
+			return value;
+		}
+
 		private static Bitmap configFile;
 		private static Bitmap connection;
 		private static Icon icon1;

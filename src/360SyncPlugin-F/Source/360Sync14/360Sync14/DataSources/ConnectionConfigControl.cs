@@ -17,31 +17,31 @@ namespace App
 
         public void LoadConfiguration()
         {
-            if (!Program.Settings.Tracker._360SendEmailOnProcess)
+            if (!Program.Settings.ProcoreConnection.UseCustomApplicationCredentials)
             {
                 txtTrackerUsername.Text = String.Empty;
                 txtTrackerPassword.Text = String.Empty;
                 txtTrackerURL.Text = String.Empty;
                 grpEmailNotifCreds.Visible = false;
-                txtTrackerDatabase.Text = Program.Settings.Tracker.TrackingDb;
+                txtTrackerDatabase.Text = Program.Settings.ProcoreConnection.Email;
                 return;
             }
 
             grpEmailNotifCreds.Visible = true;
-            txtTrackerUsername.Text = Program.Settings.Tracker._360GcUsername;
-            txtTrackerPassword.Text = Program.BuildConnectionString(Program.Settings.Tracker._360GcPassword, false, true);
-            txtTrackerURL.Text = Program.Settings.Tracker._360TrackUrl;
-            txtTrackerDatabase.Text = Program.Settings.Tracker.TrackingDb;
-            chkSendEmailOnProcess.Checked = Program.Settings.Tracker._360SendEmailOnProcess;
+            txtTrackerUsername.Text = Program.Settings.ProcoreConnection.ClientId;
+            txtTrackerPassword.Text = Program.BuildConnectionString(Program.Settings.ProcoreConnection.ClientSecret, false, true);
+            txtTrackerURL.Text = Program.Settings.ProcoreConnection.CallbackUrl;
+            txtTrackerDatabase.Text = Program.Settings.ProcoreConnection.Email;
+            chkSendEmailOnProcess.Checked = Program.Settings.ProcoreConnection.UseCustomApplicationCredentials;
         }
 
         public void SaveConfiguration()
         {
-            Program.Settings.Tracker._360GcUsername = txtTrackerUsername.Text;
-            Program.Settings.Tracker._360GcPassword = Program.BuildConnectionString(txtTrackerPassword.Text, true, true);
-            Program.Settings.Tracker._360TrackUrl = txtTrackerURL.Text;
-            Program.Settings.Tracker.TrackingDb = txtTrackerDatabase.Text;
-            Program.Settings.Tracker._360SendEmailOnProcess = chkSendEmailOnProcess.Checked;
+            Program.Settings.ProcoreConnection.ClientId = txtTrackerUsername.Text;
+            Program.Settings.ProcoreConnection.ClientSecret = Program.BuildConnectionString(txtTrackerPassword.Text, true, true);
+            Program.Settings.ProcoreConnection.CallbackUrl = txtTrackerURL.Text;
+            Program.Settings.ProcoreConnection.Email = txtTrackerDatabase.Text;
+            Program.Settings.ProcoreConnection.UseCustomApplicationCredentials = chkSendEmailOnProcess.Checked;
         }
 
         public void TestConnection()
@@ -64,7 +64,7 @@ namespace App
 
         public bool ValidateConfiguration()
         {
-            if (!Program.Settings.Tracker._360SendEmailOnProcess)
+            if (!Program.Settings.ProcoreConnection.UseCustomApplicationCredentials)
             {
                 return true;
             }
@@ -82,7 +82,7 @@ namespace App
 
         private void chkSendEmailOnProcess_CheckedChanged(object sender, EventArgs e)
         {
-            Program.Settings.Tracker._360SendEmailOnProcess = chkSendEmailOnProcess.Checked;
+            Program.Settings.ProcoreConnection.UseCustomApplicationCredentials = chkSendEmailOnProcess.Checked;
             LoadConfiguration();
         }
     }

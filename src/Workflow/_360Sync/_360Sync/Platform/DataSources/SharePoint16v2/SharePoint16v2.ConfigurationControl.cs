@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Talnelia._360Sync.Platform;
 using Talnelia._360Sync.Platform.DataSources;
+using Resources = Talnelia._360Sync.WindowsSync.Properties.Resources;
 
 namespace App
 {
@@ -27,8 +28,8 @@ namespace App
             //
             // This method will display the stored data source information...
             // 
-            m_UserNameBox.Text = Program.Settings.Connection.UserName;
-            m_PasswordBox.Text = Program.BuildConnectionString(Program.Settings.Connection.Password, false, false);
+            m_UserNameBox.Text = Program.Settings.AsiteConnection.Username;
+            m_PasswordBox.Text = Program.BuildConnectionString(Program.Settings.AsiteConnection.Password, false, false);
         }
 
         public void SaveConfiguration()
@@ -36,8 +37,8 @@ namespace App
             //
             // This method will persist changes from the configuration control
             // 
-            Program.Settings.Connection.UserName = m_UserNameBox.Text;
-            Program.Settings.Connection.Password = Program.BuildConnectionString(m_PasswordBox.Text, true, false);
+            Program.Settings.AsiteConnection.Username = m_UserNameBox.Text;
+            Program.Settings.AsiteConnection.Password = Program.BuildConnectionString(m_PasswordBox.Text, true, false);
         }
 
         public void TestConnection()
@@ -45,16 +46,16 @@ namespace App
             AsiteSession2 _Session = new AsiteSession2();
             AsiteSession2.Credentials2 _Credentials = new AsiteSession2.Credentials2();
             {
-                _Credentials.UserName = m_UserNameBox.Text;
+                _Credentials.Username = m_UserNameBox.Text;
                 _Credentials.Password = m_PasswordBox.Text;
             }
-            _Session.Credentials = _Credentials;
+            _Session.LoginCredentials = _Credentials;
 
             try
             {
                 if (!_Session.Login())
                 {
-                    if (_Session.Status.IsWarning)
+                    if (_Session.AsiteConnectionError.HasError)
                     {
                         MessageDialogs.ShowNotice(Resources.GetValue("Engine.SharePointConnectionNoticeMessage"), Resources.GetValue("Engine.NoSharePointMessage"));
                         return;
