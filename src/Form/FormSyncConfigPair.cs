@@ -116,7 +116,7 @@ namespace App
       tableLayoutPanel.RowCount = 3;
       tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 73F));
       tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-      tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
+      tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
       tableLayoutPanel.Size = new System.Drawing.Size(429, 127);
       tableLayoutPanel.TabIndex = 0;
       tableLayoutPanel.SetColumnSpan(panel, 2);

@@ -19,7 +19,7 @@ namespace App
 
     public Type ConnectionType { get { return null; } }
 
-    public IntegrationExtensions.Requirements Requirements { get { return IntegrationExtensions.Requirements.None; } }
+    public IntegrationExtensions.Requirements Requirements { get { return IntegrationExtensions.Requirements.Windows; } }
 
     public String ExtensionName { get { return "Windows File Sync"; } }
 

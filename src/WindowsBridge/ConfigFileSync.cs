@@ -61,16 +61,10 @@ namespace Talnelia._360Sync.WindowsSync
             set { mappings = value; }
         }
 
-        /// <summary>A new configuration starts with one mapping, enabled or not.</summary>
-        public void CreateEnableConfiguraion(bool enabled)
+        /// <summary>Whether a new configuration keeps the files that are gone from the source in the destination.</summary>
+        public void CreateEnableConfiguraion(bool keepDestinationFiles)
         {
-            if (mappings.Count == 0)
-            {
-                ConfigFileSyncMapping mapping = new ConfigFileSyncMapping();
-                mapping.Name = "Mapping 1";
-                mapping.Enabled = enabled;
-                mappings.Add(mapping);
-            }
+            KeepDestinationFiles = keepDestinationFiles;
         }
 
         /// <summary>Whether a new configuration retries the files that failed.</summary>

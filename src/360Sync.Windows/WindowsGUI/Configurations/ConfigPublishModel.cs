@@ -20,16 +20,10 @@ namespace Talnelia._360Sync.WindowsSync
         bool mPublishChildModels;
         public bool PublishChildModels { get { return this.mPublishChildModels; } set { this.mPublishChildModels = value; } }
 
-        /// <summary>A new configuration starts with one mapping, enabled or not.</summary>
-        public void CreateDefaultEnableForPublish(bool enabled)
+        /// <summary>Whether a new configuration publishes the child models too.</summary>
+        public void CreateDefaultEnableForPublish(bool publishChildModels)
         {
-            if (this.Mappings.Count == 0)
-            {
-                ConfigPublishModelMapping mapping = new ConfigPublishModelMapping();
-                mapping.Name = "Mapping 1";
-                mapping.Enabled = enabled;
-                this.Mappings.Add(mapping);
-            }
+            this.PublishChildModels = publishChildModels;
         }
 
         bool mShowStatistics;

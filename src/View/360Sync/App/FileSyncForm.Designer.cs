@@ -247,7 +247,7 @@ namespace App
 			this.mappingGrid.Name = "mappingGrid";
 			this.mappingGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			this.mappingGrid.TabIndex = 1;
-			this.mappingGrid.CellContentClick += new DataGridViewCellEventHandler(this.ToggleCellMapping);
+			this.mappingGrid.CellClick += new DataGridViewCellEventHandler(this.ToggleCellMapping);
 			this.mappingGrid.CellEndEdit += new DataGridViewCellEventHandler(this.CommitCellEdit);
 			this.mappingGrid.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.AttachEditingHandler);
 			this.mappingGrid.DragDrop += new DragEventHandler(this.GridDragDrop);

@@ -65,7 +65,6 @@ namespace Talnelia._360Sync.Platform.Extension
         public enum Requirements : ulong
         {
             Windows = 0,
-            None = 0,
             Bim360Field = 1,
             Bim360Glue = 2,
             Bim360HQ = 4,
