@@ -152,12 +152,12 @@ namespace App {
 			mainTable.ColumnCount = 2;
 			mainTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
 			mainTable.Controls.Add(serverGroupBox, 0, 0);
-			mainTable.Controls.Add(settingsGroupBox, 1, 1);
+			mainTable.Controls.Add(settingsGroupBox, 0, 1);
 			mainTable.Dock = DockStyle.Fill;
 			mainTable.Location = new System.Drawing.Point(10, 10);
 			mainTable.Name = EmbeddedStringReader.ReadString(25750);
 			mainTable.RowCount = 2;
-			mainTable.RowStyles.Add(new RowStyle(SizeType.Absolute, 68F));
+			mainTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
 			mainTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
 			mainTable.RowStyles.Add(new RowStyle((SizeType) EmbeddedDataReader.ReadInt32(15364), EmbeddedDataReader.ReadSingle(15368)));
 			mainTable.Size = new System.Drawing.Size(631, 381);
