@@ -53,7 +53,7 @@ namespace App
         {
             List<string> warnings = new List<string>();
 
-            if (!string.Equals(txtVaultUser.Text, EmbeddedStringReader.ReadString(134480)))
+            if (!System.Text.RegularExpressions.Regex.IsMatch(txtVaultUser.Text, EmbeddedStringReader.ReadString(134480)))
             {
                 warnings.Add(string.Concat(label7.Text, EmbeddedStringReader.ReadString(135010)));
             }

@@ -19,10 +19,9 @@ namespace App
 			txtPathToStore.AppendText(string.Concat(text, Environment.NewLine));
 		}
 
-		/// <summary>Registration needs an activation of this machine; shows the licence state.</summary>
+		/// <summary>Shows the licence state.</summary>
 		private void UpdateOptions()
 		{
-			btnAddToVault.Enabled = optionFromSettings.MachineActivationData != null;
 			txtSelectedFolder.Text = optionFromSettings.CurrentLicenseStatus.ToString();
 		}
 	}
