@@ -462,6 +462,7 @@ namespace App {
     }
     internal sealed class InstanceHolder25 {
         protected internal static readonly InstanceHolder25 SharedInstance;
+        internal static string Call(ILoginRequest credentials) { return credentials.ApiKey; }
     }
     internal sealed class InstanceHolder26 {
         internal static readonly InstanceHolder26 Instance;

@@ -83,6 +83,11 @@ namespace App
         #endregion
         #region public methods
 
+        internal void Initialize(IIntegrationExtension integration)
+        {
+            EndPoint = integration;
+        }
+
         public string GetProjectName()
         {
             return projectTable.AsEnumerable().Where(IsCurrentProjectRow).Select(row => Convert.ToString(row[EmbeddedStringReader.ReadString(18530)])).FirstOrDefault();

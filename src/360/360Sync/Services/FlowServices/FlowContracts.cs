@@ -19,6 +19,18 @@ namespace App
     }
 
     /// <summary>
+    /// The security calls of the Glue API (login, logout).
+    /// </summary>
+    internal interface IAuthCalls : IGlueService
+    {
+        LoginResponseDto_V1 LoginResult { get; set; }
+
+        ApiResponse BeginLogin(ILoginRequest credentials);
+
+        ApiResponse BeginLogout(IApiCredentials credentials);
+    }
+
+    /// <summary>
     /// The project calls of the Glue API.
     /// </summary>
     internal interface ProjectService : IGlueService
@@ -27,7 +39,7 @@ namespace App
 
         ProjectInfoResponseDto_V1 ProjectInfo { get; set; }
 
-        ApiResponse GetProjectList(IApiCredentials credentials, int limit, int offset, string filter = "", bool store = false);
+        ApiResponse GetProjectList(IApiCredentials credentials, int page, int pageSize, string filter = "", bool store = false);
 
         ApiResponse GetProjectInfo(IApiCredentials credentials, string projectId, bool getResponseData = false, int retries = 0, bool addHeaders = true, bool encodeUrl = true);
     }

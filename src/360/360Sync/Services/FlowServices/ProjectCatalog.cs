@@ -36,9 +36,9 @@ namespace App
             get { return _projectInfo; }
             set { _projectInfo = value; }
         }
-        public ApiResponse GetProjectList(IApiCredentials credentials, int limit, int offset, string filter = "", bool store = false)
+        public ApiResponse GetProjectList(IApiCredentials credentials, int page, int pageSize, string filter = "", bool store = false)
         {
-            PaginatedRequest request = new PaginatedRequest(credentials, limit, offset, filter);
+            PaginatedRequest request = new PaginatedRequest(credentials, pageSize, page, filter);
             request.BuildSignedUrl(EmbeddedStringReader.ReadString(277642), "", EmbeddedStringReader.ReadString(140649), false, false);
 
             ApiResponse response = FileUploader.UploadFile(request, EmbeddedDataReader.ReadInt32(73964), EmbeddedDataReader.ReadInt32(73968));
