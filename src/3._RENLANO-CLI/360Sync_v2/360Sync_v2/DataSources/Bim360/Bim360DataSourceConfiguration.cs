@@ -46,22 +46,22 @@ namespace App
         }
 
         public override bool EnableTestConnectionButton =>
-            MainForm.Instance.ContainsMenuItem(IntegrationExtensions.Requirements.Integration.ToString()) ||
-            MainForm.Instance.ContainsMenuItem(IntegrationExtensions.Requirements.DataSource.ToString());
+            Program.MainForm.ContainsMenuItem(IntegrationExtensions.Requirements.Bim360Glue.RequirementDisplayString()) ||
+            Program.MainForm.ContainsMenuItem(IntegrationExtensions.Requirements.Bim360Field.RequirementDisplayString());
 
         public string DataSourceName => EmbeddedStringReader.ReadString(37181);
 
         public void LoadConfiguration()
         {
-            txtApiClientId.Text = Program.Settings.Default.bim360ApiClientCredentials_Client;
-            var secret = Program.Settings.Default.bim360ApiClientCredentials_ClientSecret ?? "";
+            txtApiClientId.Text = Program.Settings.Bim360Connection.UserName;
+            var secret = Program.Settings.Bim360Connection.Password ?? "";
             txtApiClientSecret.Text = Program.BuildConnectionString(secret, EmbeddedDataReader.ReadInt32(12052) != 0, EmbeddedDataReader.ReadInt32(12056) != 0);
-            cboServerLocation.Text = Program.Settings.Default.bim360ServerLocation;
-            cboApiServerLocation.Text = Program.Settings.Default.bim360ApiEU;
-            nupTimeout.Value = Program.Settings.Default.bim360ServerTimeOut;
-            txtBimGlobalAccId.Text = Program.Settings.Default.bim360Folder;
-            txtBimFolderId.Text = Program.Settings.Default.bim360FolderId;
-            txtTenantId.Tag = Program.BuildConnectionString(Program.Settings.Default.bim360TenantId ?? "", EmbeddedDataReader.ReadInt32(12060) != 0, EmbeddedDataReader.ReadInt32(12064) != 0);
+            cboServerLocation.Text = Program.Settings.Bim360Connection.ForgeServer;
+            cboApiServerLocation.Text = Program.Settings.Bim360Connection.FieldServer;
+            nupTimeout.Value = Program.Settings.Bim360Connection.Timeout;
+            txtBimGlobalAccId.Text = Program.Settings.Bim360Connection.GlueCompanyId;
+            txtBimFolderId.Text = Program.Settings.Bim360Connection.ForgeHQClientId;
+            txtTenantId.Tag = Program.BuildConnectionString(Program.Settings.Bim360Connection.ForgeHQClientSecret ?? "", EmbeddedDataReader.ReadInt32(12060) != 0, EmbeddedDataReader.ReadInt32(12064) != 0);
 
             SetTestConnectionInstructionsLabelText();
             RefreshUI();
@@ -69,11 +69,11 @@ namespace App
 
         public override void RefreshUI()
         {
-            var mainForm = MainForm.Instance;
-            var h = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.DataSource.ToString());
-            var h2 = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.Integration.ToString());
-            var h3 = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.FeatBim360.ToString());
-            var h4 = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.ValidServerAccess.ToString());
+            var mainForm = Program.MainForm;
+            var h = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.Bim360Field.RequirementDisplayString());
+            var h2 = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.Bim360Glue.RequirementDisplayString());
+            var h3 = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.Bim360HQ.RequirementDisplayString());
+            var h4 = mainForm.ContainsMenuItem(IntegrationExtensions.Requirements.Bim360TeamDocs.RequirementDisplayString());
             cboApiServerLocation.Enabled = h;
             nupTimeout.Enabled = h;
             txtBimGlobalAccId.Enabled = h2;
@@ -87,14 +87,14 @@ namespace App
 
         public void SaveConfiguration()
         {
-            Program.Settings.Default.bim360ApiClientCredentials_Client = txtApiClientId.Text;
-            Program.Settings.Default.bim360ApiClientCredentials_ClientSecret = Program.BuildConnectionString(txtApiClientSecret.Text, EmbeddedDataReader.ReadInt32(12084) != 0, EmbeddedDataReader.ReadInt32(12088) != 0);
-            Program.Settings.Default.bim360ServerLocation = cboServerLocation.Text;
-            Program.Settings.Default.bim360ApiEU = cboApiServerLocation.Text;
-            Program.Settings.Default.bim360ServerTimeOut = (int)nupTimeout.Value;
-            Program.Settings.Default.bim360Folder = txtBimGlobalAccId.Text;
-            Program.Settings.Default.bim360FolderId = txtBimFolderId.Text;
-            Program.Settings.Default.bim360TenantId = Program.BuildConnectionString(Convert.ToString(txtTenantId.Tag), EmbeddedDataReader.ReadInt32(12092) != 0, EmbeddedDataReader.ReadInt32(12096) != 0);
+            Program.Settings.Bim360Connection.UserName = txtApiClientId.Text;
+            Program.Settings.Bim360Connection.Password = Program.BuildConnectionString(txtApiClientSecret.Text, EmbeddedDataReader.ReadInt32(12084) != 0, EmbeddedDataReader.ReadInt32(12088) != 0);
+            Program.Settings.Bim360Connection.ForgeServer = cboServerLocation.Text;
+            Program.Settings.Bim360Connection.FieldServer = cboApiServerLocation.Text;
+            Program.Settings.Bim360Connection.Timeout = (int)nupTimeout.Value;
+            Program.Settings.Bim360Connection.GlueCompanyId = txtBimGlobalAccId.Text;
+            Program.Settings.Bim360Connection.ForgeHQClientId = txtBimFolderId.Text;
+            Program.Settings.Bim360Connection.ForgeHQClientSecret = Program.BuildConnectionString(Convert.ToString(txtTenantId.Tag), EmbeddedDataReader.ReadInt32(12092) != 0, EmbeddedDataReader.ReadInt32(12096) != 0);
         }
 
         public bool ValidateConfiguration()
@@ -114,17 +114,17 @@ namespace App
             tAllControl[3] = Tuple.Create<Control, string>(cboApiServerLocation, lblApiServerLocation.Text);
             tAllControl[4] = Tuple.Create<Control, string>(nupTimeout, lblTimeout.Text);
             tAllControl[5] = Tuple.Create<Control, string>(txtBimGlobalAccId, lblProjectName.Text);
-            return ControlExtensions.ValidateControls(tAllControl, false, null, out list, EmbeddedDataReader.ReadInt32(12132) != 0);
+            return ControlExtensions.ValidateControls(tAllControl, true, list, out list, EmbeddedDataReader.ReadInt32(12132) != 0);
         }
 
         public void TestConnection()
         {
             var list = new List<string>();
-            list.Add(string.Concat(IntegrationExtensions.Requirements.FeatBim360.ToString(), EmbeddedStringReader.ReadString(37277)));
+            list.Add(string.Concat(IntegrationExtensions.Requirements.Bim360Field.RequirementDisplayString(), EmbeddedStringReader.ReadString(37277)));
             var status = FieldClient.TryLogin(txtApiClientId.Text, txtApiClientSecret.Text, EmbeddedDataReader.ReadInt32(12140) != 0, ServiceLocator.Resolve<FieldClient.ApiServerLocation>(cboApiServerLocation.Text));
             list.Add(string.Concat(EmbeddedStringReader.ReadString(35829), status ? EmbeddedStringReader.ReadString(34184) : EmbeddedStringReader.ReadString(37284)));
             list.Add("");
-            list.Add(string.Concat(IntegrationExtensions.Requirements.FeatBim360.ToString(), EmbeddedStringReader.ReadString(37277)));
+            list.Add(string.Concat(IntegrationExtensions.Requirements.Bim360Glue.RequirementDisplayString(), EmbeddedStringReader.ReadString(37277)));
             Bim360ProjectClient projectClient = new Bim360ProjectClient(new TestConnectionClient(Program.RequestFactory.RequestCreator, txtApiClientId.Text, txtApiClientSecret.Text, txtBimGlobalAccId.Text), LoggerHolder2.Log);
             try
             {
