@@ -1,0 +1,111 @@
+using System.Net;
+using System.Security;
+using Talnelia._360Sync.Platform;
+using Talnelia._360Sync.Platform.Extension;
+
+namespace App
+{
+	// BIM 360 connection settings (Field, Glue and Forge connections). The names claimed by E but left unwritten
+	// (SettingLookup, InstanceHolder0674, StaticHolder23, ConnectionHolder29, SingletonHolder964, SecureStringCastHelper)
+	// are written here for their only callers.
+	internal static class SettingLookup
+	{
+		internal static Bim360ConnectionSettings Invoke(ApplicationSettings settings) { return settings.Bim360Connection; }
+	}
+
+	internal static class InstanceHolder0674
+	{
+		internal static string Invoke(Bim360ConnectionSettings settings) { return settings.UserName; }
+	}
+
+	internal static class ServiceHolder122
+	{
+		internal static string Invoke(Bim360ConnectionSettings settings) { return settings.Password; }
+	}
+
+	internal static class RegionFormatter
+	{
+		internal static string Invoke(Bim360ConnectionSettings settings) { return settings.FieldServer; }
+	}
+
+	internal static class ValueHolder093
+	{
+		internal static int Invoke(Bim360ConnectionSettings settings) { return settings.Timeout; }
+	}
+
+	internal static class StaticHolder23
+	{
+		internal static string Invoke(Bim360ConnectionSettings settings) { return settings.GlueCompanyId; }
+	}
+
+	internal static class SharedHolder131
+	{
+		internal static string Invoke(Bim360ConnectionSettings settings) { return settings.ForgeServer; }
+	}
+
+	internal static class SharedHolder98
+	{
+		internal static string Invoke(Bim360ConnectionSettings settings) { return settings.ForgeHQClientId; }
+	}
+
+	internal static class NullableTextReader
+	{
+		internal static string Invoke(Bim360ConnectionSettings settings) { return settings.ForgeHQClientSecret; }
+	}
+
+	internal static class ClientConfigurator
+	{
+		internal static void Invoke(FieldClient client, bool logFullRequest) { client.LogFullRequest = logFullRequest; }
+	}
+
+	internal static class ValueHolder012
+	{
+		internal static void Invoke(Bim360ProjectClient client, ILoginRequest credentials) { client.LoginCredentials = credentials; }
+	}
+
+	internal static class ValueHolder067
+	{
+		internal static ILoginRequest Invoke(Bim360ProjectClient client) { return client.LoginCredentials; }
+	}
+
+	internal static class ConnectionHolder29
+	{
+		internal static IIntegrationConnection Connection;
+	}
+
+	internal static class SingletonHolder964
+	{
+		internal static object[] Invoke(IIntegration integration, IntegrationExtensions.Requirements dataSource) { return integration.GetData(dataSource); }
+		internal static object[] Call(IIntegration integration, IntegrationExtensions.Requirements dataSource) { return integration.GetData(dataSource); }
+	}
+
+	internal static class SourceKeyProvider
+	{
+		internal static IntegrationExtensions.Requirements Call(IIntegrationSource source) { return source.DataSource; }
+	}
+
+	internal static class Slot85
+	{
+		internal static IntegrationExtensions.Requirements Call(IIntegrationSource source) { return source.DataSource; }
+	}
+
+	internal static class SecureStringCastHelper
+	{
+		internal static SecureString Cast(object value) { return (SecureString)value; }
+	}
+
+	internal static class InstanceHolder1283
+	{
+		internal static string Invoke(SignedInUser user) { return user.userId; }
+	}
+
+	internal static class EmitterHolder
+	{
+		internal static System.Exception Call(string message) { return new System.Exception(message); }
+	}
+
+	internal static class Slot12
+	{
+		internal static void Call(SecurityProtocolType protocol) { ServicePointManager.SecurityProtocol = protocol; }
+	}
+}
