@@ -495,6 +495,7 @@ namespace App
 	internal sealed class DefaultHolder89
 	{
 		internal static readonly DefaultHolder89 Default;
+		internal static Talnelia._360Sync.Platform.Extension.IntegrationExtensions.Requirements Invoke(IIntegrationSource source) { return source.DataSource; }
 	}
 	internal sealed class DefaultHolder90
 	{

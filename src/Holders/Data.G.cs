@@ -109,3 +109,78 @@ namespace App
 		internal static void Call(SecurityProtocolType protocol) { ServicePointManager.SecurityProtocol = protocol; }
 	}
 }
+
+namespace App
+{
+	// Procore connection (OAuthIntegration2). DuneHolder, Slot4, ValueHolder095 and ValueHolder009 were claimed by E
+	// and left unwritten.
+	internal static class DuneHolder
+	{
+		internal static Talnelia._360Sync.Platform.ProcoreConnectionSettings Call(Talnelia._360Sync.Platform.ApplicationSettings settings) { return settings.ProcoreConnection; }
+	}
+
+	internal static class Holder642
+	{
+		internal static string Call(Talnelia._360Sync.Platform.ProcoreConnectionSettings settings) { return settings.Email; }
+	}
+
+	internal static class SingletonHolder674
+	{
+		internal static string Call(Talnelia._360Sync.Platform.ProcoreConnectionSettings settings) { return settings.ClientId; }
+	}
+
+	internal static class ServiceHolder075
+	{
+		internal static string Call(Talnelia._360Sync.Platform.ProcoreConnectionSettings settings) { return settings.ClientSecret; }
+	}
+
+	internal static class DatabaseNameReader
+	{
+		internal static string Call(Talnelia._360Sync.Platform.ProcoreConnectionSettings settings) { return settings.CallbackUrl; }
+	}
+
+	internal static class InstanceHolder1007
+	{
+		internal static bool Call(Talnelia._360Sync.Platform.ProcoreConnectionSettings settings) { return settings.UseCustomApplicationCredentials; }
+	}
+
+	internal static class Slot4
+	{
+		internal static string Invoke(OAuthIntegration2 source) { return source.ClientId; }
+	}
+
+	internal static class SecretHolder
+	{
+		internal static System.Security.SecureString Invoke(OAuthIntegration2 source) { return source.ClientSecret; }
+	}
+
+	internal static class ValueHolder009
+	{
+		internal static string Invoke(OAuthIntegration2 source) { return source.CallbackUrl; }
+	}
+
+	internal static class InstanceHolder1232
+	{
+		internal static void Invoke(OAuthIntegration2 source, string clientId) { source.ClientId = clientId; }
+	}
+
+	internal static class StaticHolder100
+	{
+		internal static void Invoke(OAuthIntegration2 source, System.Security.SecureString clientSecret) { source.ClientSecret = clientSecret; }
+	}
+
+	internal static class ConstantHolder035
+	{
+		internal static void Invoke(OAuthIntegration2 source, string callbackUrl) { source.CallbackUrl = callbackUrl; }
+	}
+
+	internal static class ValueHolder095
+	{
+		internal static void Call(Talnelia.Util.Logging.Logger logger, string message) { logger.Debug(message); }
+	}
+
+	internal static class UtensilHolder
+	{
+		internal static long Call(User2 user) { return user.id; }
+	}
+}

@@ -18,7 +18,7 @@ namespace App
 
         internal static Talnelia.Util.Logging.Logger Log = Talnelia._360Sync.Platform.Program.Logger;
 
-        private string ClientId
+        internal string ClientId
         {
             get
             {
@@ -30,7 +30,7 @@ namespace App
             }
         }
 
-        private System.Security.SecureString ClientSecret
+        internal System.Security.SecureString ClientSecret
         {
             get
             {
@@ -42,7 +42,7 @@ namespace App
             }
         }
 
-        private string CallbackUrl
+        internal string CallbackUrl
         {
             get
             {
