@@ -29,39 +29,39 @@ namespace App
             set => _callbackUrl = value;
         }
 
-        public IntegrationExtensions.Requirements DataSource => IntegrationExtensions.Requirements.Connection;
+        public IntegrationExtensions.Requirements DataSource => IntegrationExtensions.Requirements.Bluebeam;
         public int Priority => 8080;
-        public string Label => Program.Settings.Configuration.ApplicationSecret;
+        public string Label => Program.Settings.BluebeamConnection.Email;
 
         public IIntegrationConnection CreateConnection()
         {
             var userConnection = UserConnectionData.Load();
             var refreshToken = userConnection.GetRefreshToken(Label, ClientId);
             var token = "";
-            var client = new BluebeamClient(ClientId, ClientSecret, BluebeamClient.PermissionScopes.App_builtin_bim360dm_site_access, CallbackUrl, refreshToken, (tokenValue) =>
+            var client = new BluebeamClient(ClientId, ClientSecret, BluebeamClient.PermissionScopes.full_prime, CallbackUrl, refreshToken, (tokenValue) =>
             {
                 token = tokenValue;
             });
 
             var accessToken = client.GetCurrentUser();
 
-            Program.Settings.Configuration.ApplicationSecret = accessToken.Value;
+            Program.Settings.BluebeamConnection.Email = accessToken.Email;
 
             userConnection.SaveRefreshToken(Label, ClientId, token);
             
-            long expiration = accessToken.ExpiresIn;
-            return new APSConnection(client, expiration.ToString());
+            long expiration = accessToken.Id;
+            return client.CreateConnection(expiration.ToString());
         }
 
         public bool TryConnect(IIntegration integration, IEnumerable<IIntegrationConnection> integrationConnections, out string error)
         {
             error = null;
 
-            ClientId = Program.Settings.Configuration.ClientId;
-            ClientSecret = StringExtensions.ToSecureString(Program.BuildConnectionString(Program.Settings.Configuration.ClientSecret, false, false));
-            CallbackUrl = Program.Settings.Configuration.CallbackUrl;
+            ClientId = Program.Settings.BluebeamConnection.ClientId;
+            ClientSecret = StringExtensions.ToSecureString(Program.BuildConnectionString(Program.Settings.BluebeamConnection.ClientSecret, false, false));
+            CallbackUrl = Program.Settings.BluebeamConnection.CallbackUrl;
 
-            if (!Extensions.ConnectionIsOnline(Program.Settings.Configuration))
+            if (!Program.Settings.BluebeamConnection.UseCustomApplicationCredentials)
             {
                 var data = integration.GetData(DataSource) ?? new object[3];
                 ClientId = (string)data[0];
@@ -72,15 +72,15 @@ namespace App
 
             if (string.IsNullOrEmpty(ClientId))
             {
-                error += "Port Number,";
+                error += "Client ID,";
             }
             if (ClientSecret == null)
             {
-                error += "APS Callback Url,";
+                error += "Client Secret,";
             }
             if (string.IsNullOrEmpty(CallbackUrl))
             {
-                error += "APS Permission Scopes,";
+                error += "Callback URL,";
             }
 
             return string.IsNullOrEmpty(error);

@@ -184,3 +184,42 @@ namespace App
 		internal static long Call(User2 user) { return user.id; }
 	}
 }
+
+namespace App
+{
+	// Viewpoint connection (ServiceIntegration).
+	internal static class ConstantHolder115
+	{
+		internal static Talnelia._360Sync.Platform.ViewpointConnectionSettings Get(Talnelia._360Sync.Platform.ApplicationSettings settings) { return settings.ViewpointConnection; }
+	}
+
+	internal static class ProtectedSlotHolder070
+	{
+		internal static string Get(Talnelia._360Sync.Platform.ViewpointConnectionSettings settings) { return settings.UserName; }
+	}
+
+	internal static class ProtectedSlotHolder118
+	{
+		internal static string Get(Talnelia._360Sync.Platform.ViewpointConnectionSettings settings) { return settings.Password; }
+	}
+
+	internal static class InstanceHolder1036
+	{
+		internal static string Get(Talnelia._360Sync.Platform.ViewpointConnectionSettings settings) { return settings.AppId; }
+	}
+
+	internal static class StaticHolder006
+	{
+		internal static string Get(Talnelia._360Sync.Platform.ViewpointConnectionSettings settings) { return settings.ServerLocation; }
+	}
+
+	internal static class SharedHolder1052
+	{
+		internal static int Get(System.Security.SecureString value) { return value.Length; }
+	}
+
+	internal static class SingletonHolder95
+	{
+		internal static System.Guid Get(FourProjectsAPI.STSService.UserInfo user) { return user.UserID; }
+	}
+}

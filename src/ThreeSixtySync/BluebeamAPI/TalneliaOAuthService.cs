@@ -10,6 +10,7 @@ using System.Net.Http.Headers;
 using System.ServiceModel;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
+using Talnelia.Bluebeam;
 
 namespace App
 {
@@ -55,7 +56,7 @@ namespace App
                 string code;
                 using (var form = new AuthenticationForm(this.ClientId, this.CallbackUrl, this.GetScopeString(), this.baseUrl, 0))
                 {
-                    code = form.ShowDialog() == DialogResult.OK ? form.AuthorizationCode : "";
+                    code = form.ShowDialog() == DialogResult.OK ? form.AuthenticationCode : "";
                 }
 
                 this.Token = useService ? this.GetTokenFromService(code, null) : this.GetTokenFromCode(code);
@@ -153,7 +154,7 @@ namespace App
         /// <returns></returns>
         private HttpClient CreateHttpClient()
         {
-            var client = new HttpClient(new LoggingHandler2(this.BluebeamConnectionLogger, new HttpClientHandler()));
+            var client = new HttpClient(new LoggingHandler(this.BluebeamConnectionLogger, new HttpClientHandler()));
             if (this.Token != null)
             {
                 SetAuthorizationHeader(this.Token, client);
@@ -408,15 +409,15 @@ namespace App
 
         //============================== Files
 
-        public IEnumerable<ProjectFile> GetFiles(string projectId)
+        public IEnumerable<StoredFile> GetFiles(string projectId)
         {
             return this.SendRequest<FileResult>("GET", string.Format(ApiPaths.ProjectFilesPath, projectId), null, null, null).Files;
         }
-        public ProjectFile GetFile(string projectId, long fileId)
+        public StoredFile GetFile(string projectId, long fileId)
         {
-            return this.SendRequest<ProjectFile>("GET", string.Format(ApiPaths.ProjectFilePath, projectId, fileId), null, null, null);
+            return this.SendRequest<StoredFile>("GET", string.Format(ApiPaths.ProjectFilePath, projectId, fileId), null, null, null);
         }
-        public IEnumerable<ProjectFile> GetFileVersions(string projectId, long folderId)
+        public IEnumerable<StoredFile> GetFileVersions(string projectId, long folderId)
         {
             return GetFolderContents(projectId, folderId).Files;
         }
@@ -464,6 +465,44 @@ namespace App
             formContent["description"] = description;
             return this.SendRequest(httpMethod, url, null, new FormUrlEncodedContent(formContent));
         }
+        /// <summary>
+        /// Puts a local file into a project folder: a new version of the file of that name if the folder has one,
+        /// else a new file. Returns whether the upload was confirmed and the id of the file.
+        /// </summary>
+        public bool UploadFile(string filePath, string fileName, string projectId, out long fileId, string description, long folderId)
+        {
+            var existing = GetFolderContents(projectId, folderId).Files
+                ?.FirstOrDefault(x => !x.IsDeleted && string.Equals(x.Name, fileName, StringComparison.OrdinalIgnoreCase));
+            if (existing != null)
+            {
+                fileId = existing.Id;
+                if (!this.CheckOutFile(projectId, fileId))
+                {
+                    return false;
+                }
+                ItemResult checkin = this.CheckInFile(projectId, fileId);
+                this.UploadFile(filePath, checkin.UploadContentType, checkin.UploadUrl);
+                return this.RenameFile(projectId, fileId, description);
+            }
+
+            var formContent = new Dictionary<string, string>();
+            formContent["Name"] = fileName;
+            formContent["ParentFolderId"] = folderId.ToString();
+            formContent["Description"] = description;
+            ItemResult created = this.SendRequest<ItemResult>("POST", string.Format(ApiPaths.ProjectFilesPath, projectId), null, new FormUrlEncodedContent(formContent), null);
+            fileId = created.Id;
+            this.UploadFile(filePath, created.UploadContentType, created.UploadUrl);
+            return this.SendRequest("POST", string.Format(ApiPaths.ProjectFileConfirmUploadPath, projectId, fileId), null, null);
+        }
+
+        /// <summary>
+        /// The connection of this client for the integrations, with the user it acts for.
+        /// </summary>
+        internal Talnelia._360Sync.Platform.Extension.IntegrationConnection CreateConnection(string userId)
+        {
+            return new Talnelia._360Sync.Platform.Extension.IntegrationConnection(this, userId);
+        }
+
         public void DownloadFile(string projectId, long fileId, string filePath)
         {
             var file = GetFile(projectId, fileId);

@@ -92,6 +92,12 @@ namespace App
             set { this.endPoint = value; }
         }
 
+        internal IIntegrationExtension Integration
+        {
+            get { return this.EndPoint; }
+            set { this.EndPoint = value; }
+        }
+
         public string ProjectId
         {
             get { return this.projectId; }
@@ -118,7 +124,7 @@ namespace App
         public string GetFolderName()
         {
             BluebeamClient client = this._connection;
-            long userId = long.Parse(this._connection.GetCurrentUser());
+            long userId = this._connection.GetCurrentUser().Id;
             IntegrationConnection integrationConnection = client.CreateConnection(userId.ToString());
             IIntegrationExtension extension = this.EndPoint;
             IntegrationConnection[] connections = new IntegrationConnection[EmbeddedDataReader.ReadInt32(2592)];
