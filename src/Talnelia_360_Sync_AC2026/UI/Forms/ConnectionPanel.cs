@@ -192,7 +192,7 @@ namespace App
             this.browseButton.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(2680) != 0;
             this.browseButton.Click += new EventHandler(this.browseButton_Click);
             this.infoLabel.AutoSize = EmbeddedDataReader.ReadInt32(2684) != 0;
-            this.infoLabel.Location = new System.Drawing.Point(0xA, 0x53);
+            this.infoLabel.Location = new System.Drawing.Point(0xA, 0x5E);
             this.infoLabel.Size = new System.Drawing.Size(0x14, 0x14);
             this.infoLabel.Name = EmbeddedStringReader.ReadString(13843);
             this.infoLabel.TabIndex = EmbeddedDataReader.ReadInt32(2704);
@@ -213,7 +213,7 @@ namespace App
             this.projectComboBox.TabIndex = EmbeddedDataReader.ReadInt32(2776);
             this.projectComboBox.SelectedIndexChanged += new EventHandler(this.projectComboBox_SelectedIndexChanged);
             this.projectLabel.AutoSize = EmbeddedDataReader.ReadInt32(2780) != 0;
-            this.projectLabel.Location = new System.Drawing.Point(0xA, 0x5B);
+            this.projectLabel.Location = new System.Drawing.Point(0xA, 0x34);
             this.projectLabel.Size = new System.Drawing.Size(0x18, 0x10);
             this.projectLabel.Name = EmbeddedStringReader.ReadString(14003);
             this.projectLabel.TabIndex = EmbeddedDataReader.ReadInt32(2800);
