@@ -92,6 +92,12 @@ namespace App
             set { this.endPoint = value; }
         }
 
+        internal IIntegrationExtension Integration
+        {
+            get { return this.EndPoint; }
+            set { this.EndPoint = value; }
+        }
+
         public string ProjectId
         {
             get { return this.projectId; }
@@ -118,7 +124,7 @@ namespace App
         public string GetFolderName()
         {
             BluebeamClient client = this._connection;
-            long userId = long.Parse(this._connection.GetCurrentUser());
+            long userId = this._connection.GetCurrentUser().Id;
             IntegrationConnection integrationConnection = client.CreateConnection(userId.ToString());
             IIntegrationExtension extension = this.EndPoint;
             IntegrationConnection[] connections = new IntegrationConnection[EmbeddedDataReader.ReadInt32(2592)];
@@ -186,7 +192,7 @@ namespace App
             this.browseButton.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(2680) != 0;
             this.browseButton.Click += new EventHandler(this.browseButton_Click);
             this.infoLabel.AutoSize = EmbeddedDataReader.ReadInt32(2684) != 0;
-            this.infoLabel.Location = new System.Drawing.Point(0xA, 0x53);
+            this.infoLabel.Location = new System.Drawing.Point(0xA, 0x5E);
             this.infoLabel.Size = new System.Drawing.Size(0x14, 0x14);
             this.infoLabel.Name = EmbeddedStringReader.ReadString(13843);
             this.infoLabel.TabIndex = EmbeddedDataReader.ReadInt32(2704);
@@ -207,7 +213,7 @@ namespace App
             this.projectComboBox.TabIndex = EmbeddedDataReader.ReadInt32(2776);
             this.projectComboBox.SelectedIndexChanged += new EventHandler(this.projectComboBox_SelectedIndexChanged);
             this.projectLabel.AutoSize = EmbeddedDataReader.ReadInt32(2780) != 0;
-            this.projectLabel.Location = new System.Drawing.Point(0xA, 0x5B);
+            this.projectLabel.Location = new System.Drawing.Point(0xA, 0x34);
             this.projectLabel.Size = new System.Drawing.Size(0x18, 0x10);
             this.projectLabel.Name = EmbeddedStringReader.ReadString(14003);
             this.projectLabel.TabIndex = EmbeddedDataReader.ReadInt32(2800);
