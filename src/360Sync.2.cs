@@ -236,6 +236,7 @@ namespace App
 	internal sealed class InstanceHolder342
 	{
 		protected internal static readonly InstanceHolder342 Instance;
+		internal static void Add<T>(System.Collections.Generic.List<T> list, T item) { list.Add(item); }
 	}
 	internal sealed class DefaultHolder35
 	{

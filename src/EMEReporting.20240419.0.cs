@@ -443,6 +443,7 @@ namespace App {
     }
     internal sealed class InstanceHolder84 {
         internal static readonly InstanceHolder84 Instance;
+        internal static System.Collections.Specialized.NotifyCollectionChangedEventArgs Create(System.Collections.Specialized.NotifyCollectionChangedAction action, object newItem, object oldItem, int index) { return new System.Collections.Specialized.NotifyCollectionChangedEventArgs(action, newItem, oldItem, index); }
     }
     internal sealed class InstanceHolder272 {
         internal static readonly InstanceHolder272 Instance;
