@@ -438,8 +438,8 @@ namespace App
 				else
 				{
 					object arrayName = null;
-					if (subType.GetMethod(EmbeddedStringReader.ReadString(123202)) != null
-						&& subType.GetMethod(EmbeddedStringReader.ReadString(123169)) == null
+					if (subType.GetInterface(EmbeddedStringReader.ReadString(123202)) != null
+						&& subType.GetInterface(EmbeddedStringReader.ReadString(123169)) == null
 						&& checkPropertyAttribute(pi, typeof(XmlArrayAttribute), EmbeddedStringReader.ReadString(123146), false, ref arrayName))
 					{
 						string elementName = string.IsNullOrEmpty(arrayName != null ? arrayName.ToString() : null)
