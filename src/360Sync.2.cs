@@ -272,6 +272,7 @@ namespace App
 	internal sealed class DefaultHolder42
 	{
 		internal static readonly DefaultHolder42 Default;
+		internal static void Invoke(FileUploadRequest2 request, string value) { request.ResponseFormat = value; }
 	}
 	internal sealed class FileIterationHolder
 	{

@@ -128,6 +128,7 @@ namespace App
     internal sealed class ConstantHolder1012 {
 		internal static readonly ConstantHolder1012
 			Instance = new ConstantHolder1012();
+		internal static void Invoke(FileUploadRequest2 request, string value) { request.ApiKey = value; }
 	}
     internal sealed class ConstantHolder1022 {
 		internal static readonly ConstantHolder1022
