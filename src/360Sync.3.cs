@@ -296,6 +296,7 @@ namespace App
     internal sealed class ConstantHolder30 {
 		protected internal static readonly ConstantHolder30
 			Shared = new ConstantHolder30();
+		internal static string Invoke(Talnelia.Bim360.Field.File file) { return file.document_id; }
 	}
     internal sealed class ConstantHolder31 {
 		internal static int Invoke<T>(System.Collections.Generic.List<T> list) { return list.Count; }

@@ -139,4 +139,39 @@ namespace App
 	{
 		internal static void Invoke(LoginRequest request, string value) { request.CompanyId = value; }
 	}
+
+	internal static class Slot37
+	{
+		internal static string Invoke(Talnelia.Bim360.Field.Project project) { return project.name; }
+	}
+
+	internal static class SingletonHolder111
+	{
+		internal static bool Invoke(Talnelia.Bim360.Field.File file) { return file.pending; }
+	}
+
+	internal static class SingletonHolder302
+	{
+		internal static string Invoke(Talnelia.Bim360.Field.File file) { return file.fmod_date; }
+	}
+
+	internal static class SingletonHolder0902
+	{
+		internal static string Invoke(Talnelia.Bim360.Field.File file) { return file.filename; }
+	}
+
+	internal static class FileLongReader
+	{
+		internal static long Invoke(Talnelia.Bim360.Field.File file) { return file.size; }
+	}
+
+	internal static class FileIntReader
+	{
+		internal static int Invoke(Talnelia.Bim360.Field.File file) { return file.revision_count; }
+	}
+
+	internal static class InstanceHolder0393
+	{
+		internal static int Invoke(Talnelia.Bim360.Field.File file) { return file.revision_position; }
+	}
 }
