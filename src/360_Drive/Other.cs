@@ -26,8 +26,8 @@ namespace App
 			string text = ConstantHolder1042.Call(format, formatArgs);
 			if (parameters != null && SingletonHolder076.Invoke(parameters) > EmbeddedDataReader.ReadInt32(71488))
 			{
-				text = Aurora.Call(text, ShadowToken.Call("", (from pair in parameters
-				select WhistleHolder.Call(EmbeddedStringReader.ReadString(100529), SingletonHolder404.Call(ref pair), EmbeddedStringReader.ReadString(60337), ValueHolder006.Call(ref pair))).ToArray<string>()));
+				text = Aurora.Call(text, ShadowToken.Call("", parameters.Select(pair =>
+				WhistleHolder.Call(EmbeddedStringReader.ReadString(100529), SingletonHolder404.Call(ref pair), EmbeddedStringReader.ReadString(60337), ValueHolder006.Call(ref pair))).ToArray<string>()));
 			}
 			HttpWebRequest httpWebRequest = HttpWebRequestCaster.Cast(SingletonHolder071.Call(text));
 			SharedHolder18.Invoke(httpWebRequest, EmbeddedDataReader.ReadInt32(71492) != 0);
