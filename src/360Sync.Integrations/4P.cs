@@ -18,7 +18,7 @@ namespace App
 
         public Type ConnectionType
         {
-            get { return typeof(ViewpointConfiguration); }
+            get { return typeof(Talnelia._360Sync.Platform.ViewpointConnectionSettings); }
         }
 
         public IntegrationExtensions.Requirements Requirements
@@ -86,7 +86,7 @@ namespace App
 
             DownloadFile_ToCleanup = System.IO.Path.Combine(System.IO.Path.GetTempPath(), entry.Name);
 
-            this._Connection.HasDocumentName(document.DocumentId, DownloadFile_ToCleanup);
+            this._Connection.HasDocumentName(document.Id, DownloadFile_ToCleanup);
 
             return DownloadFile_ToCleanup;
         }

@@ -118,6 +118,11 @@ namespace App
 
         public IIntegrationExtension EndPoint { get; set; }
 
+        internal void Setup_PublishConnection(IIntegrationExtension integration)
+        {
+            EndPoint = integration;
+        }
+
         public string ProjectId { get; set; }
 
         public string FolderId { get; set; }
