@@ -6,6 +6,7 @@ namespace App
 	{
 		internal static string Call() { return Environment.NewLine; }
 		internal static string Invoke() { return Environment.NewLine; }
+		internal static string cc7ed0fe86838f6fc719f5745b1aee501() { return Environment.NewLine; }
 	}
 
 	internal static class SharedHolder912

@@ -37,13 +37,6 @@ namespace App
             return typeof(HandleTarget14).TypeHandle;
         }
     }
-    internal sealed class CastTarget29Caster
-    {
-        internal static KeyValueEntry CastToCastTarget29(object value)
-        {
-            return (KeyValueEntry)value;
-        }
-    }
     internal sealed class CastTarget44Caster
     {
         internal static ITriggerDefinition CastToCastTarget44(object value)
@@ -70,13 +63,6 @@ namespace App
         internal static RuntimeTypeHandle GetTypeHandle53()
         {
             return typeof(HandleTarget53).TypeHandle;
-        }
-    }
-    internal sealed class NullableEnumResetter
-    {
-        internal static void ResetNullableEnum(ref NativeShareApi.ShareType? value)
-        {
-            value = default(NativeShareApi.ShareType?);
         }
     }
     internal sealed class TypeHandleHelper58

@@ -470,4 +470,18 @@ namespace App
             return new UIntPtr((uint)value.Length);
         }
     }
+    internal sealed class CastTarget29Caster
+    {
+        internal static KeyValueEntry CastToCastTarget29(object value)
+        {
+            return (KeyValueEntry)value;
+        }
+    }
+    internal sealed class NullableEnumResetter
+    {
+        internal static void ResetNullableEnum(ref NativeShareApi.ShareType? value)
+        {
+            value = default(NativeShareApi.ShareType?);
+        }
+    }
 }
