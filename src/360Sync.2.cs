@@ -236,6 +236,7 @@ namespace App
 	internal sealed class InstanceHolder342
 	{
 		protected internal static readonly InstanceHolder342 Instance;
+		internal static void Add<T>(System.Collections.Generic.List<T> list, T item) { list.Add(item); }
 	}
 	internal sealed class DefaultHolder35
 	{
@@ -271,6 +272,7 @@ namespace App
 	internal sealed class DefaultHolder42
 	{
 		internal static readonly DefaultHolder42 Default;
+		internal static void Invoke(FileUploadRequest2 request, string value) { request.ResponseFormat = value; }
 	}
 	internal sealed class FileIterationHolder
 	{
