@@ -227,6 +227,7 @@ namespace Talnelia._360Sync.Platform
 			App.NativeWindow.ShowWindow(App.NativeWindow.GetConsoleWindow(), EmbeddedDataReader.ReadInt32(11804));
 			using (var form = new MainForm())
 			{
+				MainForm = form;
 				form.BringToFront();
 				form.ShowDialog();
 			}
