@@ -1,0 +1,31 @@
+using System.IO;
+using Talnelia._360Sync.Platform;
+using Xunit;
+using Requirements = Talnelia._360Sync.Platform.Extension.IntegrationExtensions.Requirements;
+
+namespace Talnelia._360Sync.Tests
+{
+	public class SettingsTests
+	{
+		[Fact]
+		public void ADataSourceTurnedOffStaysOffAfterARestart()
+		{
+			string file = Path.Combine(Program.UserDataPath, "9360Sync.cfg");
+			string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+			try
+			{
+				ApplicationSettings settings = ApplicationSettings.Load();
+				settings.DisabledDataSources = (ulong)Requirements.Procore;
+				settings.Save();
+
+				ApplicationSettings reloaded = ApplicationSettings.Load();
+				Assert.True(reloaded.HasRequirement(Requirements.Procore));
+				Assert.False(reloaded.HasRequirement(Requirements.SharePoint));
+			}
+			finally
+			{
+				if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
+			}
+		}
+	}
+}
