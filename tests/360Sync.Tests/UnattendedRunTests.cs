@@ -74,5 +74,36 @@ namespace Talnelia._360Sync.Tests
 				.Select(File.ReadAllText).FirstOrDefault(text => text.Contains(missing));
 			Assert.NotNull(log);
 		}
+
+		[Fact]
+		public void ASavedConfigurationReopensTheSameAndItsDisabledMappingIsNotRun()
+		{
+			string a = Folder("a"), b = Folder("b"), c = Folder("c"), d = Folder("d");
+			File.WriteAllText(Path.Combine(a, "one.txt"), "one");
+			File.WriteAllText(Path.Combine(c, "two.txt"), "two");
+			string file = Path.Combine(root, "edited.xml");
+
+			var editor = new FileSync();
+			ConfigFileSync config = (ConfigFileSync)editor.SetConfiguration(file);
+			config.FilePath = file;
+			config.ShowStatistics = true;
+			config.NormalizeFileNames = true;
+			config.Mappings.Add(Mapping("first", a, b));
+			ConfigFileSyncMapping second = Mapping("second", c, d);
+			second.Enabled = false;
+			config.Mappings.Add(second);
+			editor.SaveConfiguration();
+
+			ConfigFileSync reopened = (ConfigFileSync)new FileSync().SetConfiguration(file);
+			Assert.True(reopened.ShowStatistics && reopened.NormalizeFileNames && !reopened.KeepDestinationFiles);
+			Assert.Equal(new[] { "first", "second" }, reopened.Mappings.ConvertAll(m => m.Name));
+			Assert.False(reopened.Mappings[1].Enabled);
+			Assert.Equal(b, reopened.Mappings[0].Destination.FolderId);
+
+			string output;
+			Assert.Equal(0, ProgramRun.Run("\"" + file + "\" /log:\"edited\"", out output));
+			Assert.True(File.Exists(Path.Combine(b, "one.txt")));
+			Assert.False(File.Exists(Path.Combine(d, "two.txt")));
+		}
 	}
 }
