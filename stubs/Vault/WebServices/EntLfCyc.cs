@@ -1,12 +1,16 @@
-// Stand-in for the Autodesk Vault SDK's Autodesk.Connectivity.WebServices.EntLfCyc (no registry serves it);
-// a plain data object of the local-folder vault (see VaultStore).
+// Stand-in for Autodesk.Connectivity.WebServices.EntLfCyc of the Autodesk Vault SDK (no registry serves it):
+// the lifecycle definition and state an entity is in.
 namespace Autodesk.Connectivity.WebServices
 {
-	/// <summary>The lifecycle an entity is in, and its state.</summary>
 	public class EntLfCyc
 	{
+		/// <summary>The id of the lifecycle definition.</summary>
 		public long LfCycDefId { get; set; }
 
+		/// <summary>The id of the current lifecycle state.</summary>
 		public long LfCycStateId { get; set; }
+
+		/// <summary>The display name of the current lifecycle state.</summary>
+		public string LfCycStateName { get; set; }
 	}
 }
