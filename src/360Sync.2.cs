@@ -567,6 +567,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder1063
 	{
+		internal static void Invoke(System.Collections.Generic.Dictionary<string, Autodesk.Connectivity.WebServices.File> files, string key, Autodesk.Connectivity.WebServices.File file) { files.Add(key, file); }
 		protected internal static readonly InstanceHolder1063 Instance;
 	}
 	internal sealed class InstanceHolder1073
@@ -589,6 +590,7 @@ namespace App
 	}
 	internal sealed class InstanceHolder1113
 	{
+		internal static Autodesk.Connectivity.WebServices.Folder[] Invoke(Autodesk.Connectivity.WebServices.FolderArray array) { return array.Folders; }
 		protected internal static readonly InstanceHolder1113 Instance;
 	}
 	internal sealed class InstanceHolder1123

@@ -33,6 +33,7 @@ namespace App
 			Shared = new ConstantHolder05();
 	}
     internal sealed class ConstantHolder06 {
+		internal static Autodesk.Connectivity.WebServices.CustEnt[] Invoke(Autodesk.Connectivity.WebServices.CustomEntityService service, long[] ids) { return service.GetCustomEntitiesByIds(ids); }
 		protected internal static readonly ConstantHolder06
 			Shared = new ConstantHolder06();
 	}
@@ -211,6 +212,7 @@ namespace App
 			Shared = new ConstantHolder119();
 	}
     internal sealed class ConstantHolder1202 {
+		internal static string Invoke(Autodesk.Connectivity.WebServices.Group group) { return group.Name; }
 		protected internal static readonly ConstantHolder1202
 			Shared = new ConstantHolder1202();
 	}
@@ -322,6 +324,7 @@ namespace App
 			Shared = new ConstantHolder35();
 	}
     internal sealed class ConstantHolder36 {
+		internal static void Invoke(Autodesk.Connectivity.WebServices.SrchCond condition, long propDefId) { condition.PropDefId = propDefId; }
 		protected internal static readonly ConstantHolder36
 			Shared = new ConstantHolder36();
 	}
@@ -490,6 +493,7 @@ namespace App
 			Instance = new ConstantHolder73();
 	}
     internal sealed class ConstantHolder74 {
+		internal static Autodesk.Connectivity.WebServices.LifeCycleService Invoke(Autodesk.Connectivity.WebServicesTools.WebServiceManager manager) { return manager.LifeCycleService; }
 		protected internal static readonly ConstantHolder74
 			Shared = new ConstantHolder74();
 	}

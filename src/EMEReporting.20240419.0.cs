@@ -364,6 +364,7 @@ namespace App {
         internal static readonly InstanceHolder99 Instance;
     }
     internal sealed class InstanceHolder552 {
+        internal static Autodesk.Connectivity.WebServices.PropDef Invoke(System.Tuple<Autodesk.Connectivity.WebServices.PropDef, object> property) { return property.Item1; }
         protected internal static readonly InstanceHolder552 SharedInstance;
     }
     internal sealed class InstanceHolder86 {
@@ -488,6 +489,7 @@ namespace App {
         internal static readonly InstanceHolder69 Instance;
     }
     internal sealed class InstanceHolder89 {
+        internal static Autodesk.Connectivity.WebServices.Bhv[] Invoke(Autodesk.Connectivity.WebServices.BhvCfg config) { return config.BhvArray; }
         protected internal static readonly InstanceHolder89 SharedInstance;
     }
     internal sealed class InstanceHolder91 {

@@ -63,6 +63,7 @@ namespace App
 	{
 		internal static string Invoke(ConfigFileSyncMappingEndPoint endPoint) { return endPoint.Name; }
 		internal static string Invoke(FileEntry entry) { return entry.DisplayName; }
+		internal static string Invoke(Autodesk.Connectivity.WebServices.File file) { return file.Name; }
 	}
 
 	internal static class TaskSentinel05

@@ -23,13 +23,6 @@ namespace App
             return typeof(HandlerBase).TypeHandle;
         }
     }
-    internal sealed class BhvCfgArrayCounter
-    {
-        internal static UIntPtr CountOfBhvCfgs(BhvCfg[] value)
-        {
-            return new UIntPtr((uint)value.Length);
-        }
-    }
     internal sealed class TypeHandleHelper142
     {
         internal static RuntimeTypeHandle GetTypeHandle14()
@@ -107,13 +100,6 @@ namespace App
             return typeof(HandleTarget79).TypeHandle;
         }
     }
-    internal sealed class FolderArrayCounter
-    {
-        internal static UIntPtr CountOfFolders(Autodesk.Connectivity.WebServices.Folder[] value)
-        {
-            return new UIntPtr((uint)value.Length);
-        }
-    }
     internal sealed class PropInstArrayCounter
     {
         internal static UIntPtr CountOfPropInsts(PropInst[] value)
@@ -147,13 +133,6 @@ namespace App
         internal static HandlerBase CastToCastTarget95(object value)
         {
             return (HandlerBase)value;
-        }
-    }
-    internal sealed class FolderArrayFactory2
-    {
-        internal static Autodesk.Connectivity.WebServices.Folder[] CreateFolderArray(int value)
-        {
-            return new Autodesk.Connectivity.WebServices.Folder[value];
         }
     }
     internal sealed class TypeHandleHelper99

@@ -1,0 +1,4 @@
+namespace App
+{
+	internal static class Spool { internal static VaultQueries.DelegateCache Call() { return new VaultQueries.DelegateCache(); } }
+}
