@@ -485,7 +485,7 @@ namespace Autodesk.Connectivity.WebServices
 				{
 					throw new VaultServiceException(1003, "The file " + LastPart((string)element.Attribute("path")) + " must be checked out to change its properties.");
 				}
-				this.SetProperties(element, values[i]);
+				this.SetProperties(element, values[Math.Min(i, values.Length - 1)]);
 				files.Add(this.ToFile(element, LatestVersion(element)));
 			}
 			this.Save();
@@ -549,11 +549,13 @@ namespace Autodesk.Connectivity.WebServices
 
 		public PropDefInfo[] PropertyDefinitionInfos(string entityClassId, long[] propDefIds)
 		{
-			IEnumerable<XElement> defs = this.Meta.Elements("propDef")
-				.Where(d => ((string)d.Attribute("entClasses") ?? "").Split(' ', ',').Contains(entityClassId, StringComparer.OrdinalIgnoreCase));
+			List<XElement> ofClass = this.Meta.Elements("propDef")
+				.Where(d => ((string)d.Attribute("entClasses") ?? "").Split(' ', ',').Contains(entityClassId, StringComparer.OrdinalIgnoreCase))
+				.ToList();
+			IEnumerable<XElement> defs = ofClass;
 			if (propDefIds != null)
 			{
-				defs = propDefIds.Select(id => defs.FirstOrDefault(d => (long)d.Attribute("id") == id)).Where(d => d != null);
+				defs = propDefIds.Select(id => ofClass.FirstOrDefault(d => (long)d.Attribute("id") == id)).Where(d => d != null);
 			}
 			return defs.Select(d =>
 			{

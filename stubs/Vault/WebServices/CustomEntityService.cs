@@ -27,13 +27,13 @@ namespace Autodesk.Connectivity.WebServices
 			return found;
 		}
 
-		/// <summary>Writes property values on custom objects (one PropInstParamArray per id).</summary>
+		/// <summary>Writes property values on custom objects (one PropInstParamArray per id, or one for them all).</summary>
 		public CustEnt[] UpdateCustomEntityProperties(long[] customEntityIds, PropInstParamArray[] propInstParamArrays)
 		{
 			CustEnt[] result = customEntityIds.Select((id, i) =>
 			{
 				var element = this.store.CustEntElement(id);
-				this.store.SetProperties(element, propInstParamArrays[i]);
+				this.store.SetProperties(element, propInstParamArrays[System.Math.Min(i, propInstParamArrays.Length - 1)]);
 				return this.store.ToCustEnt(element);
 			}).ToArray();
 			this.store.Save();
