@@ -582,6 +582,7 @@ namespace Autodesk.Connectivity.WebServices
 			def.SysName = (string)element.Attribute("sysName");
 			def.DispName = (string)element.Attribute("dispName") ?? def.SysName;
 			def.Typ = element.Attribute("typ") == null ? DataType.String : (DataType)Enum.Parse(typeof(DataType), (string)element.Attribute("typ"));
+			def.DfltVal = Parse(def.Typ, (string)element.Attribute("default"));
 			return def;
 		}
 
@@ -774,6 +775,14 @@ namespace Autodesk.Connectivity.WebServices
 			entity.Name = (string)element.Attribute("name");
 			entity.Num = (string)element.Attribute("num") ?? entity.Name;
 			entity.CustEntDefId = (long?)element.Attribute("defId") ?? 0L;
+			if (element.Attribute("catId") != null)
+			{
+				CatInfo category = new CatInfo();
+				category.CatId = (long)element.Attribute("catId");
+				XElement cat = this.ById("category", category.CatId);
+				category.CatName = cat == null ? null : (string)cat.Attribute("name");
+				entity.Cat = category;
+			}
 			if (element.Attribute("lfcState") != null)
 			{
 				EntLfCyc lifeCycle = new EntLfCyc();
@@ -826,6 +835,96 @@ namespace Autodesk.Connectivity.WebServices
 				result.Add(this.ToCustEnt(element));
 			}
 			this.Save();
+			return result.ToArray();
+		}
+
+		public CustEnt AddCustomEntity(long definitionId, string name)
+		{
+			XElement element = this.Add(new XElement("custEnt",
+				new XAttribute("id", this.NextId()),
+				new XAttribute("name", name ?? ""),
+				new XAttribute("num", name ?? ""),
+				new XAttribute("defId", definitionId)));
+			this.Save();
+			return this.ToCustEnt(element);
+		}
+
+		public CustEnt RenameCustomEntity(long id, string name)
+		{
+			XElement element = this.CustEntElement(id);
+			element.SetAttributeValue("name", name ?? "");
+			this.Save();
+			return this.ToCustEnt(element);
+		}
+
+		public CustEnt[] SetCategories(long[] ids, long[] categoryIds)
+		{
+			CustEnt[] result = ids.Select((id, i) =>
+			{
+				XElement element = this.CustEntElement(id);
+				element.SetAttributeValue("catId", categoryIds[Math.Min(i, categoryIds.Length - 1)]);
+				return this.ToCustEnt(element);
+			}).ToArray();
+			this.Save();
+			return result;
+		}
+
+		/// <summary>Puts custom objects in a lifecycle definition, at the given state of it.</summary>
+		public CustEnt[] SetLifeCycleDefinitions(long[] ids, long[] definitionIds, long[] stateIds)
+		{
+			LfCycDef[] definitions = this.LifeCycleDefinitions();
+			CustEnt[] result = ids.Select((id, i) =>
+			{
+				long definitionId = definitionIds[Math.Min(i, definitionIds.Length - 1)];
+				long stateId = stateIds[Math.Min(i, stateIds.Length - 1)];
+				LfCycDef definition = definitions.FirstOrDefault(d => d.Id == definitionId);
+				if (definition == null || !definition.StateArray.Any(s => s.Id == stateId))
+				{
+					throw new VaultServiceException(3100, "No lifecycle state " + stateId + " in lifecycle definition " + definitionId + ".");
+				}
+				XElement element = this.CustEntElement(id);
+				element.SetAttributeValue("lfcDef", definitionId);
+				element.SetAttributeValue("lfcState", stateId);
+				return this.ToCustEnt(element);
+			}).ToArray();
+			this.Save();
+			return result;
+		}
+
+		/// <summary>Property values of entities ("FILE": file version ids, "CUSTENT": custom object ids), one per
+		/// entity and definition (all definitions of the class when none are given); Val is null where unset.</summary>
+		public PropInst[] Properties(string entityClassId, long[] entityIds, long[] propDefIds)
+		{
+			PropDef[] defs = this.PropertyDefinitionInfos(entityClassId, propDefIds).Select(i => i.PropDef).ToArray();
+			var result = new List<PropInst>();
+			foreach (long entityId in entityIds)
+			{
+				XElement entity;
+				string name;
+				if (string.Equals(entityClassId, "FILE", StringComparison.OrdinalIgnoreCase))
+				{
+					entity = this.FindVersion(entityId).Item1;
+					name = LastPart((string)entity.Attribute("path"));
+				}
+				else if (string.Equals(entityClassId, "CUSTENT", StringComparison.OrdinalIgnoreCase))
+				{
+					entity = this.CustEntElement(entityId);
+					name = (string)entity.Attribute("name");
+				}
+				else
+				{
+					throw new VaultServiceException(1000, "This vault keeps no properties for entity class " + entityClassId + ".");
+				}
+				foreach (PropDef def in defs)
+				{
+					PropInst value = new PropInst();
+					value.EntityId = entityId;
+					value.PropDefId = def.Id;
+					value.ValTyp = def.Typ;
+					value.Val = Parse(def.Typ, this.PropertyText(entity, name, def.Id));
+					result.Add(value);
+				}
+			}
 			return result.ToArray();
 		}
 
@@ -893,6 +992,20 @@ namespace Autodesk.Connectivity.WebServices
 					return behaviors;
 				}).ToArray();
 			return config;
+		}
+
+		public Cat[] Categories(string entityClassId)
+		{
+			return this.Meta.Elements("category")
+				.Where(c => string.Equals((string)c.Attribute("entClass") ?? entityClassId, entityClassId, StringComparison.OrdinalIgnoreCase))
+				.Select(c =>
+				{
+					Cat category = new Cat();
+					category.Id = (long)c.Attribute("id");
+					category.Name = (string)c.Attribute("name");
+					category.SysName = (string)c.Attribute("sysName") ?? category.Name;
+					return category;
+				}).ToArray();
 		}
 
 		public LfCycDef[] LifeCycleDefinitions()

@@ -16,5 +16,11 @@ namespace Autodesk.Connectivity.WebServices
 		{
 			return this.store.CategoryConfiguration(catId, bhvNames);
 		}
+
+		/// <summary>The categories of an entity class ("FILE", "CUSTENT"...); this stand-in has no unregistered ones.</summary>
+		public Cat[] GetCategoriesByEntityClassId(string entityClassId, bool bRegOnly)
+		{
+			return this.store.Categories(entityClassId);
+		}
 	}
 }

@@ -44,5 +44,26 @@ namespace Autodesk.Connectivity.WebServices
 		{
 			return this.store.SetLifeCycleStates(customEntityIds, toStateIds);
 		}
+
+		public CustEnt AddCustomEntity(long custEntDefId, string name)
+		{
+			return this.store.AddCustomEntity(custEntDefId, name);
+		}
+
+		/// <summary>Renames a custom object.</summary>
+		public CustEnt UpdateCustomEntity(long customEntityId, string name)
+		{
+			return this.store.RenameCustomEntity(customEntityId, name);
+		}
+
+		public CustEnt[] UpdateCustomEntityCategories(long[] customEntityIds, long[] categoryIds)
+		{
+			return this.store.SetCategories(customEntityIds, categoryIds);
+		}
+
+		public CustEnt[] UpdateCustomEntityLifeCycleDefinitions(long[] customEntityIds, long[] lfCycDefIds, long[] lfCycStateIds, string comment)
+		{
+			return this.store.SetLifeCycleDefinitions(customEntityIds, lfCycDefIds, lfCycStateIds);
+		}
 	}
 }

@@ -1,5 +1,7 @@
 // Stand-in for the Autodesk Vault SDK's Autodesk.Connectivity.WebServices.LifeCycleService (no registry serves it):
 // lifecycle definitions, kept in the vault folder's metadata file (VaultStore).
+using System.Linq;
+
 namespace Autodesk.Connectivity.WebServices
 {
 	public class LifeCycleService
@@ -14,6 +16,12 @@ namespace Autodesk.Connectivity.WebServices
 		public LfCycDef[] GetAllLifeCycleDefinitions()
 		{
 			return this.store.LifeCycleDefinitions();
+		}
+
+		public LfCycDef[] GetLifeCycleDefinitionsByIds(long[] lfCycDefIds)
+		{
+			LfCycDef[] all = this.store.LifeCycleDefinitions();
+			return lfCycDefIds.Select(id => all.First(d => d.Id == id)).ToArray();
 		}
 	}
 }

@@ -16,5 +16,17 @@ namespace Autodesk.Connectivity.WebServices
 		{
 			return this.store.PropertyDefinitionInfos(entityClassId, propertyDefIds);
 		}
+
+		/// <summary>The values of the given property definitions on the given entities ("FILE": file version ids, "CUSTENT": custom object ids).</summary>
+		public PropInst[] GetProperties(string entityClassId, long[] entityIds, long[] propertyDefIds)
+		{
+			return this.store.Properties(entityClassId, entityIds, propertyDefIds);
+		}
+
+		/// <summary>The values of all property definitions of the entity class on the given entities.</summary>
+		public PropInst[] GetPropertiesByEntityIds(string entityClassId, long[] entityIds)
+		{
+			return this.store.Properties(entityClassId, entityIds, null);
+		}
 	}
 }
