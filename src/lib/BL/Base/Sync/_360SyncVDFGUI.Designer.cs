@@ -36,15 +36,15 @@ namespace App
             dialog.Owner = editor;
             dialog.HighlightColor = BrookHolder.GetColor();
             IEnumerable<LabelInputBinding> children = dialog.GetChildren();
-            PropertyFormBinder binder = dialog.Owner.FormBinder;
-            binder.BindMappings(children.Select(child => new Tuple<string, Control, Control>(child.Caption, child.LabelControl, child.InputControl)).ToArray(), dialog.Owner.PropDefInfos);
+            PropertyFormBinder binder = dialog.Owner.PropertyBinder;
+            binder.BindMappings(children.Select(child => new Tuple<string, Control, Control>(child.Caption, child.LabelControl, child.InputControl)).ToArray(), dialog.Owner.PropertyInfo);
 
             foreach (LabelInputBinding row in children.Where(child => (child.IsFeatureEnabled ? 1 : 0) == EmbeddedDataReader.ReadInt32(80364)))
             {
-                PropDefInfo propDefInfo = ((IEnumerable<PropDefInfo>)dialog.Owner.PropDefInfos).FirstOrDefault(info => string.Equals(info.PropDef.DispName, row.Caption));
+                PropDefInfo propDefInfo = ((IEnumerable<PropDefInfo>)dialog.Owner.PropertyInfo).FirstOrDefault(info => string.Equals(info.PropDef.DispName, row.Caption));
                 if (propDefInfo != null)
                 {
-                    dialog.Owner.FormBinder.BindControl(propDefInfo, row.LabelControl, row.InputControl, EmbeddedDataReader.ReadInt32(70820) != 0, EmbeddedDataReader.ReadInt32(70824) != 0);
+                    dialog.Owner.PropertyBinder.BindControl(propDefInfo, row.LabelControl, row.InputControl, EmbeddedDataReader.ReadInt32(70820) != 0, EmbeddedDataReader.ReadInt32(70824) != 0);
                 }
             }
 
@@ -59,7 +59,7 @@ namespace App
             }
 
             Func<Control, bool> controlFilter = control =>
-                dialog.Owner.GetCurrentPropertyValue(dialog.Owner.FormBinder.GetPropDef(control).DispName, ServiceHolder018.Payload) == ServiceHolder018.Payload;
+                dialog.Owner.GetCurrentPropertyValue(dialog.Owner.PropertyBinder.GetPropDef(control).DispName, ServiceHolder018.Payload) == ServiceHolder018.Payload;
 
             var rows = new List<LabelInputBinding>();
             foreach (LabelInputBinding row in children.Where(child => child.LabelControl.GetType() == typeof(DateTimePicker)))
@@ -139,12 +139,12 @@ namespace App
                 }
                 if (!dialog.Owner.IsNewEntity)
                 {
-                    dialog.Owner.ChangeTracker.AcceptChanges();
+                    dialog.Owner.DirtyTracker.ClearAll();
                 }
             };
             form.FormClosing += (sender, e) =>
             {
-                e.Cancel = (dialog.Owner.ChangeTracker.ConfirmClose() ? 1 : 0) == EmbeddedDataReader.ReadInt32(80360);
+                e.Cancel = (dialog.Owner.DirtyTracker.IsDirty() ? 1 : 0) == EmbeddedDataReader.ReadInt32(80360);
             };
             dialog.Refresh();
         }
@@ -155,17 +155,17 @@ namespace App
         public static void FillLifeCycleCombo(ComboBox comboBox, LfCycDef[] lfCycDefs, long[] lfCycDefIds)
         {
             PropertyEditor editor = GetOwnerView(comboBox).Owner;
-            editor.ChangeTracker.Untrack(comboBox);
-            editor.FormBinder.UnbindControl(editor.FormBinder.GetPropDef(comboBox), null, DispatchHolder.Value);
+            editor.DirtyTracker.ClearDirty(comboBox);
+            editor.PropertyBinder.UnbindControl(editor.PropertyBinder.GetPropDef(comboBox), null, DispatchHolder.Value);
             comboBox.Enabled = (editor.IsNewEntity ? 1 : 0) == EmbeddedDataReader.ReadInt32(70848);
 
             PropertyEditor.LoadedHandler onLoaded = loadedEditor => FillLifeCycleCombo(comboBox, lfCycDefs, lfCycDefIds);
             comboBox.SelectedIndexChanged -= OnComboSelectionChanged;
             editor.Loaded -= onLoaded;
 
-            if (!editor.IsNewEntity && editor.Entity.LfCyc != null)
+            if (!editor.IsNewEntity && editor.CustomObject.LfCyc != null)
             {
-                LifeCycleComboPopulator.PopulateStateCombo(editor.Entity.LfCyc.LfCycStateId, lfCycDefs, lfCycDefIds, comboBox);
+                LifeCycleComboPopulator.PopulateStateCombo(editor.CustomObject.LfCyc.LfCycStateId, lfCycDefs, lfCycDefIds, comboBox);
                 comboBox.SelectedIndexChanged += OnComboSelectionChanged;
                 editor.Loaded += onLoaded;
             }
@@ -173,12 +173,12 @@ namespace App
 
         public static bool ValidateRequiredProperties(IPanelView dialog)
         {
-            List<Tuple<Control, string>> requiredControls = dialog.Owner.FormBinder.GetPropDefs()
-                .Where(propDef => dialog.Owner.FormBinder.FindControl(propDef.DispName, EmbeddedDataReader.ReadInt32(80368) != 0).BackColor == dialog.HighlightColor)
+            List<Tuple<Control, string>> requiredControls = dialog.Owner.PropertyBinder.GetPropDefs()
+                .Where(propDef => dialog.Owner.PropertyBinder.FindControl(propDef.DispName, EmbeddedDataReader.ReadInt32(80368) != 0).BackColor == dialog.HighlightColor)
                 .Select(propDef =>
                 {
-                    Control control = dialog.Owner.FormBinder.FindControl(propDef.DispName, EmbeddedDataReader.ReadInt32(80372) != 0);
-                    Control label = dialog.Owner.FormBinder.FindControl(propDef.DispName, EmbeddedDataReader.ReadInt32(80376) != 0);
+                    Control control = dialog.Owner.PropertyBinder.FindControl(propDef.DispName, EmbeddedDataReader.ReadInt32(80372) != 0);
+                    Control label = dialog.Owner.PropertyBinder.FindControl(propDef.DispName, EmbeddedDataReader.ReadInt32(80376) != 0);
                     if (label == null)
                     {
                         label = new Label();
@@ -210,7 +210,7 @@ namespace App
             {
                 datePicker.Format = (DateTimePickerFormat)EmbeddedDataReader.ReadInt32(70864);
                 datePicker.CustomFormat = EmbeddedStringReader.ReadString(3633);
-                editor.ChangeTracker.ChangedControls.Add(datePicker);
+                editor.DirtyTracker.DirtyControls.Add(datePicker);
                 return;
             }
             MessageDialogs2.ShowNotice(caption + EmbeddedStringReader.ReadString(265976), EmbeddedStringReader.ReadString(15433));
@@ -221,7 +221,7 @@ namespace App
             if (numericBox.Enabled)
             {
                 numericBox.Text = "";
-                editor.ChangeTracker.ChangedControls.Add(numericBox);
+                editor.DirtyTracker.DirtyControls.Add(numericBox);
                 return;
             }
             MessageDialogs2.ShowNotice(caption + EmbeddedStringReader.ReadString(265976), EmbeddedStringReader.ReadString(15433));
@@ -232,14 +232,14 @@ namespace App
             var comboBox = (ComboBox)sender;
             PropertyEditor editor = GetOwnerView(comboBox).Owner;
             long stateId = (long)comboBox.SelectedValue;
-            Action resetComboBoxValue = () => comboBox.SelectedValue = editor.Entity.LfCyc.LfCycStateId;
+            Action resetComboBoxValue = () => comboBox.SelectedValue = editor.CustomObject.LfCyc.LfCycStateId;
 
-            if (stateId == editor.Entity.LfCyc.LfCycStateId)
+            if (stateId == editor.CustomObject.LfCyc.LfCycStateId)
             {
                 return;
             }
 
-            if (editor.ChangeTracker.HasChanges)
+            if (editor.DirtyTracker.HasChanges)
             {
                 if (!MessageDialogs2.Confirm(EmbeddedStringReader.ReadString(266039), EmbeddedStringReader.ReadString(14778)))
                 {
