@@ -580,6 +580,7 @@ namespace Autodesk.Connectivity.WebServices
 			def.SysName = (string)element.Attribute("sysName");
 			def.DispName = (string)element.Attribute("dispName") ?? def.SysName;
 			def.Typ = element.Attribute("typ") == null ? DataType.String : (DataType)Enum.Parse(typeof(DataType), (string)element.Attribute("typ"));
+			def.DfltVal = Parse(def.Typ, (string)element.Attribute("default"));
 			return def;
 		}
 
@@ -772,6 +773,8 @@ namespace Autodesk.Connectivity.WebServices
 			entity.Name = (string)element.Attribute("name");
 			entity.Num = (string)element.Attribute("num") ?? entity.Name;
 			entity.CustEntDefId = (long?)element.Attribute("defId") ?? 0L;
+			XElement category = element.Attribute("cat") == null ? null : this.ById("category", (long)element.Attribute("cat"));
+			entity.Cat = new CatInfo { CatId = category == null ? -1L : (long)category.Attribute("id"), CatName = category == null ? null : (string)category.Attribute("name") };
 			if (element.Attribute("lfcState") != null)
 			{
 				EntLfCyc lifeCycle = new EntLfCyc();

@@ -14,5 +14,7 @@ namespace Autodesk.Connectivity.WebServices
 		public long CustEntDefId { get; set; }
 
 		public EntLfCyc LfCyc { get; set; }
+
+		public CatInfo Cat { get; set; }
 	}
 }

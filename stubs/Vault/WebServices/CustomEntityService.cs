@@ -44,5 +44,62 @@ namespace Autodesk.Connectivity.WebServices
 		{
 			return this.store.SetLifeCycleStates(customEntityIds, toStateIds);
 		}
+
+		/// <summary>A new custom object of the given definition.</summary>
+		public CustEnt AddCustomEntity(long custEntDefId, string name)
+		{
+			var element = this.store.Add(new System.Xml.Linq.XElement("custEnt",
+				new System.Xml.Linq.XAttribute("id", this.store.NextId()),
+				new System.Xml.Linq.XAttribute("name", name ?? ""),
+				new System.Xml.Linq.XAttribute("defId", custEntDefId)));
+			this.store.Save();
+			return this.store.ToCustEnt(element);
+		}
+
+		/// <summary>Renames a custom object.</summary>
+		public CustEnt UpdateCustomEntity(long custEntId, string name)
+		{
+			var element = this.store.CustEntElement(custEntId);
+			element.SetAttributeValue("name", name ?? "");
+			this.store.Save();
+			return this.store.ToCustEnt(element);
+		}
+
+		/// <summary>Assigns custom objects to categories (one category id per object id).</summary>
+		public CustEnt[] UpdateCustomEntityCategories(long[] custEntIds, long[] catIds)
+		{
+			CustEnt[] result = custEntIds.Select((id, i) =>
+			{
+				if (this.store.ById("category", catIds[i]) == null)
+				{
+					throw new VaultServiceException(1000, "No category with id " + catIds[i] + " in the vault.");
+				}
+				var element = this.store.CustEntElement(id);
+				element.SetAttributeValue("cat", catIds[i]);
+				return this.store.ToCustEnt(element);
+			}).ToArray();
+			this.store.Save();
+			return result;
+		}
+
+		/// <summary>Puts custom objects under lifecycle definitions, each in the given state of its definition.</summary>
+		public CustEnt[] UpdateCustomEntityLifeCycleDefinitions(long[] custEntIds, long[] lfCycDefIds, long[] lfCycStateIds, string comment)
+		{
+			LfCycDef[] definitions = this.store.LifeCycleDefinitions();
+			CustEnt[] result = custEntIds.Select((id, i) =>
+			{
+				LfCycDef definition = definitions.FirstOrDefault(d => d.Id == lfCycDefIds[i]);
+				if (definition == null || !definition.StateArray.Any(s => s.Id == lfCycStateIds[i]))
+				{
+					throw new VaultServiceException(3100, "No lifecycle state " + lfCycStateIds[i] + " in lifecycle definition " + lfCycDefIds[i] + ".");
+				}
+				var element = this.store.CustEntElement(id);
+				element.SetAttributeValue("lfcDef", lfCycDefIds[i]);
+				element.SetAttributeValue("lfcState", lfCycStateIds[i]);
+				return this.store.ToCustEnt(element);
+			}).ToArray();
+			this.store.Save();
+			return result;
+		}
 	}
 }

@@ -24,6 +24,11 @@ namespace Autodesk.Connectivity.WebServices
 			return this.store.FolderById(folderId);
 		}
 
+		public Folder[] GetFoldersByIds(long[] folderIds)
+		{
+			return folderIds.Select(this.store.FolderById).ToArray();
+		}
+
 		public Folder GetFolderByPath(string path)
 		{
 			return this.store.FolderByPath(path);

@@ -12,5 +12,7 @@ namespace Autodesk.Connectivity.WebServices
 		public string SysName { get; set; }
 
 		public DataType Typ { get; set; }
+
+		public object DfltVal { get; set; }
 	}
 }
