@@ -1,5 +1,13 @@
 namespace App
 {
+    internal sealed class SingletonHolder0232
+    {
+        internal static Autodesk.Connectivity.WebServices.LfCycDef LifeCycleDefinition;
+    }
+    internal sealed class SingletonHolder0273
+    {
+        internal static Autodesk.Connectivity.WebServices.Folder RootFolder;
+    }
     internal sealed class SingletonHolder0993
     {
         internal static ProjectBrowserForm Connection;
