@@ -10,7 +10,7 @@ namespace App
         public static void PopulateStateCombo(long stateId, LfCycDef[] lifeCycleDefs, long[] transitionIds, ComboBox comboBox)
         {
             LfCycDef lifeCycleDef = VaultQueries.FindLifeCycleDefById(stateId, lifeCycleDefs);
-            Dictionary<string, LfCycTrans> transitions = VaultQueries.BuildTransitionMap(stateId, lifeCycleDefs, transitionIds, false);
+            Dictionary<string, LfCycTrans> transitions = VaultQueries.BuildTransitionMap(stateId, lifeCycleDefs, transitionIds, true);
             Dictionary<long, string> states = transitions.ToDictionary(pair => pair.Value.ToId, pair => pair.Key);
             states.Add(stateId, lifeCycleDef.StateArray.First(state => state.Id == stateId).DispName);
             string text = comboBox.Text;
