@@ -3,27 +3,6 @@ namespace App {
     internal static Microsoft.SharePoint.Client.Folder Folder;
   }
 
-  internal interface IPanelView {
-    PropertyEditor Owner {
-      get;
-      set;
-    }
-
-    System.Windows.Forms.Control HostControl {
-      get;
-    }
-
-    System.Drawing.Color HighlightColor {
-      get;
-      set;
-    }
-
-    System.Collections.Generic.IEnumerable<LabelInputBinding> GetChildren();
-
-    void Refresh();
-
-    bool IsReady();
-  }
 
   internal sealed class SelectionHolder {
     internal static FolderItem Selection;
