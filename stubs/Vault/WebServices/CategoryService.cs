@@ -1,5 +1,8 @@
 // Stand-in for the Autodesk Vault SDK's Autodesk.Connectivity.WebServices.CategoryService (no registry serves it):
 // categories and their behaviors, kept in the vault folder's metadata file (VaultStore).
+using System;
+using System.Linq;
+
 namespace Autodesk.Connectivity.WebServices
 {
 	public class CategoryService

@@ -1,5 +1,10 @@
 // Stand-in for the Autodesk Vault SDK's Autodesk.Connectivity.WebServices.PropertyService (no registry serves it):
 // property definitions, kept in the vault folder's metadata file (VaultStore).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+
 namespace Autodesk.Connectivity.WebServices
 {
 	public class PropertyService
