@@ -1,3 +1,6 @@
+using Microsoft.VisualBasic;
+
+
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -86,25 +89,11 @@ namespace App
             return typeof(HandleTarget75).TypeHandle;
         }
     }
-    internal sealed class WebServiceManagerTypeHelper
-    {
-        internal static RuntimeTypeHandle GetWebServiceManagerHandle()
-        {
-            return typeof(Autodesk.Connectivity.WebServicesTools.WebServiceManager).TypeHandle;
-        }
-    }
     internal sealed class TypeHandleHelper79
     {
         internal static RuntimeTypeHandle GetTypeHandle79()
         {
             return typeof(HandleTarget79).TypeHandle;
-        }
-    }
-    internal sealed class PropInstArrayCounter
-    {
-        internal static UIntPtr CountOfPropInsts(PropInst[] value)
-        {
-            return new UIntPtr((uint)value.Length);
         }
     }
     internal sealed class TypeHandleHelper88
@@ -140,20 +129,6 @@ namespace App
         internal static RuntimeTypeHandle GetTypeHandle99()
         {
             return typeof(HandleTarget99).TypeHandle;
-        }
-    }
-    internal sealed class TypeHandleHelper74
-    {
-        internal static RuntimeTypeHandle GetTypeHandle74()
-        {
-            return typeof(UserConnectionIntegration).TypeHandle;
-        }
-    }
-    internal sealed class TypeHandleHelper82
-    {
-        internal static RuntimeTypeHandle GetTypeHandle82()
-        {
-            return typeof(VaultServiceHelper).TypeHandle;
         }
     }
 }

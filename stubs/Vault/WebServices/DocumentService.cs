@@ -122,10 +122,5 @@ namespace Autodesk.Connectivity.WebServices
 		{
 			return this.store.AddLink(parentId, toEntClassId, toEntId, linkName);
 		}
-
-		public Folder[] GetFoldersByIds(long[] folderIds)
-		{
-			return folderIds.Select(this.store.FolderById).ToArray();
-		}
 	}
 }

@@ -1,3 +1,6 @@
+using Microsoft.VisualBasic;
+
+
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -482,6 +485,34 @@ namespace App
         internal static void ResetNullableEnum(ref NativeShareApi.ShareType? value)
         {
             value = default(NativeShareApi.ShareType?);
+        }
+    }
+    internal sealed class WebServiceManagerTypeHelper
+    {
+        internal static RuntimeTypeHandle GetWebServiceManagerHandle()
+        {
+            return typeof(Autodesk.Connectivity.WebServicesTools.WebServiceManager).TypeHandle;
+        }
+    }
+    internal sealed class PropInstArrayCounter
+    {
+        internal static UIntPtr CountOfPropInsts(PropInst[] value)
+        {
+            return new UIntPtr((uint)value.Length);
+        }
+    }
+    internal sealed class TypeHandleHelper74
+    {
+        internal static RuntimeTypeHandle GetTypeHandle74()
+        {
+            return typeof(UserConnectionIntegration).TypeHandle;
+        }
+    }
+    internal sealed class TypeHandleHelper82
+    {
+        internal static RuntimeTypeHandle GetTypeHandle82()
+        {
+            return typeof(VaultServiceHelper).TypeHandle;
         }
     }
 }

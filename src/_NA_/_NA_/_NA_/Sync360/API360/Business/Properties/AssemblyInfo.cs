@@ -177,4 +177,25 @@ namespace App {
       NameListHolder {
     internal static System.Collections.Generic.List<string> Names;
   }
+  internal interface IPanelView {
+    PropertyEditor Owner {
+      get;
+      set;
+    }
+
+    System.Windows.Forms.Control HostControl {
+      get;
+    }
+
+    System.Drawing.Color HighlightColor {
+      get;
+      set;
+    }
+
+    System.Collections.Generic.IEnumerable<LabelInputBinding> GetChildren();
+
+    void Refresh();
+
+    bool IsReady();
+  }
 }
