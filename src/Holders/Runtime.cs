@@ -1,12 +1,15 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
+using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
+using System.Security.Principal;
 using System.Threading;
 using System.Xml.Serialization;
+using System;
+using Alphaleonis.Win32.Network;
+using Talnelia.Util.Logging;
 using Talnelia._360Sync.WindowsSync;
 
 namespace App
@@ -394,4 +397,343 @@ namespace App
 	{
 		internal static string Call(AssemblyTrademarkAttribute attribute) { return attribute.Trademark; }
 	}
+
+	internal static class FormatLogger
+	{
+		internal static void Invoke(Logger logger, string format, object arg0) { logger.InfoFormat(format, arg0); }
+	}
+
+	internal static class SingletonHolder0043
+	{
+		internal static void Invoke(Logger logger, string format, object[] args) { logger.InfoFormat(format, args); }
+	}
+
+	internal static class SingletonHolder059
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1) { logger.InfoFormat(format, arg0, arg1); }
+	}
+
+	internal static class SingletonHolder0604
+	{
+		internal static void Invoke(Logger logger, object message) { logger.Warn(message); }
+	}
+
+	internal static class CoralHolder
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1, object arg2) { logger.InfoFormat(format, arg0, arg1, arg2); }
+		internal static void Call(Logger logger, string format, object arg0, object arg1, object arg2) { logger.InfoFormat(format, arg0, arg1, arg2); }
+	}
+
+	internal static class AnchorHolder2
+	{
+		internal static void Invoke(Logger logger, string format, object[] args) { logger.DebugFormat(format, args); }
+	}
+
+	internal static class DefaultHolder070
+	{
+		internal static void Invoke(Logger logger, string format, object arg0) { logger.DebugFormat(format, arg0); }
+	}
+
+	internal static class MissingNode
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1) { logger.DebugFormat(format, arg0, arg1); }
+	}
+
+	internal static class ProtectedSlotHolder027
+	{
+		internal static bool Invoke(Logger logger) { return logger.IsDebugEnabled; }
+	}
+
+	internal static class SingletonHolder0983
+	{
+		internal static int Call(string value) { return int.Parse(value); }
+	}
+}
+
+namespace App
+{
+	internal static class LogProxy
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1) { logger.ErrorFormat(format, arg0, arg1); }
+	}
+
+	internal static class ErrorLogWriter
+	{
+		internal static void Call(Logger logger, string format, object arg0, object arg1) { logger.ErrorFormat(format, arg0, arg1); }
+	}
+
+	internal static class Slot26
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1, object arg2) { logger.ErrorFormat(format, arg0, arg1, arg2); }
+	}
+
+	internal static class SingletonHolder1024
+	{
+		internal static void Invoke(Logger logger, string format, object arg0, object arg1, object arg2) { logger.DebugFormat(format, arg0, arg1, arg2); }
+		internal static void Call(Logger logger, string format, object arg0, object arg1, object arg2) { logger.DebugFormat(format, arg0, arg1, arg2); }
+	}
+
+	internal static class InstanceHolder274
+	{
+		internal static void Call(Logger logger, string format, object arg0, object arg1) { logger.WarnFormat(format, arg0, arg1); }
+	}
+
+	internal static class WarningLogWriter
+	{
+		internal static void Call(Logger logger, string format, object arg0) { logger.WarnFormat(format, arg0); }
+	}
+
+	internal static class SharedHolder73
+	{
+		internal static void Call(Logger logger, object message) { logger.Error(message); }
+	}
+
+	internal static class StringEventHandlerCastHelper
+	{
+		internal static EventHandler<string> Cast(Delegate value) { return (EventHandler<string>)value; }
+	}
+
+	internal static class InstanceHolder0714
+	{
+		internal static bool Invoke(Func<bool> function) { return function(); }
+	}
+
+	internal static class InertToken
+	{
+		internal static object Call(object value, Type conversionType) { return Convert.ChangeType(value, conversionType); }
+	}
+
+	internal static class InstanceHolder0522
+	{
+		internal static char[] Call(string text) { return text.ToCharArray(); }
+		internal static char[] Apply(string text) { return text.ToCharArray(); }
+	}
+
+	internal static class CurrentIdentity
+	{
+		internal static WindowsIdentity Invoke() { return WindowsIdentity.GetCurrent(); }
+	}
+
+	internal static class PebbleHolder
+	{
+		internal static IntPtr Execute(NativeMethods.SafeTokenHandle handle) { return handle.DangerousGetHandle(); }
+	}
+
+	internal static class Holder112
+	{
+		internal static void Execute(WindowsImpersonationContext context) { context.Undo(); }
+	}
+
+	internal static class IdentityDisposer
+	{
+		internal static void Execute(WindowsIdentity identity) { identity.Dispose(); }
+	}
+
+	internal static class Cinder
+	{
+		internal static string Invoke(WindowsIdentity identity) { return identity.AuthenticationType; }
+	}
+
+	internal static class TaskSlot128
+	{
+		internal static bool Execute(WindowsIdentity identity) { return identity.IsAuthenticated; }
+	}
+
+	internal static class EnumerationStatus
+	{
+		internal static int Invoke() { return Environment.CurrentManagedThreadId; }
+	}
+
+	internal static class SlotHolder131
+	{
+		internal static SessionInfo Invoke(string hostName, SessionInfoLevel level, NativeShareApi.ShareInfo0Buffer info) { return new SessionInfo { HostName = hostName, StructureLevel = level, ClientName = info.ClientName }; }
+		internal static SessionInfo Invoke(string hostName, SessionInfoLevel level, NativeShareApi.ShareInfo1Buffer info) { return new SessionInfo { HostName = hostName, StructureLevel = level, ClientName = info.ClientName, UserName = info.UserName }; }
+		internal static SessionInfo Invoke(string hostName, SessionInfoLevel level, NativeShareApi.ShareInfo2Buffer info) { return new SessionInfo { HostName = hostName, StructureLevel = level, ClientName = info.ClientName, UserName = info.UserName }; }
+		internal static SessionInfo Invoke(string hostName, SessionInfoLevel level, NativeShareApi.ShareInfo3Buffer info) { return new SessionInfo { HostName = hostName, StructureLevel = level, ClientName = info.ClientName, UserName = info.UserName }; }
+		internal static SessionInfo Invoke(string hostName, SessionInfoLevel level, NativeShareApi.ShareInfo502Buffer info) { return new SessionInfo { HostName = hostName, StructureLevel = level, ClientName = info.ClientName, UserName = info.UserName }; }
+	}
+
+	internal static class InstanceHolder0284
+	{
+		internal static void Invoke(SafeHandle safeHandle, IntPtr value) { typeof(SafeHandle).GetMethod("SetHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(safeHandle, new object[] { value }); }
+	}
+
+	internal static class InstanceHolder862
+	{
+		internal static void Invoke(byte[] source, int startIndex, IntPtr destination, int length) { Marshal.Copy(source, startIndex, destination, length); }
+	}
+
+	internal static class SingletonHolder016
+	{
+		internal static void Invoke(char[] source, int startIndex, IntPtr destination, int length) { Marshal.Copy(source, startIndex, destination, length); }
+	}
+
+	internal static class SingletonHolder0724
+	{
+		internal static void Invoke(IntPtr source, byte[] destination, int startIndex, int length) { Marshal.Copy(source, destination, startIndex, length); }
+	}
+
+	internal static class ExceptionFactory
+	{
+		internal static ArgumentNullException Invoke(string paramName) { return new ArgumentNullException(paramName); }
+		internal static ArgumentNullException Call(string paramName) { return new ArgumentNullException(paramName); }
+	}
+
+	internal static class ArgumentExceptionFactory
+	{
+		internal static ArgumentException Invoke(string message, string paramName) { return new ArgumentException(message, paramName); }
+	}
+
+	internal static class SingletonHolder023
+	{
+		internal static ArgumentOutOfRangeException Invoke(string paramName, string message) { return new ArgumentOutOfRangeException(paramName, message); }
+		internal static ArgumentOutOfRangeException Create(string paramName, string message) { return new ArgumentOutOfRangeException(paramName, message); }
+	}
+
+	internal static class BridleHolder
+	{
+		internal static string Invoke() { return "Destination buffer not large enough for the requested operation."; }
+	}
+
+	internal static class SingletonHolder0812
+	{
+		internal static string Invoke() { return "Source offset and length outside the bounds of the buffer."; }
+	}
+
+	internal static class StaticHolder035
+	{
+		internal static string Invoke() { return "Negative destination offset not allowed."; }
+	}
+
+	internal static class HandleStateChecker
+	{
+		internal static bool IsInvalid(SafeHandle safeHandle) { return safeHandle.IsInvalid; }
+	}
+
+	internal static class InstanceHolder413
+	{
+		internal static void Invoke(IntPtr ptr, int offset, short value) { Marshal.WriteInt16(ptr, offset, value); }
+	}
+
+	internal static class SlotHolder055
+	{
+		internal static void Invoke(IntPtr ptr, int offset, char value) { Marshal.WriteInt16(ptr, offset, value); }
+	}
+
+	internal static class InstanceHolder0324
+	{
+		internal static void Invoke(IntPtr ptr, char value) { Marshal.WriteInt16(ptr, value); }
+	}
+
+	internal static class Sentinel053
+	{
+		internal static void Invoke(IntPtr ptr, short value) { Marshal.WriteInt16(ptr, value); }
+	}
+
+	internal static class TaskSentinel76
+	{
+		internal static void Invoke(IntPtr ptr, int offset, short value) { Marshal.WriteInt16(ptr, offset, value); }
+	}
+
+	internal static class Int32Writer
+	{
+		internal static void Invoke(IntPtr ptr, int value) { Marshal.WriteInt32(ptr, value); }
+	}
+
+	internal static class SingletonHolder0944
+	{
+		internal static void Invoke(IntPtr ptr, int offset, long value) { Marshal.WriteInt64(ptr, offset, value); }
+	}
+
+	internal static class TaskSlot039
+	{
+		internal static void Invoke(IntPtr ptr, long value) { Marshal.WriteInt64(ptr, value); }
+	}
+
+	internal static class ByteOffsetWriter
+	{
+		internal static void Invoke(IntPtr ptr, int offset, byte value) { Marshal.WriteByte(ptr, offset, value); }
+	}
+
+	internal static class Holder59
+	{
+		internal static void Invoke(IntPtr ptr, int offset, IntPtr value) { Marshal.WriteIntPtr(ptr, offset, value); }
+	}
+
+	internal static class ConstantCarrier
+	{
+		internal static void Invoke(IntPtr ptr, IntPtr value) { Marshal.WriteIntPtr(ptr, value); }
+	}
+
+	internal static class DahliaTwoHolder
+	{
+		internal static byte Invoke(IntPtr ptr) { return Marshal.ReadByte(ptr); }
+	}
+
+	internal static class InstanceHolder0164
+	{
+		internal static byte Invoke(IntPtr ptr, int offset) { return Marshal.ReadByte(ptr, offset); }
+	}
+
+	internal static class StaticHolder74
+	{
+		internal static short Invoke(IntPtr ptr) { return Marshal.ReadInt16(ptr); }
+	}
+
+	internal static class TaskSlot043
+	{
+		internal static short Invoke(IntPtr ptr, int offset) { return Marshal.ReadInt16(ptr, offset); }
+	}
+
+	internal static class Int32OffsetReader
+	{
+		internal static int Invoke(IntPtr ptr, int offset) { return Marshal.ReadInt32(ptr, offset); }
+	}
+
+	internal static class InstanceHolder041
+	{
+		internal static long Invoke(IntPtr ptr) { return Marshal.ReadInt64(ptr); }
+	}
+
+	internal static class SlotHolder022
+	{
+		internal static long Invoke(IntPtr ptr, int offset) { return Marshal.ReadInt64(ptr, offset); }
+	}
+
+	internal static class InstanceHolder0774
+	{
+		internal static IntPtr Invoke(IntPtr ptr) { return Marshal.ReadIntPtr(ptr); }
+	}
+
+	internal static class ServiceHolder072
+	{
+		internal static IntPtr Invoke(IntPtr ptr, int offset) { return Marshal.ReadIntPtr(ptr, offset); }
+	}
+
+	internal static class StaticHolder009
+	{
+		internal static void Invoke(object structure, IntPtr ptr, bool deleteOld) { Marshal.StructureToPtr(structure, ptr, deleteOld); }
+	}
+
+	internal static class StructureMarshaler
+	{
+		internal static object Invoke(IntPtr ptr, Type structureType) { return Marshal.PtrToStructure(ptr, structureType); }
+	}
+
+	internal static class Castle
+	{
+		internal static string Invoke(IntPtr ptr) { return Marshal.PtrToStringAnsi(ptr); }
+	}
+
+	internal static class ValueHolder025
+	{
+		internal static string Invoke(IntPtr ptr) { return Marshal.PtrToStringUni(ptr); }
+	}
+
+	internal static class TaskSentinel21
+	{
+		internal static string Invoke(IntPtr ptr, int length) { return Marshal.PtrToStringUni(ptr, length); }
+	}
+
+	internal static class Spool { internal static VaultQueries.DelegateCache Call() { return new VaultQueries.DelegateCache(); } }
 }
