@@ -8,7 +8,7 @@ namespace App
 	/// <summary>
 	/// Lets the user pick a Procore folder: the company documents or the folder structure of a project.
 	/// </summary>
-	internal sealed class FolderBrowserForm2 : Form
+	internal sealed class FolderBrowserForm2 : FolderTreeForm
 	{
 		internal enum ProcoreFolderType
 		{
@@ -33,19 +33,21 @@ namespace App
 		private readonly ProcoreFolderType folderType;
 		private readonly long? initialFolderId;
 
-		private TreeView folderTree;
-		private Panel buttonPanel;
-		private Button okButton;
-		private Button cancelButton;
-		internal Label statusLabel;
 
 		public FolderBrowserForm2(ApiClient2 client, long ownerId, ProcoreFolderType folderType, long? folderId)
+			: base("FolderBrowserForm2", "Procore Folders", "/", 461)
 		{
-			InitializeComponent();
+			folderTree.BeforeExpand += new TreeViewCancelEventHandler(OnBeforeExpand);
+			Load += new EventHandler(OnLoad);
 			this.client = client;
 			this.ownerId = ownerId;
 			this.folderType = folderType;
 			initialFolderId = folderId;
+		}
+
+		internal Label statusLabel
+		{
+			get { return infoLabel; }
 		}
 
 		internal string SelectedFolderName { get; private set; }
@@ -147,79 +149,11 @@ namespace App
 			}
 		}
 
-		private void OnAfterSelect(object sender, TreeViewEventArgs e)
+		protected override void Choose(TreeNode node)
 		{
-			okButton.Enabled = e.Node != null && e.Node.Tag != null;
-		}
-
-		private void OnOkClick(object sender, EventArgs e)
-		{
-			TreeNode node = folderTree.SelectedNode;
-			if (node == null || node.Tag == null)
-			{
-				return;
-			}
 			FolderItem folder = (FolderItem)node.Tag;
 			SelectedFolderId = folder.id;
 			SelectedFolderName = string.IsNullOrEmpty(folder.name_with_path) ? node.FullPath : folder.name_with_path;
-			DialogResult = DialogResult.OK;
-		}
-
-		private void InitializeComponent()
-		{
-			folderTree = new TreeView();
-			buttonPanel = new Panel();
-			okButton = new Button();
-			cancelButton = new Button();
-			statusLabel = new Label();
-			buttonPanel.SuspendLayout();
-			SuspendLayout();
-			statusLabel.Dock = DockStyle.Top;
-			statusLabel.Name = "statusLabel";
-			statusLabel.Padding = new Padding(3);
-			statusLabel.Size = new Size(384, 24);
-			statusLabel.Text = "Select a folder";
-			folderTree.Dock = DockStyle.Fill;
-			folderTree.HideSelection = false;
-			folderTree.Name = "folderTree";
-			folderTree.PathSeparator = "/";
-			folderTree.TabIndex = 0;
-			folderTree.BeforeExpand += new TreeViewCancelEventHandler(OnBeforeExpand);
-			folderTree.AfterSelect += new TreeViewEventHandler(OnAfterSelect);
-			buttonPanel.Controls.Add(okButton);
-			buttonPanel.Controls.Add(cancelButton);
-			buttonPanel.Dock = DockStyle.Bottom;
-			buttonPanel.Name = "buttonPanel";
-			buttonPanel.Size = new Size(384, 36);
-			okButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			okButton.Enabled = false;
-			okButton.Location = new Point(222, 6);
-			okButton.Name = "okButton";
-			okButton.Size = new Size(75, 25);
-			okButton.TabIndex = 1;
-			okButton.Text = "OK";
-			okButton.Click += new EventHandler(OnOkClick);
-			cancelButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			cancelButton.DialogResult = DialogResult.Cancel;
-			cancelButton.Location = new Point(303, 6);
-			cancelButton.Name = "cancelButton";
-			cancelButton.Size = new Size(75, 25);
-			cancelButton.TabIndex = 2;
-			cancelButton.Text = "Cancel";
-			AcceptButton = okButton;
-			CancelButton = cancelButton;
-			ClientSize = new Size(384, 461);
-			Controls.Add(folderTree);
-			Controls.Add(buttonPanel);
-			Controls.Add(statusLabel);
-			MinimizeBox = false;
-			Name = "FolderBrowserForm2";
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			Text = "Procore Folders";
-			Load += new EventHandler(OnLoad);
-			buttonPanel.ResumeLayout(false);
-			ResumeLayout(false);
 		}
 	}
 }

@@ -12,21 +12,22 @@ namespace App
 	/// Lets the user pick a folder of an Autodesk Vault ("$/..."); the vault's folder list is read once and kept in
 	/// <see cref="FolderArray"/> so that the caller can hand it to the next browser.
 	/// </summary>
-	internal sealed class FolderBrowserForm5 : Form
+	internal sealed class FolderBrowserForm5 : FolderTreeForm
 	{
 		private readonly WebServiceManager serviceManager;
 
-		private TreeView folderTree;
-		private Panel buttonPanel;
-		private Button okButton;
-		private Button cancelButton;
-		internal Label statusLabel;
 
 		public FolderBrowserForm5(WebServiceManager serviceManager, Folder[] folders)
+			: base("FolderBrowserForm5", "Vault Folders", "/", 461)
 		{
-			InitializeComponent();
+			Load += new EventHandler(OnLoad);
 			this.serviceManager = serviceManager;
 			FolderArray = folders ?? LoadFolders(serviceManager);
+		}
+
+		internal Label statusLabel
+		{
+			get { return infoLabel; }
 		}
 
 		/// <summary>All folders of the vault, the root first.</summary>
@@ -104,76 +105,9 @@ namespace App
 			return null;
 		}
 
-		private void OnAfterSelect(object sender, TreeViewEventArgs e)
+		protected override void Choose(TreeNode node)
 		{
-			okButton.Enabled = e.Node != null && e.Node.Tag != null;
-		}
-
-		private void OnOkClick(object sender, EventArgs e)
-		{
-			TreeNode node = folderTree.SelectedNode;
-			if (node == null || node.Tag == null)
-			{
-				return;
-			}
 			SelectedFolderName = ((Folder)node.Tag).FullName;
-			DialogResult = DialogResult.OK;
-		}
-
-		private void InitializeComponent()
-		{
-			folderTree = new TreeView();
-			buttonPanel = new Panel();
-			okButton = new Button();
-			cancelButton = new Button();
-			statusLabel = new Label();
-			buttonPanel.SuspendLayout();
-			SuspendLayout();
-			statusLabel.Dock = DockStyle.Top;
-			statusLabel.Name = "statusLabel";
-			statusLabel.Padding = new Padding(3);
-			statusLabel.Size = new Size(384, 24);
-			statusLabel.Text = "Select a folder";
-			folderTree.Dock = DockStyle.Fill;
-			folderTree.HideSelection = false;
-			folderTree.Name = "folderTree";
-			folderTree.PathSeparator = "/";
-			folderTree.TabIndex = 0;
-			folderTree.AfterSelect += new TreeViewEventHandler(OnAfterSelect);
-			buttonPanel.Controls.Add(okButton);
-			buttonPanel.Controls.Add(cancelButton);
-			buttonPanel.Dock = DockStyle.Bottom;
-			buttonPanel.Name = "buttonPanel";
-			buttonPanel.Size = new Size(384, 36);
-			okButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			okButton.Enabled = false;
-			okButton.Location = new Point(222, 6);
-			okButton.Name = "okButton";
-			okButton.Size = new Size(75, 25);
-			okButton.TabIndex = 1;
-			okButton.Text = "OK";
-			okButton.Click += new EventHandler(OnOkClick);
-			cancelButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			cancelButton.DialogResult = DialogResult.Cancel;
-			cancelButton.Location = new Point(303, 6);
-			cancelButton.Name = "cancelButton";
-			cancelButton.Size = new Size(75, 25);
-			cancelButton.TabIndex = 2;
-			cancelButton.Text = "Cancel";
-			AcceptButton = okButton;
-			CancelButton = cancelButton;
-			ClientSize = new Size(384, 461);
-			Controls.Add(folderTree);
-			Controls.Add(buttonPanel);
-			Controls.Add(statusLabel);
-			MinimizeBox = false;
-			Name = "FolderBrowserForm5";
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			Text = "Vault Folders";
-			Load += new EventHandler(OnLoad);
-			buttonPanel.ResumeLayout(false);
-			ResumeLayout(false);
 		}
 	}
 }

@@ -10,24 +10,26 @@ namespace App
 	/// <summary>
 	/// Lets the user pick a folder of an Asite workspace (opened by WorkspaceControl's browse button).
 	/// </summary>
-	internal sealed class FolderBrowserForm : Form
+	internal sealed class FolderBrowserForm : FolderTreeForm
 	{
 		private readonly FolderService folders;
 		private readonly AsiteWorkspace workspace;
 		private readonly string initialFolderId;
 
-		private TreeView folderTree;
-		private Panel buttonPanel;
-		private Button okButton;
-		private Button cancelButton;
-		internal Label InfoLabel;
 
 		public FolderBrowserForm(FolderService folders, AsiteWorkspace workspace, string folderId)
+			: base("FolderBrowserForm", "Asite folders", "\\", 420)
 		{
-			InitializeComponent();
+			MaximizeBox = false;
+			Load += new EventHandler(OnLoad);
 			this.folders = folders;
 			this.workspace = workspace;
 			initialFolderId = folderId;
+		}
+
+		internal Label InfoLabel
+		{
+			get { return infoLabel; }
 		}
 
 		/// <summary>The path of the chosen folder, starting with the workspace name.</summary>
@@ -80,78 +82,10 @@ namespace App
 			}
 		}
 
-		private void OnAfterSelect(object sender, TreeViewEventArgs e)
+		protected override void Choose(TreeNode node)
 		{
-			okButton.Enabled = e.Node != null && e.Node.Tag != null;
-		}
-
-		private void OnOkClick(object sender, EventArgs e)
-		{
-			TreeNode node = folderTree.SelectedNode;
-			if (node == null || node.Tag == null)
-			{
-				return;
-			}
 			SelectedNodeName = node.Name;
 			SelectedNodePath = node.FullPath;
-			DialogResult = DialogResult.OK;
-		}
-
-		private void InitializeComponent()
-		{
-			folderTree = new TreeView();
-			buttonPanel = new Panel();
-			okButton = new Button();
-			cancelButton = new Button();
-			InfoLabel = new Label();
-			buttonPanel.SuspendLayout();
-			SuspendLayout();
-			InfoLabel.Dock = DockStyle.Top;
-			InfoLabel.Name = "InfoLabel";
-			InfoLabel.Padding = new Padding(3);
-			InfoLabel.Size = new Size(384, 24);
-			InfoLabel.Text = "Select a folder";
-			folderTree.Dock = DockStyle.Fill;
-			folderTree.HideSelection = false;
-			folderTree.Name = "folderTree";
-			folderTree.PathSeparator = "\\";
-			folderTree.TabIndex = 0;
-			folderTree.AfterSelect += new TreeViewEventHandler(OnAfterSelect);
-			buttonPanel.Controls.Add(okButton);
-			buttonPanel.Controls.Add(cancelButton);
-			buttonPanel.Dock = DockStyle.Bottom;
-			buttonPanel.Name = "buttonPanel";
-			buttonPanel.Size = new Size(384, 36);
-			okButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			okButton.Enabled = false;
-			okButton.Location = new Point(222, 6);
-			okButton.Name = "okButton";
-			okButton.Size = new Size(75, 25);
-			okButton.TabIndex = 1;
-			okButton.Text = "OK";
-			okButton.Click += new EventHandler(OnOkClick);
-			cancelButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			cancelButton.DialogResult = DialogResult.Cancel;
-			cancelButton.Location = new Point(303, 6);
-			cancelButton.Name = "cancelButton";
-			cancelButton.Size = new Size(75, 25);
-			cancelButton.TabIndex = 2;
-			cancelButton.Text = "Cancel";
-			AcceptButton = okButton;
-			CancelButton = cancelButton;
-			ClientSize = new Size(384, 420);
-			Controls.Add(folderTree);
-			Controls.Add(InfoLabel);
-			Controls.Add(buttonPanel);
-			MinimizeBox = false;
-			MaximizeBox = false;
-			Name = "FolderBrowserForm";
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			Text = "Asite folders";
-			Load += new EventHandler(OnLoad);
-			buttonPanel.ResumeLayout(false);
-			ResumeLayout(false);
 		}
 	}
 }
