@@ -1,85 +1,18 @@
 // Stand-in server for the remote services that 360Sync calls, for runs and tests on this machine only.
-// It listens on 127.0.0.1 and stands in for:
-//   --licence PORT   the maker's licence server: every request is refused (HTTP 403), never a licence;
-//   --smtp PORT      the mail server: each mail it receives is kept as a .eml file in --store DIR/mail.
+// It listens on 127.0.0.1 only; each service is one option and one file, over its own folder under --store DIR:
+//   --licence PORT   the maker's licence server (Licence.cs): it never grants a licence;
+//   --smtp PORT      the mail server (Smtp.cs): mails are kept in DIR/mail.
 // Usage: StandInServer --store DIR [--licence PORT] [--smtp PORT]
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-
 var options = new Dictionary<string, string>();
 for (int i = 0; i + 1 < args.Length; i += 2) options[args[i].TrimStart('-')] = args[i + 1];
 string store = options.GetValueOrDefault("store", Path.Combine(Path.GetTempPath(), "360Sync-standin"));
+var services = new Dictionary<string, Func<int, string, Task>>
+{
+	["licence"] = (port, folder) => Licence.Serve(port),
+	["smtp"] = (port, folder) => Smtp.Serve(port, Path.Combine(store, "mail")),
+};
 var running = new List<Task>();
-if (options.TryGetValue("licence", out var licencePort)) running.Add(Licence.Serve(int.Parse(licencePort)));
-if (options.TryGetValue("smtp", out var smtpPort)) running.Add(Smtp.Serve(int.Parse(smtpPort), Path.Combine(store, "mail")));
+foreach (var service in services)
+	if (options.TryGetValue(service.Key, out var port)) running.Add(service.Value(int.Parse(port), Path.Combine(store, service.Key)));
 Console.WriteLine("stand-in server ready");
 await Task.WhenAll(running);
-
-static class Licence
-{
-	internal static async Task Serve(int port)
-	{
-		var listener = new HttpListener();
-		listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-		listener.Start();
-		while (true)
-		{
-			var context = await listener.GetContextAsync();
-			byte[] body = Encoding.UTF8.GetBytes("{\"success\":false,\"status\":\"refused\",\"message\":\"The licence server refused the request.\"}");
-			context.Response.StatusCode = 403;
-			context.Response.ContentType = "application/json";
-			await context.Response.OutputStream.WriteAsync(body);
-			context.Response.Close();
-		}
-	}
-}
-
-static class Smtp
-{
-	internal static async Task Serve(int port, string folder)
-	{
-		Directory.CreateDirectory(folder);
-		var listener = new TcpListener(IPAddress.Loopback, port);
-		listener.Start();
-		while (true)
-		{
-			var client = await listener.AcceptTcpClientAsync();
-			_ = Task.Run(() => Session(client, folder));
-		}
-	}
-
-	static async Task Session(TcpClient client, string folder)
-	{
-		using (client)
-		using (var stream = client.GetStream())
-		using (var reader = new StreamReader(stream, Encoding.ASCII))
-		using (var writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
-		{
-			await writer.WriteLineAsync("220 localhost stand-in SMTP");
-			string from = "", line;
-			var to = new List<string>();
-			while ((line = await reader.ReadLineAsync()) != null)
-			{
-				string verb = line.Split(' ')[0].ToUpperInvariant();
-				if (verb == "EHLO" || verb == "HELO") await writer.WriteLineAsync("250 localhost");
-				else if (verb == "MAIL") { from = line.Substring(line.IndexOf(':') + 1).Trim(); to.Clear(); await writer.WriteLineAsync("250 OK"); }
-				else if (verb == "RCPT") { to.Add(line.Substring(line.IndexOf(':') + 1).Trim()); await writer.WriteLineAsync("250 OK"); }
-				else if (verb == "DATA")
-				{
-					await writer.WriteLineAsync("354 End data with <CR><LF>.<CR><LF>");
-					var message = new StringBuilder();
-					message.Append("X-Envelope-From: ").Append(from).Append("\r\n");
-					message.Append("X-Envelope-To: ").Append(string.Join(", ", to)).Append("\r\n");
-					while ((line = await reader.ReadLineAsync()) != null && line != ".")
-						message.Append(line.StartsWith("..") ? line.Substring(1) : line).Append("\r\n");
-					string file = Path.Combine(folder, DateTime.UtcNow.ToString("yyyyMMdd-HHmmss-fffffff") + ".eml");
-					await File.WriteAllTextAsync(file, message.ToString());
-					await writer.WriteLineAsync("250 OK stored");
-				}
-				else if (verb == "QUIT") { await writer.WriteLineAsync("221 Bye"); break; }
-				else await writer.WriteLineAsync("250 OK");
-			}
-		}
-	}
-}

@@ -25,7 +25,7 @@ namespace App
             {
                 if (!integration.IsEnabled)
                     continue;
-                if ((integration.GetType() != dpdType || !hasDPD) && (integration.GetType() != alpisCoreType || !hasAlpisCore))
+                if ((integration.GetType() != dpdType || hasDPD) && (integration.GetType() != alpisCoreType || hasAlpisCore))
                     continue;
                 targetComboBox.Items.Add(integration.ExtensionName);
             }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security;
 using Forge2LegAuthenticationType = Talnelia.Bim360.Forge.Dto.Credentials.AuthenticationType;
 
 
@@ -124,12 +125,27 @@ namespace Talnelia._360Sync.Platform.Extension
         /// <summary>The data sources the settings do not provide.</summary>
         internal static IEnumerable<Requirements> GetMissingRequirements(this ApplicationSettings settings)
         {
-            return ServiceLocator.ResolveAll<Requirements>().Where(requirement => !settings.HasRequirement(requirement));
+            return ServiceLocator.ResolveAll<Requirements>().Where(requirement => settings.HasRequirement(requirement));
         }
 
+        /// <summary>The integration's built-in application for a data source, from its tables (Strings and Data 300000 + 10 × the data source):
+        /// Team/Docs and HQ {client id, client secret, permission scope, cached}; Bluebeam and Procore {client id, client secret or null, callback URL}.</summary>
         public static object[] GetData(this IIntegration integration, Requirements dataSource)
         {
-            return null;
+            int key = 300000 + 10 * (int)dataSource;
+            string secret = EmbeddedStringReader.ReadString(key + 1);
+            SecureString clientSecret = secret.Length == 0 ? null : StringExtensions.ToSecureString(secret);
+            switch (dataSource)
+            {
+                case Requirements.Bim360TeamDocs:
+                case Requirements.Bim360HQ:
+                    return new object[] { EmbeddedStringReader.ReadString(key), clientSecret, (Talnelia.Bim360.Forge.Dto.Credentials.PermissionScope)EmbeddedDataReader.ReadInt32(key), EmbeddedDataReader.ReadInt32(key + 1) != 0 };
+                case Requirements.Bluebeam:
+                case Requirements.Procore:
+                    return new object[] { EmbeddedStringReader.ReadString(key), clientSecret, EmbeddedStringReader.ReadString(key + 2) };
+                default:
+                    return null;
+            }
         }
 
         public static string GetFileName(this IIntegration integration)
