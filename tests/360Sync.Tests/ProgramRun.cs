@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using Talnelia._360Sync.WindowsSync;
+using File = System.IO.File;
 
 namespace Talnelia._360Sync.Tests
 {
@@ -37,6 +39,22 @@ namespace Talnelia._360Sync.Tests
 				output = stdout.Result + stderr.Result;
 				return process.ExitCode;
 			}
+		}
+
+		/// <summary>Writes a configuration of one enabled mapping, whose two sides <paramref name="set"/> fills, into
+		/// <paramref name="folder"/> and runs it unattended; the exit code, with the console output and the log.</summary>
+		internal static int RunMapping(string folder, Action<ConfigFileSyncMapping> set, out string output)
+		{
+			var mapping = new ConfigFileSyncMapping { Name = "mapping", Enabled = true };
+			set(mapping);
+			var config = new ConfigFileSync();
+			config.Mappings.Add(mapping);
+			string file = Path.Combine(folder, "mapping.xml");
+			File.WriteAllText(file, App.XmlExtensions.ToXml(config));
+			int exitCode = Run("\"" + file + "\" /log:\"mapping\"", out output);
+			string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "mapping.log");
+			if (File.Exists(log)) output += File.ReadAllText(log);
+			return exitCode;
 		}
 	}
 }

@@ -10,9 +10,7 @@ namespace Talnelia._360Sync.Tests
 		[Fact]
 		public void ADataSourceTurnedOffStaysOffAfterARestart()
 		{
-			string file = Path.Combine(Program.UserDataPath, "9360Sync.cfg");
-			string saved = File.Exists(file) ? File.ReadAllText(file) : null;
-			try
+			using (new KeptSettings())
 			{
 				ApplicationSettings settings = ApplicationSettings.Load();
 				settings.DisabledDataSources = (ulong)Requirements.Procore;
@@ -21,10 +19,6 @@ namespace Talnelia._360Sync.Tests
 				ApplicationSettings reloaded = ApplicationSettings.Load();
 				Assert.True(reloaded.HasRequirement(Requirements.Procore));
 				Assert.False(reloaded.HasRequirement(Requirements.SharePoint));
-			}
-			finally
-			{
-				if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
 			}
 		}
 	}

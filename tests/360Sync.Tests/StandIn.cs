@@ -1,6 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using Talnelia._360Sync.Platform;
+using Xunit;
+
+// The tests share the program's settings file and the stand-in's ports: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Talnelia._360Sync.Tests
 {
@@ -30,6 +35,20 @@ namespace Talnelia._360Sync.Tests
 		{
 			if (!process.HasExited) process.Kill();
 			process.WaitForExit();
+		}
+	}
+
+	/// <summary>Keeps the program's settings file (9360Sync.cfg) as it was before a test changed it, and puts it back.</summary>
+	internal sealed class KeptSettings : IDisposable
+	{
+		private readonly string file = Path.Combine(Program.UserDataPath, "9360Sync.cfg");
+		private readonly string saved;
+
+		internal KeptSettings() { saved = File.Exists(file) ? File.ReadAllText(file) : null; }
+
+		public void Dispose()
+		{
+			if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
 		}
 	}
 }
