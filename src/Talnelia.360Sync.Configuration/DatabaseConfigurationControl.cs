@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Talnelia._360Sync.Platform;
 using Talnelia._360Sync.Platform.DataSources;
+using Talnelia._360Sync.Platform.Extension;
 
 namespace App
 {
@@ -14,6 +15,9 @@ namespace App
         }
 
         public string DataSourceName { get { return EmbeddedStringReader.ReadString(18325); } }
+
+        public override bool EnableTestConnectionButton =>
+            Program.MainForm.ContainsMenuItem(IntegrationExtensions.Requirements.SharePoint.RequirementDisplayString());
 
         /// <summary>
         /// Fills the text boxes from the stored connection settings.

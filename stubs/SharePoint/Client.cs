@@ -1,7 +1,8 @@
 // Stand-in for SharePoint's client object model (Microsoft.SharePoint.Client, CSOM: ClientRuntimeContext,
 // ClientContext, ClientObject, SharePointOnlineCredentials, ClientResult), which no registry serves.
 // The site is a local folder: ClientContext(url) maps https://host/path to <SHAREPOINT_STORE or temp>/SharePoint/host/path;
-// Load() queues objects, ExecuteQuery() makes them reflect the folder.
+// Load() queues objects, ExecuteQuery() makes them reflect the folder. A site's users are the lines
+// "user<TAB>password" of ".spusers" in its folder: ExecuteQuery refuses SharePointOnlineCredentials that match none.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -87,6 +88,9 @@ namespace Microsoft.SharePoint.Client
 
 		public void ExecuteQuery()
 		{
+			SharePointOnlineCredentials user = Credentials as SharePointOnlineCredentials;
+			if (user != null && !SiteUsers().Contains(user.UserName + "\t" + new NetworkCredential("", user.Password).Password))
+				throw new IdcrlException("The sign-in name or password does not match one in the Microsoft account system.");
 			List<Action> actions = new List<Action>(pendingActions);
 			List<KeyValuePair<ClientObject, Func<object>>> loads = new List<KeyValuePair<ClientObject, Func<object>>>(pendingLoads);
 			pendingActions.Clear();
@@ -105,6 +109,18 @@ namespace Microsoft.SharePoint.Client
 				if (child != null)
 					child.Refresh();
 			}
+		}
+
+		/// <summary>The "user<TAB>password" lines of the nearest ".spusers" file from the site's folder up to its host's.</summary>
+		private HashSet<string> SiteUsers()
+		{
+			for (string folder = SiteFolder; folder != null && folder.StartsWith(HostFolder, StringComparison.Ordinal); folder = Path.GetDirectoryName(folder))
+			{
+				string file = Path.Combine(folder, FileCollection.HiddenPrefix + "users");
+				if (System.IO.File.Exists(file))
+					return new HashSet<string>(System.IO.File.ReadAllLines(file));
+			}
+			return new HashSet<string>();
 		}
 
 		public void Dispose()
@@ -216,6 +232,14 @@ namespace Microsoft.SharePoint.Client
 	public class ServerUnauthorizedAccessException : ServerException
 	{
 		public ServerUnauthorizedAccessException(string message) : base(message)
+		{
+		}
+	}
+
+	/// <summary>A refused sign-in of SharePoint Online.</summary>
+	public class IdcrlException : Exception
+	{
+		public IdcrlException(string message) : base(message)
 		{
 		}
 	}

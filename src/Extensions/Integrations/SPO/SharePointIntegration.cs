@@ -117,16 +117,17 @@ namespace App
 
         public string ReadText(string folderId)
         {
-            return GetFolder(folderId).Name;
+            return GetFolder(folderId).ServerRelativeUrl;
         }
 
         public string GetFileUrl(string folderId)
         {
-            return GetFolder(folderId).ServerRelativeUrl;
+            return GetFolder(folderId).Name;
         }
 
         public SourceFileInfo[] GetEntries(string folderId)
         {
+            ClearDirectory(folderId);
             Microsoft.SharePoint.Client.FileCollection files = CurrentFolder.Files;
             return files.Select(item => new SourceFileInfo
             {
@@ -138,6 +139,8 @@ namespace App
 
         public string[] ListNames(string folderId)
         {
+            CurrentFolder = GetFolder(folderId);
+            SP.LoadFolderContents(CurrentFolder, Site.Context, true, false);
             Microsoft.SharePoint.Client.FolderCollection folders = CurrentFolder.Folders;
             return folders.Select(item => item.UniqueId.ToString()).ToArray();
         }
@@ -160,7 +163,7 @@ namespace App
         public string DownloadFile2(string folderId, string localPath, FileSync.FileFilter filter)
         {
             Folder currentFolder = GetFolder(folderId);
-            return GetVersionIdentifier(SP.UploadFile(currentFolder, localPath, false));
+            return GetVersionIdentifier(SP.UploadFile(currentFolder, localPath, true));
         }
 
         public void RemoveEntry(SourceFileInfo entry)
