@@ -80,5 +80,32 @@ namespace Talnelia._360Sync.Tests
 			Assert.Equal(0, Run("SharePoint", Site, id, "Windows File Sync", back, back, out output));
 			Assert.Equal("two", File.ReadAllText(Path.Combine(back, "a.txt")));
 		}
+
+		[Fact]
+		public void ATurnedOffSharePointSkipsTheMapping()
+		{
+			UseSettings("secret", Requirements.SharePoint);
+			string local = Path.Combine(root, "local"), output;
+			Directory.CreateDirectory(local);
+			File.WriteAllText(Path.Combine(local, "a.txt"), "one");
+
+			Run("Windows File Sync", local, local, "SharePoint", Site, LibraryId(), out output);
+			Assert.Contains("Mapping 'mapping': SharePoint (target) is not available.", output);
+			Assert.False(File.Exists(Path.Combine(library, "a.txt")));
+		}
+
+		[Fact]
+		public void ThePageTestConnectsWithTheSiteUserAndRefusesAWrongPassword()
+		{
+			Assert.True(SharePointClient.TryConnect(Site, "alice", "secret", false));
+			Assert.ThrowsAny<Exception>(() => SharePointClient.TryConnect(Site, "alice", "wrong", false));
+		}
+
+		[Fact]
+		public void ThePickerListsTheSitesOfTheSearch()
+		{
+			using (var client = new SharePointClient(Site, "alice", "secret"))
+				Assert.Equal(Site, client.GetWebProperties()["team"]);
+		}
 	}
 }
