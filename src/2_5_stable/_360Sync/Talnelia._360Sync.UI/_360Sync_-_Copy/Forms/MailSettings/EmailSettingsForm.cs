@@ -45,7 +45,7 @@ namespace App {
 			dirtyTracker.Changed += OnChanged;
 		}
 		void TestButtonClick(object sender, EventArgs e) {
-			string recipient = ControlExtensions.PromptForInput("Test Email Body","Test Email Subject","");
+			string recipient = ControlExtensions.PromptForInput("Send a test e-mail to this address:","Test Email Account","");
 			if(string.IsNullOrEmpty(recipient)){
 				return;
 			}
@@ -55,7 +55,7 @@ namespace App {
 				string body = EmbeddedStringReader.ReadString(43930);
 				DateTime now = DateTime.Now;
 				EmailSender.SendEmail(settings, recipient, subject, string.Concat(body, now.ToString(EmbeddedStringReader.ReadString(43947))), null, null, null, null, EmbeddedDataReader.ReadInt32(15248) != 0, EmbeddedDataReader.ReadInt32(15252) != 0);
-	            MessageDialogs.ShowNotice(string.Concat("Test Email Sent to",recipient),"Test Settings");
+	            MessageDialogs.ShowNotice(string.Concat("Test Email Sent to ",recipient),"Test Settings");
 			} catch(Exception ex){
 				MessageDialogs.ShowError(ex.Message, EmbeddedStringReader.ReadString(44073));
 			}
@@ -181,16 +181,17 @@ namespace App {
 			serverTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35F));
 			serverTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 65F));
 			serverTable.Controls.Add(this.userTextBox, 1, 3);
-			serverTable.Controls.Add(tlsLabel, 0, 5);
-			serverTable.Controls.Add(portLabel, 0, 4);
+			serverTable.Controls.Add(tlsLabel, 0, 2);
+			serverTable.Controls.Add(portLabel, 0, 1);
 			serverTable.Controls.Add(userLabel, 0, 3);
-			serverTable.Controls.Add(this.hostTextBox, 1, 4);
-			serverTable.Controls.Add(serverLabel, 0, 2);
-			serverTable.Controls.Add(tagLabel, 0, 1);
-			serverTable.Controls.Add(serverTypeLabel, 0, 0);
-			serverTable.Controls.Add(this.passwordTextBox, 1, 2);
-			serverTable.Controls.Add(this.tagTextBox, 1, 1);
-			serverTable.Controls.Add(serverOptionsPanel, 1, 0);
+			serverTable.Controls.Add(this.hostTextBox, 1, 0);
+			serverTable.Controls.Add(serverLabel, 0, 0);
+			serverTable.Controls.Add(tagLabel, 0, 5);
+			serverTable.Controls.Add(serverTypeLabel, 0, 4);
+			serverTable.Controls.Add(this.passwordTextBox, 1, 4);
+			serverTable.Controls.Add(this.tagTextBox, 1, 5);
+			serverTable.Controls.Add(serverOptionsPanel, 1, 1);
+			serverTable.SetRowSpan(serverOptionsPanel, 2);
 			serverTable.Dock = DockStyle.Fill;
 			serverTable.Location = new System.Drawing.Point(153, 71);
 			serverTable.Name = EmbeddedStringReader.ReadString(44213);
@@ -280,13 +281,14 @@ namespace App {
 			serverTypeLabel.Name = EmbeddedStringReader.ReadString(37602);
 			serverTypeLabel.Size = new System.Drawing.Size(30, 17);
 			serverTypeLabel.TabIndex = EmbeddedDataReader.ReadInt32(15828);
-			serverTypeLabel.Text = "Type";
+			serverTypeLabel.Text = "SMTP Password";
 			// 
 			// passwordTextBox
 			// 
 			passwordTextBox.Dock = DockStyle.Fill;
 			passwordTextBox.Location = new System.Drawing.Point(170, 46);
 			passwordTextBox.Name = EmbeddedStringReader.ReadString(37540);
+			passwordTextBox.PasswordChar = '*';
 			passwordTextBox.Size = new System.Drawing.Size(1, 20);
 			passwordTextBox.TabIndex = EmbeddedDataReader.ReadInt32(15852);
 			// 
@@ -307,14 +309,14 @@ namespace App {
 			serverOptionsPanel.Location = new System.Drawing.Point(244, 1);
 			serverOptionsPanel.Margin = new Padding(0);
 			serverOptionsPanel.Name = EmbeddedStringReader.ReadString(44467);
-			serverOptionsPanel.Size = new System.Drawing.Size(230, 18);
+			serverOptionsPanel.Size = new System.Drawing.Size(230, 52);
 			serverOptionsPanel.TabIndex = EmbeddedDataReader.ReadInt32(15908);
 			// 
 			// testModeCheckBox
 			// 
-			testModeCheckBox.Anchor = AnchorStyles.Right;
+			testModeCheckBox.Anchor = AnchorStyles.Left;
 			testModeCheckBox.AutoSize = true;
-			testModeCheckBox.Location = new System.Drawing.Point(355, 104);
+			testModeCheckBox.Location = new System.Drawing.Point(3, 30);
 			testModeCheckBox.Name = EmbeddedStringReader.ReadString(44498);
 			testModeCheckBox.Size = new System.Drawing.Size(118, 17);
 			testModeCheckBox.TabIndex = EmbeddedDataReader.ReadInt32(15936);
@@ -323,8 +325,8 @@ namespace App {
 			// 
 			// portUpDown
 			// 
-			portUpDown.Anchor = AnchorStyles.Right;
-			portUpDown.Location = new System.Drawing.Point(173, 125);
+			portUpDown.Anchor = AnchorStyles.Left;
+			portUpDown.Location = new System.Drawing.Point(3, 3);
 			portUpDown.Maximum = new decimal(new int[] {
 																				  65535,
 																				  0,
@@ -356,9 +358,9 @@ namespace App {
 			settingsTable.ColumnCount = 2;
 			settingsTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35F));
 			settingsTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 65F));
-			settingsTable.Controls.Add(mailTypeLabel, 0, 5);
-			settingsTable.Controls.Add(this.mailTypeTextBox, 1, 5);
-			settingsTable.Controls.Add(mailTypePanel, 1, 0);
+			settingsTable.Controls.Add(mailTypeLabel, 0, 0);
+			settingsTable.Controls.Add(this.mailTypeTextBox, 1, 0);
+			settingsTable.Controls.Add(mailTypePanel, 1, 1);
 			settingsTable.Dock = DockStyle.Fill;
 			settingsTable.Location = new System.Drawing.Point(3, 23);
 			settingsTable.Name = EmbeddedStringReader.ReadString(44673);
@@ -397,13 +399,13 @@ namespace App {
 			mailTypePanel.Dock = DockStyle.Fill;
 			mailTypePanel.Location = new System.Drawing.Point(244, 1);
 			mailTypePanel.Name = EmbeddedStringReader.ReadString(44829);
-			mailTypePanel.Size = new System.Drawing.Size(230, 18);
+			mailTypePanel.Size = new System.Drawing.Size(230, 24);
 			mailTypePanel.TabIndex = EmbeddedDataReader.ReadInt32(16208);
 			// 
 			// pop3CheckBox
 			// 
 			pop3CheckBox.AutoSize = true;
-			pop3CheckBox.Location = new System.Drawing.Point(431, 104);
+			pop3CheckBox.Location = new System.Drawing.Point(3, 3);
 			pop3CheckBox.Name = EmbeddedStringReader.ReadString(44878);
 			pop3CheckBox.Size = new System.Drawing.Size(42, 17);
 			pop3CheckBox.TabIndex = EmbeddedDataReader.ReadInt32(16232);
@@ -413,7 +415,7 @@ namespace App {
 			// imapCheckBox
 			// 
 			imapCheckBox.AutoSize = true;
-			imapCheckBox.Location = new System.Drawing.Point(429, 130);
+			imapCheckBox.Location = new System.Drawing.Point(70, 3);
 			imapCheckBox.Name = EmbeddedStringReader.ReadString(44990);
 			imapCheckBox.Size = new System.Drawing.Size(47, 17);
 			imapCheckBox.TabIndex = EmbeddedDataReader.ReadInt32(16260);
@@ -423,7 +425,7 @@ namespace App {
 			// owaCheckBox
 			// 
 			owaCheckBox.AutoSize = true;
-			owaCheckBox.Location = new System.Drawing.Point(377, 156);
+			owaCheckBox.Location = new System.Drawing.Point(140, 3);
 			owaCheckBox.Name = EmbeddedStringReader.ReadString(45066);
 			owaCheckBox.Size = new System.Drawing.Size(96, 17);
 			owaCheckBox.TabIndex = EmbeddedDataReader.ReadInt32(16288);
