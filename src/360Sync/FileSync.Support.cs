@@ -79,6 +79,14 @@ namespace Talnelia._360Sync.WindowsSync
 					parent.BeginInvoke(new Action(parent.Close));
 				}
 			};
+			// Mono activates no window when the editor closes; it turns the window off for the editor's modal loop and on after it.
+			parent.EnabledChanged += (sender, e) =>
+			{
+				if (parent.Enabled)
+				{
+					parent.BeginInvoke(new Action(parent.Close));
+				}
+			};
 			lifetime = new Lifetime(parent);
 			return parent;
 		}

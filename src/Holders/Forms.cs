@@ -226,7 +226,7 @@ namespace App
 
 	internal static class MenuClickHook
 	{
-		internal static void Invoke(ToolStripItem item, EventHandler handler) { item.Click += handler; }
+		internal static void Invoke(ToolStripMenuItem item, EventHandler handler) { item.CheckedChanged += handler; }
 	}
 
 	internal static class DefaultHolder078

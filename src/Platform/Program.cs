@@ -130,7 +130,7 @@ namespace Talnelia._360Sync.Platform
 			}
 
 			string configFile = args[EmbeddedDataReader.ReadInt32(11780)];
-			string configName = StringExtensions.ReplaceAll(configFile, EmbeddedStringReader.ReadString(33623), "");
+			string configName = StringExtensions.ReplaceAll(System.IO.Path.GetFileName(configFile), EmbeddedStringReader.ReadString(33623), "");
 			string option = configFile?.Trim()?.ToLower();
 			if (option == EmbeddedStringReader.ReadString(33632))
 			{

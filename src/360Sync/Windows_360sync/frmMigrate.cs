@@ -26,7 +26,6 @@ namespace App
 
         void SaveCurrentPage(object sender, EventArgs e)
         {
-            Text = ((ToolStripItem)sender).Text;
             Connection.OnControlChanged(this, EventArgs.Empty);
         }
 

@@ -44,7 +44,7 @@ namespace App
 		private void OnFormLoad(object sender, EventArgs e)
 		{
 			this.statusLabel.Text = this.statusLabel.Text.Replace("_new", "");
-			this.countLabel.Text = string.Format("READY - {0} points at {1} (Edit from context menu)", this.SaveItem.Text, Talnelia._360Sync.WindowsSync.FileSync.LookupTextFive);
+			this.countLabel.Text = string.Format("'{0}' is off: files in the destination that are not in the source will be deleted.", this.SaveItem.Text);
 			foreach (DataGridViewColumn dataGridViewColumn in this.mappingGrid.Columns)
 			{
 				string[] array = new string[]
