@@ -21,6 +21,7 @@ namespace App
             comboBox.DataSource = new BindingSource(states, null);
             comboBox.Name = "LifeCycleState";
             comboBox.DisplayMember = "Value";
+            comboBox.ValueMember = "Key";
             comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox.Width = 150;
             comboBox.Text = text;

@@ -475,6 +475,83 @@ namespace Autodesk.Connectivity.WebServices
 			return this.ToFile(element, LatestVersion(element));
 		}
 
+		/// <summary>Adds a new file (version 1) with uploaded content to a folder.</summary>
+		public File AddFile(long folderId, string fileName, string comment, DateTime lastWrite, FileClassification classification, bool hidden, ByteArray uploadTicket)
+		{
+			string parent = this.FolderPath(folderId);
+			string relative = parent.Length == 0 ? fileName : parent + "/" + fileName;
+			string disk = this.ToDisk(relative);
+			if (System.IO.File.Exists(disk))
+			{
+				throw new VaultServiceException(1009, "The file " + fileName + " is in " + ToVaultPath(parent) + " already.");
+			}
+			XElement stale = this.FileElement(relative);
+			if (stale != null)
+			{
+				stale.Remove();
+			}
+			System.IO.File.WriteAllBytes(disk, this.Content(uploadTicket != null ? uploadTicket.Bytes : null));
+			if (lastWrite != DateTime.MinValue)
+			{
+				System.IO.File.SetLastWriteTime(disk, lastWrite);
+			}
+			XElement element = this.EnsureFile(relative);
+			element.SetAttributeValue("classification", classification);
+			element.SetAttributeValue("hidden", hidden);
+			LatestVersion(element).SetAttributeValue("comment", comment ?? "");
+			this.Save();
+			return this.ToFile(element, LatestVersion(element));
+		}
+
+		public Folder AddFolder(string name, long parentId)
+		{
+			string parent = this.FolderPath(parentId);
+			string relative = parent.Length == 0 ? name : parent + "/" + name;
+			if (Directory.Exists(this.ToDisk(relative)))
+			{
+				throw new VaultServiceException(1011, "The folder " + ToVaultPath(relative) + " is in the vault already.");
+			}
+			Directory.CreateDirectory(this.ToDisk(relative));
+			Folder folder = this.ToFolder(this.EnsureFolder(relative));
+			this.Save();
+			return folder;
+		}
+
+		public void DeleteFile(long masterId, long folderId)
+		{
+			XElement element = this.FindMaster(masterId);
+			string relative = (string)element.Attribute("path");
+			if (!string.Equals(Parent(relative), this.FolderPath(folderId), StringComparison.OrdinalIgnoreCase))
+			{
+				throw new VaultServiceException(1013, "The file " + LastPart(relative) + " is not in the folder with id " + folderId + ".");
+			}
+			System.IO.File.Delete(this.ToDisk(relative));
+			element.Remove();
+			this.Save();
+		}
+
+		/// <summary>Deletes a folder (not the root) with its sub-folders and files.</summary>
+		public void DeleteFolder(long folderId)
+		{
+			string relative = this.FolderPath(folderId);
+			if (relative.Length == 0)
+			{
+				throw new VaultServiceException(1010, "The root folder cannot be deleted.");
+			}
+			Directory.Delete(this.ToDisk(relative), true);
+			this.Meta.Elements().Where(e => (e.Name == "folder" || e.Name == "file") && ((string)e.Attribute("path")).StartsWith(relative, StringComparison.OrdinalIgnoreCase)
+				&& (((string)e.Attribute("path")).Length == relative.Length || ((string)e.Attribute("path"))[relative.Length] == '/')).Remove();
+			this.Save();
+		}
+
+		/// <summary>A download ticket for a file version; the stand-in keeps the content of the latest version only.</summary>
+		public ByteArray DownloadTicket(long fileId)
+		{
+			ByteArray ticket = new ByteArray();
+			ticket.Bytes = Encoding.UTF8.GetBytes("file:" + (long)this.FindVersion(fileId).Item1.Attribute("masterId"));
+			return ticket;
+		}
+
 		public File[] UpdateFileProperties(long[] masterIds, PropInstParamArray[] values)
 		{
 			var files = new List<File>();

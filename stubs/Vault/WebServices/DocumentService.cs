@@ -1,5 +1,5 @@
 // Stand-in for the Autodesk Vault SDK's Autodesk.Connectivity.WebServices.DocumentService (no registry serves it):
-// folders, files, versions, check-out/check-in, links and associations of the vault, over its local folder (VaultStore).
+// folders, files, versions, adding, deleting, download, check-out/check-in, links and associations of the vault, over its local folder (VaultStore).
 using System;
 using System.Linq;
 
@@ -99,6 +99,33 @@ namespace Autodesk.Connectivity.WebServices
 		public File CheckinUploadedFile(long fileMasterId, string comment, bool keepCheckedOut, DateTime lastWrite, FileAssocParam[] associations, BOM bom, bool copyBom, string newFileName, FileClassification fileClassification, bool hidden, ByteArray uploadTicket)
 		{
 			return this.store.CheckIn(fileMasterId, comment, keepCheckedOut, lastWrite, associations, newFileName, fileClassification, hidden, uploadTicket);
+		}
+
+		/// <summary>Adds a new file to a folder with content uploaded before (FilestoreService.UploadFilePart).</summary>
+		public File AddUploadedFile(long folderId, string fileName, string comment, DateTime lastWrite, FileAssocParam[] associations, BOM bom, FileClassification fileClassification, bool hidden, ByteArray uploadTicket)
+		{
+			return this.store.AddFile(folderId, fileName, comment, lastWrite, fileClassification, hidden, uploadTicket);
+		}
+
+		public Folder AddFolder(string name, long parentId, bool isLibrary)
+		{
+			return this.store.AddFolder(name, parentId);
+		}
+
+		public void DeleteFileFromFolder(long fileMasterId, long folderId)
+		{
+			this.store.DeleteFile(fileMasterId, folderId);
+		}
+
+		public void DeleteFolderHierarchyUnconditional(long folderId)
+		{
+			this.store.DeleteFolder(folderId);
+		}
+
+		/// <summary>One download ticket a file version (FilestoreService.DownloadFilePart reads it).</summary>
+		public ByteArray[] GetDownloadTicketsByFileIds(long[] fileIds)
+		{
+			return fileIds.Select(this.store.DownloadTicket).ToArray();
 		}
 
 		/// <summary>Writes property values on checked-out files (one PropInstParamArray per master id).</summary>

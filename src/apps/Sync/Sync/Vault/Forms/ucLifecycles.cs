@@ -71,12 +71,12 @@ namespace App
             }
             set
             {
-                var temp = (value + "~").Split('~').Select(x => (StringExtensions.ToBase64(x) + "~").Split('~')).ToArray();
+                var temp = (value + "~").Split('~').Select(x => (StringExtensions.FromBase64(x) + "~").Split('~')).ToArray();
                 var settings = temp[0];
                 var advanced = temp[1];
 
                 IsLifecycleChecked = string.Equals(settings[0], bool.TrueString, StringComparison.OrdinalIgnoreCase);
-                SelectedStates = StringExtensions.ToBase64(settings[1]).Split('|');
+                SelectedStates = StringExtensions.FromBase64(settings[1]).Split('|');
                 ShowAdvanced = string.Equals(advanced[0], bool.TrueString, StringComparison.OrdinalIgnoreCase);
             }
         }
