@@ -50,7 +50,7 @@ namespace Talnelia._360Sync.Tests
 		}
 
 		[Fact]
-		public void FilesAreCheckedInAChangedOneAsANewVersionAndComeBack()
+		public void FilesAreCheckedInAChangedOneAsANewVersionRemovedOnesDeletedAndComeBack()
 		{
 			string local = Path.Combine(root, "local"), back = Path.Combine(root, "back"), output;
 			Directory.CreateDirectory(Path.Combine(local, "sub"));
@@ -62,14 +62,18 @@ namespace Talnelia._360Sync.Tests
 			Assert.Equal("one", File.ReadAllText(Path.Combine(vault, "Designs", "a.txt")));
 			Assert.Equal("bee", File.ReadAllText(Path.Combine(vault, "Designs", "sub", "b.txt")));
 			File.WriteAllText(Path.Combine(local, "a.txt"), "two");
+			Directory.Delete(Path.Combine(local, "sub"), true);
+			File.WriteAllText(Path.Combine(vault, "Designs", "old.txt"), "old");
 			Assert.True(0 == Run("Windows File Sync", local, "Vault", "$/Designs", out output), output);
 			Assert.Equal("two", File.ReadAllText(Path.Combine(vault, "Designs", "a.txt")));
+			Assert.False(File.Exists(Path.Combine(vault, "Designs", "old.txt")));
+			Assert.False(Directory.Exists(Path.Combine(vault, "Designs", "sub")));
 			XElement a = XDocument.Load(Path.Combine(vault, ".vault.xml")).Root.Elements("file").Single(f => (string)f.Attribute("path") == "Designs/a.txt");
 			Assert.Equal(2, a.Elements("version").Count());
 
 			Assert.True(0 == Run("Vault", "$/Designs", "Windows File Sync", back, out output), output);
 			Assert.Equal("two", File.ReadAllText(Path.Combine(back, "a.txt")));
-			Assert.Equal("bee", File.ReadAllText(Path.Combine(back, "sub", "b.txt")));
+			Assert.Equal(new[] { "a.txt" }, Directory.GetFiles(back).Select(Path.GetFileName).Where(n => n.EndsWith(".txt")));
 		}
 
 		/// <summary>The caption of the message box that <paramref name="action"/> shows (closed at once).</summary>

@@ -116,8 +116,7 @@ namespace App
 
         public SourceFileInfo[] GetEntries(string folderId)
         {
-            Autodesk.Connectivity.WebServices.File[] files = Docs.GetLatestFilesByFolderId(GetFolder(folderId).Id, false) ?? new Autodesk.Connectivity.WebServices.File[0];
-            return files.Select(item => new SourceFileInfo
+            return VaultQueries.GetFilesByFolderId(Manager, GetFolder(folderId).Id, false).Values.Select(item => new SourceFileInfo
             {
                 FileName = item.Name,
                 VersionIdentifier = item.VerNum.ToString(),
@@ -157,7 +156,7 @@ namespace App
             string comment = "360Sync";
             DateTime lastWrite = System.IO.File.GetLastWriteTime(localPath);
             ByteArray upload = new ByteArray { Bytes = Manager.FilestoreService.UploadFilePart(System.IO.File.ReadAllBytes(localPath)) };
-            Autodesk.Connectivity.WebServices.File existing = (Docs.GetLatestFilesByFolderId(folder.Id, true) ?? new Autodesk.Connectivity.WebServices.File[0]).FirstOrDefault(item => string.Equals(item.Name, name, StringComparison.OrdinalIgnoreCase));
+            Autodesk.Connectivity.WebServices.File existing = VaultQueries.GetFilesByFolderId(Manager, folder.Id, false, true).Values.FirstOrDefault(item => string.Equals(item.Name, name, StringComparison.OrdinalIgnoreCase));
             Autodesk.Connectivity.WebServices.File file;
             if (existing == null)
             {
