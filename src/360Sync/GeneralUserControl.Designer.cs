@@ -313,8 +313,10 @@ namespace App
             this.txtPathToStore.Anchor = (System.Windows.Forms.AnchorStyles)EmbeddedDataReader.ReadInt32(54060);
             this.txtPathToStore.Font = new System.Drawing.Font(EmbeddedStringReader.ReadString(133870), EmbeddedDataReader.ReadSingle(54064), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(54068), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(54072), (byte)EmbeddedDataReader.ReadInt32(54076));
             this.txtPathToStore.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(54080), EmbeddedDataReader.ReadInt32(54084));
+            this.txtPathToStore.Multiline = true;
             this.txtPathToStore.Name = EmbeddedStringReader.ReadString(136035);
             this.txtPathToStore.ReadOnly = EmbeddedDataReader.ReadInt32(54088) != 0;
+            this.txtPathToStore.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtPathToStore.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(54092), EmbeddedDataReader.ReadInt32(54096));
             this.txtPathToStore.TabIndex = EmbeddedDataReader.ReadInt32(54100);
             // 

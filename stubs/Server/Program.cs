@@ -1,6 +1,6 @@
 // Stand-in server for the remote services that 360Sync calls, for runs and tests on this machine only.
 // It listens on 127.0.0.1 only; each service is one option and one file, over its own folder under --store DIR:
-//   --licence PORT   the maker's licence server (Licence.cs): it never grants a licence;
+//   --licence PORT   the maker's licence server (Licence.cs): it never grants a licence; requests kept in DIR/licence;
 //   --smtp PORT      the mail server (Smtp.cs): mails are kept in DIR/mail.
 // Usage: StandInServer --store DIR [--licence PORT] [--smtp PORT]
 var options = new Dictionary<string, string>();
@@ -8,7 +8,7 @@ for (int i = 0; i + 1 < args.Length; i += 2) options[args[i].TrimStart('-')] = a
 string store = options.GetValueOrDefault("store", Path.Combine(Path.GetTempPath(), "360Sync-standin"));
 var services = new Dictionary<string, Func<int, string, Task>>
 {
-	["licence"] = (port, folder) => Licence.Serve(port),
+	["licence"] = Licence.Serve,
 	["smtp"] = (port, folder) => Smtp.Serve(port, Path.Combine(store, "mail")),
 };
 var running = new List<Task>();
