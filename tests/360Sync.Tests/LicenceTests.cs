@@ -18,6 +18,25 @@ namespace Talnelia._360Sync.Tests
 			Assert.Equal(PromptMessages.LicenseStatus.NotActivated, licence.CurrentLicenseStatus);
 			Assert.True(licence.IsLicenseExpired);
 		}
+
+		[Fact]
+		public void TheLicenceServiceAnswersButRefusesAKeyAndTheMachineStaysUnlicensed()
+		{
+			string store = Path.Combine(Path.GetTempPath(), "360Sync-licence-" + Guid.NewGuid().ToString("N"));
+			using (new StandIn(store, ("licence", 18080)))
+			{
+				var licence = new LicenseManager(FileSync.LicenseTag);
+				string message = null;
+
+				Assert.True(LicenseManager.CheckSafely());
+				Exception refusal = Assert.ThrowsAny<Exception>(() => licence.RequestLicense("AAAA-BBBB-CCCC-DDDD", info => { }, out message));
+				Assert.Equal("Licence service error: Licence key not found", refusal.Message);
+				Assert.Contains("GET /api/licenses/AAAA-BBBB-CCCC-DDDD", File.ReadAllText(Path.Combine(store, "licence", "requests.log")));
+				Assert.False(licence.CheckLicense(true, true, false));
+				Assert.Equal(PromptMessages.LicenseStatus.NotActivated, licence.CurrentLicenseStatus);
+			}
+			Directory.Delete(store, true);
+		}
 	
 		[Fact]
 		public void AnUnattendedRunWithoutLicenceKeepsTheTrialLimitOfFilesPerFolder()
