@@ -8,7 +8,7 @@ namespace App
   {
     public static string FindHeader(string[] strArray, string compareValue)
     {
-      return ((IEnumerable<string>) strArray).FirstOrDefault<string>((Func<string, bool>) (str => str.Equals(compareValue, StringComparison.OrdinalIgnoreCase)));
+      return ((IEnumerable<string>) strArray).FirstOrDefault<string>((Func<string, bool>) (str => str.IndexOf(compareValue, StringComparison.OrdinalIgnoreCase) >= 0));
     }
 
     public static bool HeaderNamesEqual(string a, string b)

@@ -23,6 +23,8 @@ namespace App
             }
         }
 
+        public override bool EnableTestConnectionButton => true;
+
         public void LoadConfiguration()
         {
             //
