@@ -21,15 +21,15 @@ namespace App
       CancellationToken cancellationToken)
     {
       this.AsiteLogger.Info("Request:");
-      this.AsiteLogger.Info(request.ToString());
+      this.AsiteLogger.Info((object)request.ToString());
       if (request.Content != null)
-        this.AsiteLogger.Info(await this.SafeReadContent(request.Content, false).ConfigureAwait(false));
+        this.AsiteLogger.Info((object)await this.SafeReadContent(request.Content, false).ConfigureAwait(false));
       this.AsiteLogger.Info("Sending request");
       HttpResponseMessage response = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
       this.AsiteLogger.Info("Response:");
-      this.AsiteLogger.Info(response.ToString());
+      this.AsiteLogger.Info((object)response.ToString());
       if (response.Content != null)
-        this.AsiteLogger.Info(await this.SafeReadContent(response.Content, false).ConfigureAwait(false));
+        this.AsiteLogger.Info((object)await this.SafeReadContent(response.Content, false).ConfigureAwait(false));
       return response;
     }
   }

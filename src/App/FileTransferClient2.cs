@@ -86,20 +86,20 @@ namespace App
 					long readCount = 0;
 					byte[] buffer = new byte[4096];
 					bool isMoreToRead = true;
-					using (Stream contentStream = await response.Content.ReadAsStreamAsync())
+					using (Stream contentStream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
 					{
 						using (Stream fileStream = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None, 4096, true))
 						{
 							do
 							{
-								int bytesRead = await contentStream.ReadAsync(buffer, 0, buffer.Length);
+								int bytesRead = await contentStream.ReadAsync(buffer, 0, buffer.Length).ConfigureAwait(false);
 								if (bytesRead == 0)
 								{
 									isMoreToRead = false;
 								}
 								else
 								{
-									await fileStream.WriteAsync(buffer, 0, bytesRead);
+									await fileStream.WriteAsync(buffer, 0, bytesRead).ConfigureAwait(false);
 									totalBytesRead += bytesRead;
 									readCount += 1;
 								}
@@ -154,25 +154,25 @@ namespace App
 				.Where(f => f.Contains(EmbeddedStringReader.ReadString(289977)))
 				.OrderBy(f => f.Length)
 				.FirstOrDefault();
-			return await this.DownloadFileAsync(destinationPath, path);
+			return await this.DownloadFileAsync(destinationPath, path).ConfigureAwait(false);
 		}
 
 		public async Task<DownloadResults> DownloadDocumentFileAsync(AsiteDocument document, string destinationPath)
 		{
 			string path = HeaderHelper.FindHeader(document.URI, EmbeddedStringReader.ReadString(290010));
-			return await this.DownloadFileAsync(destinationPath, path);
+			return await this.DownloadFileAsync(destinationPath, path).ConfigureAwait(false);
 		}
 
 		public async Task<DownloadResults> DownloadDocumentSourceAsync(AsiteDocument document, string destinationPath)
 		{
 			string path = HeaderHelper.FindHeader(document.URI, EmbeddedStringReader.ReadString(290033));
-			return await this.DownloadFileAsync(destinationPath, path);
+			return await this.DownloadFileAsync(destinationPath, path).ConfigureAwait(false);
 		}
 
 		public async Task<DownloadResults> DownloadDocumentCopyAsync(AsiteDocument document, string destinationPath)
 		{
 			string path = HeaderHelper.FindHeader(document.URI, EmbeddedStringReader.ReadString(290064));
-			return await this.DownloadFileAsync(destinationPath, path);
+			return await this.DownloadFileAsync(destinationPath, path).ConfigureAwait(false);
 		}
 	}
 }

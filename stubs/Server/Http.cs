@@ -84,8 +84,8 @@ static class Http
 
 	static string Attribute(string headers, string name)
 	{
-		var match = System.Text.RegularExpressions.Regex.Match(headers, "[; ]" + name + "=\"([^\"]*)\"");
-		return match.Success ? match.Groups[1].Value : null;
+		var match = System.Text.RegularExpressions.Regex.Match(headers, "[; ]" + name + "=(?:\"([^\"]*)\"|([^;\\s]*))");
+		return match.Success ? match.Groups[1].Value + match.Groups[2].Value : null;
 	}
 
 	internal static string Text(this (byte[] Data, string FileName) part) => Encoding.UTF8.GetString(part.Data);

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using App;
+using Talnelia._360Sync.Platform;
+using File = System.IO.File;
 using Xunit;
 
 namespace Talnelia._360Sync.Tests
@@ -42,6 +45,52 @@ namespace Talnelia._360Sync.Tests
 				Assert.True(new SourceConfigurationControl().EnableTestConnectionButton);
 				Assert.Equal("Successfully connected to Asite.", TestPage("ann@example.com", "secret"));
 				Assert.Equal("The server refused the login. Please check the user name and password.", TestPage("ann@example.com", "wrong"));
+			}
+		}
+
+		/// <summary>The stand-in's id of a folder: "F" + the hex of its path under the store.</summary>
+		private static string Id(string path) => "F" + BitConverter.ToString(Encoding.UTF8.GetBytes(path)).Replace("-", "");
+
+		private int Run(string local, bool upload, out string output)
+		{
+			return ProgramRun.RunMapping(store, m =>
+			{
+				var (windows, asite) = upload ? (m.Source, m.Destination) : (m.Destination, m.Source);
+				windows.Name = "Windows File Sync";
+				windows.ProjectId = windows.FolderId = local;
+				asite.Name = "Asite";
+				asite.ProjectId = "Harbour";
+				asite.FolderId = Id("Harbour/Reports");
+			}, out output);
+		}
+
+		[Fact]
+		public void ARunPutsFilesIntoAsiteAChangedOneAsANewRevisionAndAnotherBringsThemBack()
+		{
+			using (new KeptSettings())
+			using (new StandIn(store, ("asite", 18084)))
+			{
+				ApplicationSettings settings = ApplicationSettings.Load();
+				settings.AsiteConnection.Username = "ann@example.com";
+				settings.AsiteConnection.Password = Program.BuildConnectionString("secret", true, false);
+				settings.Save();
+				string local = Path.Combine(store, "local"), reports = Path.Combine(store, "asite", "Harbour", "Reports");
+				Directory.CreateDirectory(local);
+				File.WriteAllText(Path.Combine(local, "plan.txt"), "one");
+				string output;
+				Assert.True(Run(local, true, out output) == 0, output);
+				Assert.Equal("one", File.ReadAllText(Path.Combine(reports, "plan.txt")));
+
+				File.WriteAllText(Path.Combine(local, "plan.txt"), "two");
+				File.SetLastWriteTimeUtc(Path.Combine(local, "plan.txt"), DateTime.UtcNow.AddMinutes(1));
+				Assert.True(Run(local, true, out output) == 0, output);
+				Assert.Equal("two", File.ReadAllText(Path.Combine(reports, "plan.txt")));
+				Assert.Equal("one", File.ReadAllText(Path.Combine(reports, ".revisions", "plan.txt", "1")));
+
+				string back = Path.Combine(store, "back");
+				Directory.CreateDirectory(back);
+				Assert.True(Run(back, false, out output) == 0, output);
+				Assert.Equal("two", File.ReadAllText(Path.Combine(back, "plan.txt")));
 			}
 		}
 	}
