@@ -88,6 +88,7 @@ namespace App
 
         private void refreshLabel_Click(object sender, EventArgs e)
         {
+            string workspace = SingletonHolder0802.Call(this);
             this._workspaceCache = StringMapHolder.Current;
             StaticHolder49.Invoke(workspaceComboBox, ServiceHolder018.Payload);
 
@@ -99,7 +100,9 @@ namespace App
             DisplayMemberSetter.Invoke(workspaceComboBox, EmbeddedStringReader.ReadString(281));
             ValueMemberSetter.Invoke(workspaceComboBox, EmbeddedStringReader.ReadString(288));            
 
-            StaticHolder49.Invoke(workspaceComboBox, SingletonHolder483.Call(EngineHolder.Call(this), CurrentName.Name));
+            BindingSource workspaces = SingletonHolder483.Call(EngineHolder.Call(this), CurrentName.Name);
+            workspaces.Position = workspaces.IndexOf(new KeyValuePair<string, string>(workspace, workspace));
+            StaticHolder49.Invoke(workspaceComboBox, workspaces);
         }
 
         public IIntegrationExtension EndPoint { get => endPoint; set => endPoint = value; }
