@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using App;
 using Talnelia._360Sync.Platform;
+using Talnelia._360Sync.Platform.Extension;
 using File = System.IO.File;
 using Xunit;
 
@@ -45,6 +48,31 @@ namespace Talnelia._360Sync.Tests
 				Assert.True(new SourceConfigurationControl().EnableTestConnectionButton);
 				Assert.Equal("Successfully connected to Asite.", TestPage("ann@example.com", "secret"));
 				Assert.Equal("The server refused the login. Please check the user name and password.", TestPage("ann@example.com", "wrong"));
+			}
+		}
+
+		[Fact]
+		public void ThePickerListsTheWorkspacesOpensAtTheSavedOneAndListsItsFolders()
+		{
+			using (new StandIn(store, ("asite", 18084)))
+			using (var form = new Form())
+			{
+				var session = new AsiteSession2 { LoginCredentials = new AsiteSession2.Credentials2 { Username = "ann@example.com", Password = "secret" } };
+				Assert.True(session.Login());
+				var picker = (WorkspaceControl)new AsiteSyncSource().Connect(new IIntegrationConnection[] { new IntegrationConnection(session, "ann") });
+				picker.ProjectId = "Harbour";
+				picker.FolderId = Id("Harbour/Reports");
+				form.Controls.Add(picker);
+				form.Show();
+				Assert.Equal(new[] { "Bridge", "Harbour" }, picker.workspaceComboBox.Items.Cast<KeyValuePair<string, string>>().Select(w => w.Key));
+				Assert.Equal("Harbour", picker.ProjectId);
+				Assert.Equal("Harbour/Reports", picker.detailsTextBox.Text);
+
+				using (var browser = new FolderBrowserForm(session.FolderManager, session.WorkspaceManager.GetWorkspace("Bridge"), Id("Bridge/Drawings/Levels")))
+				{
+					browser.Show();
+					Assert.Equal("Bridge\\Drawings\\Levels", ((TreeView)browser.Controls.Find("folderTree", true)[0]).SelectedNode.FullPath);
+				}
 			}
 		}
 
