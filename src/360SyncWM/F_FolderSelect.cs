@@ -281,7 +281,7 @@ namespace App {
             // 
             // FolderPickerForm
             // 
-            this.CancelButton = btnCancel;
+            this.CancelButton = button1;
             this.AutoScaleDimensions = new SizeF(EmbeddedDataReader.ReadSingle(72572), EmbeddedDataReader.ReadSingle(72576));
             this.AutoScaleMode = (AutoScaleMode)EmbeddedDataReader.ReadInt32(72580);
             this.ClientSize = new Size(EmbeddedDataReader.ReadInt32(72584), EmbeddedDataReader.ReadInt32(72588));

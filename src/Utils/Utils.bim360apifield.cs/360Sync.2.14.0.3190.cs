@@ -195,7 +195,7 @@ namespace App
                     break;
             }
 
-            return string.Format(EmbeddedStringReader.ReadString(267236), prefix);
+            return System.Configuration.ConfigurationManager.AppSettings["FieldApiUri"] ?? string.Format(EmbeddedStringReader.ReadString(267236), prefix);
         }
 
         #region http://msdn.microsoft.com/en-us/library/debx8sh9(v=vs.110).aspx
@@ -607,7 +607,7 @@ namespace App
                 docVersionTypes.Add(docVersion.ToString());
             }
 
-            string uri = string.Concat(EmbeddedStringReader.ReadString(136691), EmbeddedStringReader.ReadString(268376), string.Join(EmbeddedStringReader.ReadString(14077), docVersionTypes));
+            string uri = string.Concat(EmbeddedStringReader.ReadString(268376), string.Join(EmbeddedStringReader.ReadString(14077), docVersionTypes));
 
             if (downloadVersionType.Equals(EmbeddedStringReader.ReadString(21236)) || downloadVersionType.Equals(EmbeddedStringReader.ReadString(268411)))
             {
@@ -654,7 +654,7 @@ namespace App
                 docVersionTypes.Add(docVersion.ToString());
             }
 
-            string uri = string.Concat(EmbeddedStringReader.ReadString(136691), EmbeddedStringReader.ReadString(268422), string.Join(EmbeddedStringReader.ReadString(14077), docVersionTypes));
+            string uri = string.Concat(EmbeddedStringReader.ReadString(268422), string.Join(EmbeddedStringReader.ReadString(14077), docVersionTypes));
             string method = "POST";
             bool includeTicket = false;
             bool includeClientHeaders = false;

@@ -23,6 +23,9 @@ namespace Talnelia.Bim360.Field
 		[DataMember(Name = "project_id")]
 		public string Id { get; set; }
 
+		/// <summary>The JSON reader in use ignores DataMember names: it fills <see cref="Id"/> through this.</summary>
+		public string project_id { set { Id = value; } }
+
 		[DataMember(Name = "name")]
 		public string Name { get; set; }
 	}
