@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App;
+using Talnelia._360Sync.Platform;
+using Xunit;
+using File = System.IO.File;
+
+namespace Talnelia._360Sync.Tests
+{
+	/// <summary>BIM 360 Field through the stand-in (stubs/Server --field): user "ann" (password "secret"), project "p1"
+	/// with library folder Docs/Sub.</summary>
+	public class FieldTests : IDisposable
+	{
+		private readonly string root = Path.Combine(Path.GetTempPath(), "360Sync-field-" + Guid.NewGuid().ToString("N"));
+		private readonly string library;
+		private readonly StandIn standIn;
+		private readonly KeptSettings kept = new KeptSettings();
+
+		public FieldTests()
+		{
+			string field = Path.Combine(root, "store", "field");
+			Directory.CreateDirectory(Path.Combine(field, "users"));
+			File.WriteAllText(Path.Combine(field, "users", "ann"), "secret");
+			library = Path.Combine(field, "projects", "p1", "library");
+			Directory.CreateDirectory(Path.Combine(library, "Docs", "Sub"));
+			File.WriteAllText(Path.Combine(field, "projects", "p1", "name"), "Tower");
+			standIn = new StandIn(Path.Combine(root, "store"), ("field", 18082));
+		}
+
+		public void Dispose()
+		{
+			standIn.Dispose();
+			kept.Dispose();
+			Directory.Delete(root, true);
+		}
+
+		private static void SaveCredentials(string password)
+		{
+			ApplicationSettings settings = ApplicationSettings.Load();
+			settings.Bim360Connection.UserName = "ann";
+			settings.Bim360Connection.Password = Program.BuildConnectionString(password, true, false);
+			settings.Save();
+		}
+
+		private int Run(string local, bool upload, out string output)
+		{
+			return ProgramRun.RunMapping(root, m =>
+			{
+				var field = upload ? m.Destination : m.Source;
+				var windows = upload ? m.Source : m.Destination;
+				field.Name = "BIM 360 Field";
+				field.ProjectId = "p1";
+				field.FolderId = "Docs";
+				windows.Name = "Windows File Sync";
+				windows.ProjectId = windows.FolderId = local;
+			}, out output);
+		}
+
+		[Fact]
+		public void TheTestPageLogsInAndRefusesAWrongPassword()
+		{
+			Assert.True(FieldClient.TryLogin("ann", "secret", false));
+			Assert.False(FieldClient.TryLogin("ann", "wrong", false));
+		}
+
+		[Fact]
+		public void ThePickerListsTheProjectsAndTheLibraryFolders()
+		{
+			using (var client = new FieldClient("ann", "secret"))
+			using (var control = new FolderSelectionControl(client))
+			using (var picker = new FolderPickerForm(client, "p1", false))
+			{
+				var projects = ((System.Data.DataView)control.projectComboBox.DataSource).Cast<System.Data.DataRowView>();
+				Assert.Contains(projects, row => (string)row["ProjectId"] == "p1" && (string)row["ProjectName"] == "Tower");
+				TreeNode top = ((TreeView)picker.Controls.Find("folderList", true)[0]).Nodes[0];
+				Assert.Equal("Project Files", top.Text);
+				Assert.Equal("Sub", top.Nodes.Cast<TreeNode>().Single(n => n.Text == "Docs").Nodes[0].Text);
+			}
+		}
+
+		[Fact]
+		public void ARunUploadsToTheLibraryAndAnotherBringsTheFilesBack()
+		{
+			SaveCredentials("secret");
+			string local = Path.Combine(root, "local"), back = Path.Combine(root, "back");
+			Directory.CreateDirectory(Path.Combine(local, "Plans"));
+			Directory.CreateDirectory(back);
+			File.WriteAllText(Path.Combine(local, "one.txt"), "one");
+			File.WriteAllText(Path.Combine(local, "Plans", "two.txt"), "two");
+
+			string output;
+			Assert.True(Run(local, true, out output) == 0, output);
+			Assert.Equal("one", File.ReadAllText(Path.Combine(library, "Docs", "one.txt")));
+			Assert.Equal("two", File.ReadAllText(Path.Combine(library, "Docs", "Plans", "two.txt")));
+
+			Assert.True(Run(back, false, out output) == 0, output);
+			Assert.Equal("one", File.ReadAllText(Path.Combine(back, "one.txt")));
+			Assert.Equal("two", File.ReadAllText(Path.Combine(back, "Plans", "two.txt")));
+		}
+
+		[Fact]
+		public void ARunWithAWrongPasswordFailsAndTheLogSaysWhy()
+		{
+			SaveCredentials("wrong");
+			string output;
+			Assert.Equal(1, Run(Path.Combine(root, "local"), true, out output));
+			string log = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"), "mapping.log", SearchOption.AllDirectories)
+				.Select(File.ReadAllText).Single(text => text.Contains(root));
+			Assert.Contains("(401) Unauthorized", log);
+		}
+	}
+}
