@@ -61,8 +61,19 @@ namespace Talnelia._360Sync.Tests
 		[Fact]
 		public void TheTestPageLogsInAndRefusesAWrongPassword()
 		{
-			Assert.True(FieldClient.TryLogin("ann", "secret", false));
-			Assert.False(FieldClient.TryLogin("ann", "wrong", false));
+			string shown = null;
+			MessageDialogs.NoticeOverride = MessageDialogs.ErrorOverride = (text, caption) => shown = text;
+			try
+			{
+				Assert.True(FieldClient.TryLogin("ann", "secret"));
+				Assert.Equal("Connection successful.", shown);
+				Assert.False(FieldClient.TryLogin("ann", "wrong"));
+				Assert.Equal("Connection failed.\n\nThe remote server returned an error: (401) Unauthorized.", shown);
+			}
+			finally
+			{
+				MessageDialogs.NoticeOverride = MessageDialogs.ErrorOverride = null;
+			}
 		}
 
 		[Fact]

@@ -920,6 +920,10 @@ namespace App
                 {
                     MessageDialogs.ShowError(string.Concat(EmbeddedStringReader.ReadString(269310), e.Message), EmbeddedStringReader.ReadString(14260));
                 }
+                else
+                {
+                    Talnelia._360Sync.Platform.Program.Logger.Error(string.Concat(EmbeddedStringReader.ReadString(269310), e.Message));
+                }
                 return false;
             }
         }
