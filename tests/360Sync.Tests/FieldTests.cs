@@ -87,7 +87,10 @@ namespace Talnelia._360Sync.Tests
 				Assert.Contains(projects, row => (string)row["ProjectId"] == "p1" && (string)row["ProjectName"] == "Tower");
 				TreeNode top = ((TreeView)picker.Controls.Find("folderList", true)[0]).Nodes[0];
 				Assert.Equal("Project Files", top.Text);
-				Assert.Equal("Sub", top.Nodes.Cast<TreeNode>().Single(n => n.Text == "Docs").Nodes[0].Text);
+				TreeNode docs = top.Nodes.Cast<TreeNode>().Single(n => n.Text == "Docs");
+				Assert.Equal("Sub", docs.Nodes[0].Text);
+				docs.TreeView.SelectedNode = docs.Nodes[0];
+				Assert.Equal("Docs/Sub", picker.SelectedPath);
 			}
 		}
 
