@@ -11,6 +11,7 @@ var services = new Dictionary<string, Func<int, string, Task>>
 	["licence"] = Licence.Serve,
 	["smtp"] = (port, folder) => Smtp.Serve(port, Path.Combine(store, "mail")),
 	["asite"] = Asite.Serve,
+	["field"] = (port, folder) => Field.Serve(port, folder),
 };
 var running = new List<Task>();
 foreach (var service in services)
