@@ -90,7 +90,7 @@ internal sealed class SignedRequest : Md5Helper, IHttpRequest {
         body = Aurora.Invoke(body, EmbeddedStringReader.ReadString(278119));
     }
     SingletonHolder0164.Invoke(this, body);
-    SingletonHolder043.Invoke(this, BodyBuilder.Invoke(EmbeddedStringReader.ReadString(277851), path, EmbeddedStringReader.ReadString(278310)));
+    SingletonHolder043.Invoke(this, BodyBuilder.Invoke(ApiConstants.ApiUri, path, EmbeddedStringReader.ReadString(278310)));
     }
     }
 

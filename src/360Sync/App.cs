@@ -351,7 +351,7 @@ namespace App
             query = BodyBuilder.Invoke(query, EmbeddedStringReader.ReadString(277805), Builder.Invoke(StaticHolder115.Invoke(this)));
             query = BodyBuilder.Invoke(query, EmbeddedStringReader.ReadString(277830), Holder17.Invoke(this));
             string url = "";
-            url = EmbeddedStringReader.ReadString(277851);
+            url = ApiConstants.ApiUri;
             if (TaskSlot090.Invoke(Sentinel020.Call(url, InstanceHolder1014.Call(url) - EmbeddedDataReader.ReadInt32(74016)), EmbeddedStringReader.ReadString(14077)))
             {
                 url = Aurora.Invoke(url, EmbeddedStringReader.ReadString(14077));

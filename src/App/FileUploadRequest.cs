@@ -324,7 +324,7 @@ namespace App
             SingletonHolder0210.Invoke(this, noHttpStatus);
             InstanceHolder1242.Invoke(this, Md5Helper.ReadFileBytes(SingletonHolder772.Invoke(this)));
             SharedHolder59.Invoke(this, Builder.Invoke(ServiceHolder123.Invoke(this)));
-            BodyBinder.Invoke(this, BodyBuilder.Invoke(BodySource.Invoke(this), EmbeddedStringReader.ReadString(277851), Sentinel067.Invoke(this)));
+            BodyBinder.Invoke(this, BodyBuilder.Invoke(BodySource.Invoke(this), ApiConstants.ApiUri, Sentinel067.Invoke(this)));
         }
     }
 }

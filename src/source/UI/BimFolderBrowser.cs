@@ -255,7 +255,7 @@ namespace App
             if (!projectCache.TryGetValue(ProjectId, out projectInfo))
             {
                 session.SetAuthorizationToken(ProjectId);
-                session.GetProjectInfo(ProjectId); projectInfo = session.ProjectInfo;
+                projectInfo = session.ProjectInfo;
                 projectCache.Add(ProjectId, projectInfo);
             }
         }

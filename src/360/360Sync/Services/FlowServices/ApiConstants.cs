@@ -14,5 +14,8 @@ namespace App
         public const string ViewTreePath = "model/v2/view_tree";
         public const string ModelInfoPath = "model/v2/info";
         public const string ViewInfoPath = "model/v2/view_info";
+
+        /// <summary>The Glue API's base address: the exe config's GlueApiUri when given, else the table's.</summary>
+        public static string ApiUri => System.Configuration.ConfigurationManager.AppSettings["GlueApiUri"] ?? EmbeddedStringReader.ReadString(277851);
     }
 }

@@ -104,7 +104,7 @@ namespace App
             int partLength = (int)Math.Ceiling((float)totalBytes / (float)uploader.CHUNK_SIZE + EmbeddedDataReader.ReadDouble(73896));
             if (partLength == 0) partLength = 1;
             int uploadedByteSize = 0;
-            while (uploadedByteSize < totalBytes)
+            while (uploadedByteSize < totalBytes || currPart == 0)
             {
                 long bytesLeft = totalBytes - lastByteSent;
                 long currentChunkSize;

@@ -124,7 +124,7 @@ namespace App
         /// </summary>
         internal static string Url(string endpoint, string query)
         {
-            string url = EmbeddedStringReader.ReadString(277851) + string.Format(EmbeddedStringReader.ReadString(278154), endpoint);
+            string url = ApiConstants.ApiUri + string.Format(EmbeddedStringReader.ReadString(278154), endpoint);
             if (query != "")
             {
                 url = url + EmbeddedStringReader.ReadString(82709) + query;

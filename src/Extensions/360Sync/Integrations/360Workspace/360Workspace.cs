@@ -62,7 +62,7 @@ namespace App
         /// <summary>
         /// Gets the name of this integration.
         /// </summary>
-        public string ExtensionName => ((IntegrationExtensions.Requirements)EmbeddedDataReader.ReadInt32(6908)).ToString();
+        public string ExtensionName => ((IntegrationExtensions.Requirements)EmbeddedDataReader.ReadInt32(6908)).RequirementDisplayString();
 
         /// <summary>
         /// Gets the supported formats of this integration.
