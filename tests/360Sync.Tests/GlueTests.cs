@@ -111,13 +111,31 @@ namespace Talnelia._360Sync.Tests
 			Assert.Equal("", File.ReadAllText(Path.Combine(back, "empty.rvt")));
 		}
 
+		[Fact]
+		public void AMappingOfATurnedOffGlueIsNotRun()
+		{
+			ApplicationSettings settings = SaveCredentials("secret");
+			settings.DisabledDataSources = (ulong)Platform.Extension.IntegrationExtensions.Requirements.Bim360Glue;
+			settings.Save();
+			string local = Path.Combine(root, "local");
+			Directory.CreateDirectory(local);
+			File.WriteAllText(Path.Combine(local, "house.nwd"), "house");
+
+			string output;
+			Run(local, true, out output);
+			Assert.False(File.Exists(Path.Combine(models, "house.nwd")));
+			string log = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"), "mapping.log", SearchOption.AllDirectories)
+				.Select(File.ReadAllText).Single(text => text.Contains(root));
+			Assert.Contains("Mapping 'mapping': BIM 360 Glue (target) is not available.", log);
+		}
+
 		private int Run(string local, bool upload, out string output)
 		{
 			return ProgramRun.RunMapping(root, m =>
 			{
 				var glueSide = upload ? m.Destination : m.Source;
 				var windows = upload ? m.Source : m.Destination;
-				glueSide.Name = "BIM 360 Glue";
+				glueSide.Name = new Bim360Connector().ExtensionName;
 				glueSide.ProjectId = Id("Tower");
 				glueSide.FolderId = Id("Tower/Models");
 				windows.Name = "Windows File Sync";
