@@ -6,8 +6,9 @@
 //   apps/<api_key>                          the registered application: the file holds its API secret
 //   <company_id>/users/<login_name>         a user of the company: the file holds the password
 //   <company_id>/projects/<project>/...     a project; its directories are Glue folders, its files the models
-// Ids of projects, folders and models are GUIDs made from their path below <company_id>/projects; a model's version is
-// its file's last write time (ticks).
+// Ids of projects, folders and models are GUIDs made from their path below <company_id>/projects; a model's version is a
+// GUID made from its path and its file's last write time, and the upload answers it as FileId (the program keeps it in
+// its index as the target's version).
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
@@ -109,7 +110,7 @@ static class Glue
 			}
 			lock (uploads) uploads.Remove(name);
 			File.WriteAllBytes(name, chunks.ToArray());
-			await Http.Reply(context, 200, JsonSerializer.Serialize(new { FileId = Id(Path.GetRelativePath(projects, name)) }));
+			await Http.Reply(context, 200, JsonSerializer.Serialize(new { FileId = Version(projects, name) }));
 			return;
 		}
 		await Http.Reply(context, 404, "{\"code\":404,\"message\":\"No such route\"}");
@@ -126,9 +127,11 @@ static class Glue
 				ParentName = top ? "" : Path.GetFileName(directory), Status = 0, Version = "", Children = Nodes(projects, sub) });
 		foreach (string model in Directory.GetFiles(directory).Order())
 			nodes.Add(new { Id = Id(Path.GetRelativePath(projects, model)), Name = Path.GetFileName(model), Type = "model", ParentId = top ? "" : Id(parent),
-				ParentName = top ? "" : Path.GetFileName(directory), Status = 0, Version = File.GetLastWriteTimeUtc(model).Ticks.ToString(), Children = new List<object>() });
+				ParentName = top ? "" : Path.GetFileName(directory), Status = 0, Version = Version(projects, model), Children = new List<object>() });
 		return nodes;
 	}
+
+	static string Version(string projects, string model) => Id(Path.GetRelativePath(projects, model) + "@" + File.GetLastWriteTimeUtc(model).Ticks);
 
 	static string Id(string path) => new Guid(MD5.HashData(Encoding.UTF8.GetBytes(path.Replace('\\', '/')))).ToString();
 

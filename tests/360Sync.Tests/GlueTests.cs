@@ -105,6 +105,9 @@ namespace Talnelia._360Sync.Tests
 			Assert.True(Run(local, true, out output) == 0, output);
 			Assert.Equal("house", File.ReadAllText(Path.Combine(models, "house.nwd")));
 			Assert.Equal("", File.ReadAllText(Path.Combine(models, "empty.rvt")));
+			DateTime uploaded = File.GetLastWriteTimeUtc(Path.Combine(models, "house.nwd"));
+			Assert.True(Run(local, true, out output) == 0, output);
+			Assert.Equal(uploaded, File.GetLastWriteTimeUtc(Path.Combine(models, "house.nwd")));
 
 			Assert.True(Run(back, false, out output) == 0, output);
 			Assert.Equal("house", File.ReadAllText(Path.Combine(back, "house.nwd")));
