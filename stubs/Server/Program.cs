@@ -12,6 +12,7 @@ var services = new Dictionary<string, Func<int, string, Task>>
 	["smtp"] = (port, folder) => Smtp.Serve(port, Path.Combine(store, "mail")),
 	["asite"] = Asite.Serve,
 	["field"] = (port, folder) => Field.Serve(port, folder),
+	["glue"] = Glue.Serve,
 };
 var running = new List<Task>();
 foreach (var service in services)
