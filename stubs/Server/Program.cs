@@ -1,15 +1,18 @@
 // Stand-in server for the remote services that 360Sync calls, for runs and tests on this machine only.
 // It listens on 127.0.0.1 only; each service is one option and one file, over its own folder under --store DIR:
-//   --licence PORT   the maker's licence server (Licence.cs): it never grants a licence;
-//   --smtp PORT      the mail server (Smtp.cs): mails are kept in DIR/mail.
-// Usage: StandInServer --store DIR [--licence PORT] [--smtp PORT]
+// Each option is one service, in the file of its name (Licence.cs, Smtp.cs, Asite.cs, ...), which says what it stands in
+// for and how its folder DIR/<service> is laid out; --licence never grants a licence; --smtp keeps mails in DIR/mail.
+// Usage: StandInServer --store DIR [--<service> PORT]...
 var options = new Dictionary<string, string>();
 for (int i = 0; i + 1 < args.Length; i += 2) options[args[i].TrimStart('-')] = args[i + 1];
 string store = options.GetValueOrDefault("store", Path.Combine(Path.GetTempPath(), "360Sync-standin"));
 var services = new Dictionary<string, Func<int, string, Task>>
 {
-	["licence"] = (port, folder) => Licence.Serve(port),
+	["licence"] = Licence.Serve,
 	["smtp"] = (port, folder) => Smtp.Serve(port, Path.Combine(store, "mail")),
+	["asite"] = Asite.Serve,
+	["field"] = (port, folder) => Field.Serve(port, folder),
+	["glue"] = Glue.Serve,
 };
 var running = new List<Task>();
 foreach (var service in services)
