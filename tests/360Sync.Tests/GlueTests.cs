@@ -100,11 +100,14 @@ namespace Talnelia._360Sync.Tests
 			Directory.CreateDirectory(back);
 			File.WriteAllText(Path.Combine(local, "house.nwd"), "house");
 			File.WriteAllText(Path.Combine(local, "empty.rvt"), "");
+			byte[] big = Enumerable.Range(0, (4 << 20) + 1000).Select(i => (byte)(i % 251)).ToArray();
+			File.WriteAllBytes(Path.Combine(local, "big.ifc"), big);
 
 			string output;
 			Assert.True(Run(local, true, out output) == 0, output);
 			Assert.Equal("house", File.ReadAllText(Path.Combine(models, "house.nwd")));
 			Assert.Equal("", File.ReadAllText(Path.Combine(models, "empty.rvt")));
+			Assert.Equal(big, File.ReadAllBytes(Path.Combine(models, "big.ifc")));
 			DateTime uploaded = File.GetLastWriteTimeUtc(Path.Combine(models, "house.nwd"));
 			Assert.True(Run(local, true, out output) == 0, output);
 			Assert.Equal(uploaded, File.GetLastWriteTimeUtc(Path.Combine(models, "house.nwd")));
@@ -112,6 +115,7 @@ namespace Talnelia._360Sync.Tests
 			Assert.True(Run(back, false, out output) == 0, output);
 			Assert.Equal("house", File.ReadAllText(Path.Combine(back, "house.nwd")));
 			Assert.Equal("", File.ReadAllText(Path.Combine(back, "empty.rvt")));
+			Assert.Equal(big, File.ReadAllBytes(Path.Combine(back, "big.ifc")));
 		}
 
 		[Fact]
