@@ -138,8 +138,8 @@ namespace App
                     ? (ulong)company.id > (ulong)(long)EmbeddedDataReader.ReadInt32(75356)
                     : EmbeddedDataReader.ReadInt32(75360) != 0)
                 .ToDictionary(company => company.id, company => company.name);
-            projectComboBox.DisplayMember = EmbeddedStringReader.ReadString(281);
-            projectComboBox.ValueMember = EmbeddedStringReader.ReadString(288);
+            projectComboBox.DisplayMember = EmbeddedStringReader.ReadString(288);
+            projectComboBox.ValueMember = EmbeddedStringReader.ReadString(281);
             if (_companyCache.Count == 0)
             {
                 MessageDialogs.ShowNotice(EmbeddedStringReader.ReadString(15388), EmbeddedStringReader.ReadString(15433));
@@ -162,8 +162,8 @@ namespace App
                 .OrderBy(project => project.Name)
                 .ToDictionary(project => project.Id, project => project.Name);
             _projectCache.Add(RootFolderId, RootFolderName);
-            parentComboBox.DisplayMember = EmbeddedStringReader.ReadString(281);
-            parentComboBox.ValueMember = EmbeddedStringReader.ReadString(288);
+            parentComboBox.DisplayMember = EmbeddedStringReader.ReadString(288);
+            parentComboBox.ValueMember = EmbeddedStringReader.ReadString(281);
             parentComboBox.DataSource = new BindingSource(_projectCache, CurrentName.Name);
         }
 

@@ -81,8 +81,8 @@ namespace App
                 .OrderBy(project => project.Name)
                 .ToDictionary(project => project.Id,
                               project => project.Name);
-            this.projectComboBox.DisplayMember = EmbeddedStringReader.ReadString(281);
-            this.projectComboBox.ValueMember = EmbeddedStringReader.ReadString(288);
+            this.projectComboBox.DisplayMember = EmbeddedStringReader.ReadString(288);
+            this.projectComboBox.ValueMember = EmbeddedStringReader.ReadString(281);
             this.projectComboBox.DataSource = new BindingSource(this._projectCache, null);
         }
 
