@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
@@ -89,6 +90,26 @@ namespace App
         {
             browser.Navigate(browser.Tag.ToString());
             timeoutTimer.Start();
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono's browser shows no page: request the sign-in address here and hand its redirect to the navigation's code.
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    var request = (HttpWebRequest)WebRequest.Create(browser.Tag.ToString());
+                    request.AllowAutoRedirect = false;
+                    try
+                    {
+                        using (var response = (HttpWebResponse)request.GetResponse())
+                        {
+                            TryHandleRedirect(new Uri(response.Headers[HttpResponseHeader.Location] ?? request.RequestUri.ToString()));
+                        }
+                    }
+                    catch (WebException)
+                    {
+                        Close();
+                    }
+                }));
+            }
         }
 
         private bool TryHandleRedirect(Uri uri)

@@ -13,8 +13,7 @@ namespace App
 
         public OAuthBrowserForm(string clientId, string callbackUrl, string baseAddress, int timeoutSeconds)
         {
-            string authorizeUrl = baseAddress.TrimEnd('/') + "/oauth/authorize";
-            form = new AuthenticationForm(clientId, callbackUrl, "", authorizeUrl, timeoutSeconds);
+            form = new AuthenticationForm(clientId, callbackUrl, "", baseAddress.TrimEnd('/'), timeoutSeconds);
         }
 
         public string AuthorizationCode
