@@ -46,6 +46,7 @@ namespace App
             var accessToken = client.GetCurrentUser();
 
             Program.Settings.BluebeamConnection.Email = accessToken.Email;
+            Program.Settings.Save();
 
             userConnection.SaveRefreshToken(Label, ClientId, token);
             

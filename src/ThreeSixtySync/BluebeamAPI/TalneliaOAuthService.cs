@@ -2,6 +2,7 @@ using Talnelia.Util;
 using Talnelia.Util.Logging;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -54,7 +55,7 @@ namespace App
             if (string.IsNullOrWhiteSpace(refreshToken))
             {
                 string code;
-                using (var form = new AuthenticationForm(this.ClientId, this.CallbackUrl, this.GetScopeString(), this.baseUrl, 0))
+                using (var form = new AuthenticationForm(this.ClientId, this.CallbackUrl, this.GetScopeString(), this.baseUrl))
                 {
                     code = form.ShowDialog() == DialogResult.OK ? form.AuthenticationCode : "";
                 }
@@ -169,7 +170,7 @@ namespace App
         }
 
         #region URL Base
-        private string baseUrl { get { return "https://api.bluebeam.com/publicapi/v1"; } }
+        private string baseUrl { get { return ConfigurationManager.AppSettings["BluebeamApiUri"] ?? "https://api.bluebeam.com/publicapi/v1"; } }
         #endregion
 
 
@@ -268,7 +269,7 @@ namespace App
                 }
             }
 
-            string json = StudioApiRequests.SendRequest(this.CreateHttpClient(), method, url, headers, content, validateResponse);
+            string json = StudioApiRequests.SendRequest(this.CreateHttpClient(), method, url.StartsWith("/") ? string.Concat(this.baseUrl, url) : url, headers, content, validateResponse);
             return new JavaScriptSerializer().Deserialize<T>(json);
         }
 
@@ -303,13 +304,14 @@ namespace App
 
         private static TalneliaOAuthServiceClient CreateServiceClient()
         {
+            string address = ConfigurationManager.AppSettings["BluebeamOAuthServiceUri"] ?? "https://auth.example/OAuthService.svc";
             var binding = new BasicHttpBinding();
-            if ("https://auth.example/OAuthService.svc".StartsWith("https", StringComparison.OrdinalIgnoreCase))
+            if (address.StartsWith("https", StringComparison.OrdinalIgnoreCase))
             {
                 binding.Security.Mode = BasicHttpSecurityMode.Transport;
                 binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             }
-            return new TalneliaOAuthServiceClient(binding, new EndpointAddress("https://auth.example/OAuthService.svc"));
+            return new TalneliaOAuthServiceClient(binding, new EndpointAddress(address));
         }
 
         private AuthToken GetTokenFromService(string code, string refreshToken)

@@ -49,7 +49,7 @@ namespace App
 
 		public string ExtensionName
 		{
-			get { return Requirements.ToString(); }
+			get { return Requirements.RequirementDisplayString(); }
 		}
 
 		public string[] SupportedFormats
@@ -165,18 +165,18 @@ namespace App
 		public SourceFileInfo[] GetEntries(string folderId)
 		{
 			return _callbacks.GetFiles(long.Parse(folderId))
-				.Select(file => new SourceFileInfo { Name = file.Name, Id = file.Id.ToString(), Tag = file })
+				.Select(file => new SourceFileInfo { Name = file.Name, Id = file.Id.ToString(), Version = file.Version.ToString(), Tag = file })
 				.ToArray();
 		}
 
 		public string ReadText(string folderId)
 		{
-			return GetCachedFolder(folderId).Name;
+			return GetCachedFolder(folderId).Path;
 		}
 
 		public string GetFileUrl(string folderId)
 		{
-			return GetCachedFolder(folderId).Path;
+			return GetCachedFolder(folderId).Name;
 		}
 
 		public string[] ListNames(string folderId)
@@ -261,9 +261,9 @@ namespace App
 				throw new Exception("The file could not be uploaded.");
 			}
 
-			long fileId = _callbacks.GetFile(uploadedFileId).Id;
+			int version = _callbacks.GetFile(uploadedFileId).Version;
 
-			return fileId.ToString();
+			return version.ToString();
 		}
 
 		private sealed class FileCallbacks

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using Xunit;
+using File = System.IO.File;
+
+namespace Talnelia._360Sync.Tests
+{
+	public class BluebeamTests
+	{
+		private readonly string root = Path.Combine(Path.GetTempPath(), "bluebeam-" + Guid.NewGuid().ToString("N"));
+
+		/// <summary>A store with the built-in application, Ann signing in (if withUser) and project P1 with folder 1 "Plans".</summary>
+		private string LayOutStore(bool withUser)
+		{
+			string folder = Path.Combine(root, "store", "bluebeam");
+			Directory.CreateDirectory(Path.Combine(folder, "projects", "P1", "Plans"));
+			File.WriteAllText(Path.Combine(folder, "clients.txt"), "360sync-bluebeam\tbluebeam-secret\thttps://localhost/360sync/bluebeam\n");
+			File.WriteAllText(Path.Combine(folder, "projects.txt"), "P1\tDrawings\n");
+			File.WriteAllText(Path.Combine(folder, "projects", "P1.index"), "1\t1\t0\tPlans\n");
+			File.WriteAllText(Path.Combine(folder, "users.txt"), "42\tann@example.com\tAnn\n");
+			if (withUser) File.WriteAllText(Path.Combine(folder, "signin.txt"), "ann@example.com");
+			return Path.Combine(root, "store");
+		}
+
+		private static int Run(string folder, string from, string to, bool toBluebeam, out string output)
+		{
+			// The run logs under Logs/ by the configuration's full name.
+			string log = Path.Combine(Path.GetDirectoryName(ProgramRun.Exe), "Logs", folder.TrimStart('/'), "mapping.log");
+			File.Delete(log);
+			int exitCode = ProgramRun.RunMapping(folder, m =>
+			{
+				var local = toBluebeam ? m.Source : m.Destination;
+				var bluebeam = toBluebeam ? m.Destination : m.Source;
+				local.Name = "Windows File Sync";
+				local.ProjectId = local.FolderId = toBluebeam ? from : to;
+				bluebeam.Name = "Bluebeam Studio Projects";
+				bluebeam.ProjectId = "P1";
+				bluebeam.FolderId = "1";
+			}, out output);
+			output += File.Exists(log) ? File.ReadAllText(log) : "";
+			return exitCode;
+		}
+
+		// The settings file of the exe that ProgramRun starts (the test process runs from a shadow copy).
+		private static readonly string Settings = Path.Combine(Path.GetDirectoryName(ProgramRun.Exe), "9360Sync.cfg");
+
+		/// <summary>Runs the body with the exe's settings naming the given Bluebeam e-mail, then puts the settings back.</summary>
+		private static void WithEmail(string email, Action body)
+		{
+			string saved = File.Exists(Settings) ? File.ReadAllText(Settings) : null;
+			File.WriteAllText(Settings, "<ApplicationSettings><BluebeamConnection><Email>" + email + "</Email></BluebeamConnection></ApplicationSettings>");
+			try { body(); }
+			finally { if (saved == null) File.Delete(Settings); else File.WriteAllText(Settings, saved); }
+		}
+
+		[Fact]
+		public void SignInUploadCheckInAChangeUploadNothingTwiceAndBringBack()
+		{
+			string store = LayOutStore(true), plans = Path.Combine(store, "bluebeam", "projects", "P1", "Plans");
+			string local = Path.Combine(root, "local"), back = Path.Combine(root, "back");
+			Directory.CreateDirectory(local);
+			Directory.CreateDirectory(back);
+			File.WriteAllText(Path.Combine(local, "a.pdf"), "one");
+			File.WriteAllText(Path.Combine(local, "b.pdf"), "two");
+			using (new StandIn(store, ("bluebeam", 18086)))
+			WithEmail("", () =>
+			{
+				string output;
+				Assert.True(Run(root, local, "", true, out output) == 0, output);
+				Assert.Equal("one", File.ReadAllText(Path.Combine(plans, "a.pdf")));
+				Assert.Contains("<Email>ann@example.com</Email>", File.ReadAllText(Settings));
+
+				// From now on the sign-in page refuses: the later runs sign in with the kept refresh token.
+				File.Delete(Path.Combine(store, "bluebeam", "signin.txt"));
+				File.WriteAllText(Path.Combine(local, "a.pdf"), "one, changed");
+				Assert.True(Run(root, local, "", true, out output) == 0, output);
+				Assert.Equal("one, changed", File.ReadAllText(Path.Combine(plans, "a.pdf")));
+				string index = File.ReadAllText(Path.Combine(store, "bluebeam", "projects", "P1.index"));
+				Assert.Contains("\t2\t0\tPlans/a.pdf", index);
+				Assert.Contains("\t1\t0\tPlans/b.pdf", index);
+
+				Assert.True(Run(root, local, "", true, out output) == 0, output);
+				Assert.Equal(index, File.ReadAllText(Path.Combine(store, "bluebeam", "projects", "P1.index")));
+
+				Assert.True(Run(root, "", back, false, out output) == 0, output);
+				Assert.Equal("one, changed", File.ReadAllText(Path.Combine(back, "a.pdf")));
+				Assert.Equal("two", File.ReadAllText(Path.Combine(back, "b.pdf")));
+			});
+		}
+
+		[Fact]
+		public void ARefusedSignInIsLoggedWithTheProgramsMessage()
+		{
+			string store = LayOutStore(false), local = Path.Combine(root, "local");
+			Directory.CreateDirectory(local);
+			File.WriteAllText(Path.Combine(local, "a.pdf"), "one");
+			using (new StandIn(store, ("bluebeam", 18086)))
+			WithEmail("nobody-" + Guid.NewGuid().ToString("N") + "@example.com", () =>
+			{
+				string output;
+				Run(root, local, "", true, out output);
+				Assert.Contains("Not connected: Bluebeam Studio Projects (An authorization code is required.)", output);
+				Assert.False(File.Exists(Path.Combine(store, "bluebeam", "projects", "P1", "Plans", "a.pdf")));
+			});
+		}
+	}
+}
