@@ -14,7 +14,17 @@ static class Bluebeam
 {
 	const string Base = "/publicapi/v1";
 
+	static readonly SemaphoreSlim OneAtATime = new(1);
+
+	// One request at a time: a project's index is read and written whole.
 	internal static Task Serve(int port, string folder) => Http.Serve(port, async context =>
+	{
+		await OneAtATime.WaitAsync();
+		try { await Handle(context, port, folder); }
+		finally { OneAtATime.Release(); }
+	});
+
+	static async Task Handle(HttpListenerContext context, int port, string folder)
 	{
 		Directory.CreateDirectory(Path.Combine(folder, "tokens"));
 		var request = context.Request;
@@ -45,25 +55,25 @@ static class Bluebeam
 		string action = parts.Length > 4 ? parts[4] : "";
 		if (parts[2] == "folders")
 		{
+			object answer;
+			string relative = method == "POST" ? null : store.PathOf(id);
 			if (method == "POST")
 			{
 				var form = Http.ReadForm(System.Text.Encoding.UTF8.GetString(Http.ReadBytes(request)));
 				string made = Path.Combine(store.PathOf(long.Parse(form["parentFolderId"])), form["name"]);
 				Directory.CreateDirectory(store.Full(made));
-				await Json(context, new { Id = store.IdOf(made) });
+				answer = new { Id = store.IdOf(made) };
 			}
-			else if (method == "DELETE") { Directory.Delete(store.Full(store.PathOf(id)), true); store.Save(); await Http.Reply(context, 200, ""); }
+			else if (method == "DELETE") { Directory.Delete(store.Full(relative), true); answer = null; }
 			else if (action == "items")
-			{
-				string relative = store.PathOf(id);
-				await Json(context, new
+				answer = new
 				{
 					Folders = Directory.GetDirectories(store.Full(relative)).Select(d => store.FolderOf(Path.Combine(relative, Path.GetFileName(d)))).ToList(),
 					Files = Directory.GetFiles(store.Full(relative)).Select(f => store.FileOf(Path.Combine(relative, Path.GetFileName(f)), root)).ToList(),
-				});
-			}
-			else await Json(context, store.FolderOf(store.PathOf(id)));
+				};
+			else answer = store.FolderOf(relative);
 			store.Save();
+			await (answer == null ? Http.Reply(context, 200, "") : Json(context, answer));
 			return;
 		}
 		if (method == "POST" && parts.Length == 3)
@@ -97,7 +107,7 @@ static class Bluebeam
 				break;
 			default: await Http.Reply(context, 404, "{\"Message\":\"Not found\"}"); break;
 		}
-	});
+	}
 
 	// The storage addresses (no bearer token): PUT the bytes of an upload, GET a file's bytes.
 	static async Task Upload(HttpListenerContext context, string folder, string path, string method)

@@ -62,7 +62,7 @@ namespace App
             using (FolderBrowserForm3 dialog = new FolderBrowserForm3(this._connection, this.ProjectId, initialFolderId))
             {
                 this.Cursor = Cursors.Default;
-                dialog.TitleLabel.Text = string.Concat(EmbeddedStringReader.ReadString(13066), this.groupBox.Text);
+                dialog.TitleLabel.Text = string.Format(EmbeddedStringReader.ReadString(13066), this.groupBox.Text);
 
                 if (dialog.ShowDialog(this) == (DialogResult)EmbeddedDataReader.ReadInt32(2588))
                 {
@@ -75,6 +75,7 @@ namespace App
 
         private void LoadProjects(object sender, EventArgs e)
         {
+            string savedProjectId = this.ProjectId;
             this._projectCache = null;
             this.projectComboBox.DataSource = null;
             this._projectCache = this._connection.GetProjects()
@@ -84,6 +85,8 @@ namespace App
             this.projectComboBox.DisplayMember = EmbeddedStringReader.ReadString(288);
             this.projectComboBox.ValueMember = EmbeddedStringReader.ReadString(281);
             this.projectComboBox.DataSource = new BindingSource(this._projectCache, null);
+            if (savedProjectId != null)
+                this.projectComboBox.SelectedValue = savedProjectId;
         }
 
         public IIntegrationExtension EndPoint
@@ -136,7 +139,6 @@ namespace App
 
         public bool ValidateReferences(MappingDialog mappingDialog, FileSyncForm fileSyncForm)
         {
-            MessageDialogs.ShowWarning("_360Connect", "OnAppClosing");
             return true;
         }
 
