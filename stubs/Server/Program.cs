@@ -13,6 +13,7 @@ var services = new Dictionary<string, Func<int, string, Task>>
 	["asite"] = Asite.Serve,
 	["field"] = (port, folder) => Field.Serve(port, folder),
 	["glue"] = Glue.Serve,
+	["bluebeam"] = Bluebeam.Serve,
 };
 var running = new List<Task>();
 foreach (var service in services)
