@@ -110,7 +110,8 @@ namespace App
                 {
                     Name = GetDocumentFileName(t),
                     Tag = t,
-                    Path = t.Id.ToString()
+                    Path = t.Id.ToString(),
+                    VersionIdentifier = t.CurrentRevisionID.ToString()
                 })
                 .ToArray();
         }
@@ -123,7 +124,7 @@ namespace App
 
         public string GetFileUrl(string path)
         {
-            return this.GetDocScriptsDocumentContainer(path).Url;
+            return this.GetDocScriptsDocumentContainer(path).Name;
         }
 
         public string[] ListNames(string path)
@@ -185,7 +186,7 @@ namespace App
         public string DownloadFile2(string parentId, string localPath, FileSync.FileFilter filter)
         {
             var document = this._Connection.UploadDocument(GuidExtensions.ParseGuid(parentId, null), localPath, "", string.Empty);
-            return GuidExtensions.ToStringOrDefault(document.Id, "");
+            return GuidExtensions.ToStringOrDefault(document.CurrentRevisionID, "");
         }
 
         #endregion

@@ -256,7 +256,8 @@ namespace Talnelia._360Sync.Platform
 			Logger.Info(string.Format("Configuration: {0}", configPath));
 			Logger.Info(string.Format("Integration: {0} ({1})", pluginType, pluginFile));
 
-			IIntegration integration = CreateIntegration(pluginFile, pluginType, true, args);
+			// A run of a configuration file tells the endpoints so (FileSync.PublishPropertyNames.IsThreeSixtyFile).
+			IIntegration integration = CreateIntegration(pluginFile, pluginType, true, args.Concat(new[] { FileSync.PublishPropertyNames.IsThreeSixtyFile }).ToArray());
 			if (integration == null)
 			{
 				throw new TypeLoadException(string.Format("The integration {0} could not be loaded from {1}.", pluginType, pluginFile));

@@ -3,7 +3,8 @@ namespace App
     // Constants of the Viewpoint (4Projects) SOAP services that DocumentServiceHelper builds its requests and endpoint from.
     static class ApplicationConstants
     {
-        internal const string WEB_SERVICE_URL = "https://";
+        // The scheme of the Viewpoint server's address (https:// for the real service).
+        internal static string WEB_SERVICE_URL => FourProjectsAPI.SdkSession.ServerUri.Scheme + System.Uri.SchemeDelimiter;
         internal const string DOCUMENT_SERVICE = "/fp/services/v11_1/DocumentService.svc";
         // Context type sent with each document request.
         internal const string INVENTOR_EXTENSIONS = "DOCUMENT";

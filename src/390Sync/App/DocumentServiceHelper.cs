@@ -97,7 +97,7 @@ namespace App
 
         private static Talnelia.Viewpoint.Soap.DocumentService.DocumentClient CreateClient()
         {
-            System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
+            System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding(ApplicationConstants.WEB_SERVICE_URL == "https://" ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
 
             binding.MessageEncoding = System.ServiceModel.WSMessageEncoding.Text;
             binding.MaxReceivedMessageSize = int.MaxValue;

@@ -33,7 +33,7 @@ namespace App
             this._Connection = connection;
             this._RootSite = connection.Query
                 .GetProjectRows(projectId, ItemTypeResolver.CreateItemTypePredicate((ItemType)EmbeddedDataReader.ReadInt32(74788)))
-                .First(x => x.Id == filterId);
+                .First(x => x.Id == filterId || filterId == Guid.Empty);
 
             // Draw tree of nodes
             TreeNode rootNode = this.CreateTreeNode(this._RootSite);

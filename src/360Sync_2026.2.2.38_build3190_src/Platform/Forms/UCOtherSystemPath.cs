@@ -91,7 +91,7 @@ namespace App
             if (enterpriseId == Guid.Empty)
             {
                 Refresh();
-                lblStatus.Text = "";
+                lblStatus.Text = "Enter a valid enterprise id.";
                 lblStatus.ForeColor = Color.Red;
                 return;
             }
@@ -102,14 +102,14 @@ namespace App
         private void LoadEnterprise(Guid enterpriseId)
         {
             Refresh();
-            lblStatus.Text = "";
+            lblStatus.Text = "Connecting...";
             lblStatus.ForeColor = Color.Blue;
             Enterprise = _Connection.GetEnterprise(enterpriseId);
             Refresh();
             if (Enterprise == null)
             {
                 lblStatus.ForeColor = Color.Red;
-                lblStatus.Text = "";
+                lblStatus.Text = "Enterprise not found.";
                 return;
             }
             lblStatus.Text = Enterprise.GetName();
@@ -174,7 +174,7 @@ namespace App
 
         internal static void ShowWarning()
         {
-            MessageDialogs.ShowWarning("", "");
+            MessageDialogs.ShowWarning("The enterprise id is not valid: enter it as a GUID.", "Viewpoint");
         }
 
         #region Windows Form Designer generated code
@@ -216,14 +216,14 @@ namespace App
             gbMain.Size = new Size(560, 170);
             gbMain.TabIndex = 0;
             gbMain.TabStop = false;
-            gbMain.Text = "";
+            gbMain.Text = "Viewpoint";
             btnBrowse.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnBrowse.Location = new Point(474, 120);
             btnBrowse.Margin = new Padding(3, 4, 3, 4);
             btnBrowse.Name = "";
             btnBrowse.Size = new Size(75, 25);
             btnBrowse.TabIndex = 8;
-            btnBrowse.Text = "";
+            btnBrowse.Text = "Browse...";
             btnBrowse.UseVisualStyleBackColor = true;
             btnBrowse.Click += btnBrowse_Click;
             pathTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -240,7 +240,7 @@ namespace App
             lblFolderName.Name = "lblFolderName";
             lblFolderName.Size = new Size(36, 13);
             lblFolderName.TabIndex = 6;
-            lblFolderName.Text = "";
+            lblFolderName.Text = "Folder";
             projectComboBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             projectComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             projectComboBox.FormattingEnabled = true;
@@ -259,7 +259,7 @@ namespace App
             lblRefresh.Name = "";
             lblRefresh.Size = new Size(25, 13);
             lblRefresh.TabIndex = 4;
-            lblRefresh.Text = "";
+            lblRefresh.Text = "Site";
             lblRefresh.Click += RefreshSites;
             lblEnterprise.AutoSize = true;
             lblEnterprise.Location = new Point(10, 28);
@@ -267,7 +267,7 @@ namespace App
             lblEnterprise.Name = "";
             lblEnterprise.Size = new Size(54, 13);
             lblEnterprise.TabIndex = 0;
-            lblEnterprise.Text = "";
+            lblEnterprise.Text = "Enterprise";
             txtEnterpriseId.Location = new Point(110, 25);
             txtEnterpriseId.Name = "";
             txtEnterpriseId.Size = new Size(280, 20);
@@ -277,7 +277,7 @@ namespace App
             btnConnect.Name = "btnConnect";
             btnConnect.Size = new Size(75, 25);
             btnConnect.TabIndex = 2;
-            btnConnect.Text = "";
+            btnConnect.Text = "Connect";
             btnConnect.UseVisualStyleBackColor = true;
             btnConnect.Click += btnConnect_Click;
             lblStatusCaption.AutoSize = true;
@@ -285,7 +285,7 @@ namespace App
             lblStatusCaption.Name = "";
             lblStatusCaption.Size = new Size(40, 13);
             lblStatusCaption.TabIndex = 9;
-            lblStatusCaption.Text = "";
+            lblStatusCaption.Text = "Status";
             lblStatus.AutoSize = true;
             lblStatus.ForeColor = Color.Red;
             lblStatus.Location = new Point(110, 58);

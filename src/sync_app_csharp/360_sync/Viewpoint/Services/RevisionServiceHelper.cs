@@ -90,7 +90,7 @@ namespace App {
         }
 
         private static RevisionClient CreateClient() {
-            var binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+            var binding = new BasicHttpBinding(DefaultAtom.Invoke().Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             binding.MessageEncoding = WSMessageEncoding.Text;
             binding.MaxBufferSize = 10000000;
             binding.MaxReceivedMessageSize = 10000000;
