@@ -210,7 +210,7 @@ namespace App
             this.lblApiClient.Name = "lblApiClient";
             this.lblApiClient.Size = new global::System.Drawing.Size(72, 13);
             this.lblApiClient.TabIndex = 4;
-            this.lblApiClient.Text = "API Client ID:";
+            this.lblApiClient.Text = "User Name:";
             // 
             // txtApiClientId
             // 
@@ -239,26 +239,26 @@ namespace App
             this.lblApiClientSecret.Name = "lblApiClientSecret";
             this.lblApiClientSecret.Size = new global::System.Drawing.Size(107, 13);
             this.lblApiClientSecret.TabIndex = 6;
-            this.lblApiClientSecret.Text = "API Client Secret ID:";
+            this.lblApiClientSecret.Text = "Password:";
             // 
             // txtTenantId
             // 
             this.txtTenantId.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
             this.txtTenantId.BorderStyle = ((global::System.Windows.Forms.BorderStyle)(EmbeddedDataReader.ReadInt32(12260)));
-            this.txtTenantId.Location = new global::System.Drawing.Point(140, 14);
+            this.txtTenantId.Location = new global::System.Drawing.Point(6, 45);
             this.txtTenantId.Name = "txtTenantId";
             this.txtTenantId.ReadOnly = true;
-            this.txtTenantId.Size = new global::System.Drawing.Size(495, 20);
+            this.txtTenantId.Size = new global::System.Drawing.Size(527, 20);
             this.txtTenantId.TabIndex = 3;
             this.txtTenantId.TextAlign = ((global::System.Windows.Forms.HorizontalAlignment)(EmbeddedDataReader.ReadInt32(12288)));
             // 
             // btnVerifyCredentials
             // 
             this.btnVerifyCredentials.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right);
-            this.btnVerifyCredentials.Location = new global::System.Drawing.Point(539, 68);
+            this.btnVerifyCredentials.Location = new global::System.Drawing.Point(539, 19);
             this.btnVerifyCredentials.Name = "btnVerifyCredentials";
-            this.btnVerifyCredentials.Size = new global::System.Drawing.Size(96, 46);
+            this.btnVerifyCredentials.Size = new global::System.Drawing.Size(91, 46);
             this.btnVerifyCredentials.TabIndex = 8;
             this.btnVerifyCredentials.Text = "Verify Client Credentials";
             this.btnVerifyCredentials.UseVisualStyleBackColor = true;
@@ -273,7 +273,7 @@ namespace App
             // 
             // nupTimeout
             // 
-            this.nupTimeout.Location = new global::System.Drawing.Point(140, 147);
+            this.nupTimeout.Location = new global::System.Drawing.Point(140, 121);
             this.nupTimeout.Maximum = new decimal(new int[] {
             1800,
             0,
@@ -297,7 +297,7 @@ namespace App
             // lblTimeout
             // 
             this.lblTimeout.AutoSize = true;
-            this.lblTimeout.Location = new global::System.Drawing.Point(6, 149);
+            this.lblTimeout.Location = new global::System.Drawing.Point(6, 123);
             this.lblTimeout.Name = "lblTimeout";
             this.lblTimeout.Size = new global::System.Drawing.Size(72, 13);
             this.lblTimeout.TabIndex = 10;
@@ -306,42 +306,43 @@ namespace App
             // 
             // grpTestConnection
             // 
-            this.grpTestConnection.Anchor = ((global::System.Windows.Forms.AnchorStyles)((((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Bottom) 
-            | global::System.Windows.Forms.AnchorStyles.Left) 
+            this.grpTestConnection.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
             this.grpTestConnection.Controls.Add(this.txtTenantId);
             this.grpTestConnection.Controls.Add(this.txtBimFolderId);
             this.grpTestConnection.Controls.Add(this.btnVerifyCredentials);
-            this.grpTestConnection.Location = new global::System.Drawing.Point(2, 202);
+            this.grpTestConnection.Location = new global::System.Drawing.Point(2, 180);
             this.grpTestConnection.Name = "grpTestConnection";
-            this.grpTestConnection.Size = new global::System.Drawing.Size(636, 206);
-            this.grpTestConnection.TabIndex = 15;
+            this.grpTestConnection.Size = new global::System.Drawing.Size(636, 74);
+            this.grpTestConnection.TabIndex = 17;
             this.grpTestConnection.TabStop = false;
-            this.grpTestConnection.Text = "Test Connection";
+            this.grpTestConnection.Text = "BIM 360 HQ";
             this.tttProjectName.SetToolTip(this.grpTestConnection, EmbeddedStringReader.ReadString(38240));
             // 
             // txtBimFolderId
             // 
             this.txtBimFolderId.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
-            this.txtBimFolderId.Location = new global::System.Drawing.Point(140, 120);
+            this.txtBimFolderId.Location = new global::System.Drawing.Point(6, 19);
             this.txtBimFolderId.Name = "txtBimFolderId";
-            this.txtBimFolderId.Size = new global::System.Drawing.Size(495, 20);
+            this.txtBimFolderId.Size = new global::System.Drawing.Size(527, 20);
             this.txtBimFolderId.TabIndex = 17;
             this.txtBimFolderId.Validated += new global::System.EventHandler(this.txtBimFolderId_Validated);
             // 
             // lblProjectName
             // 
             this.lblProjectName.AutoSize = true;
-            this.lblProjectName.Location = new global::System.Drawing.Point(6, 176);
+            this.lblProjectName.Location = new global::System.Drawing.Point(6, 150);
             this.lblProjectName.Name = "lblProjectName";
             this.lblProjectName.Size = new global::System.Drawing.Size(123, 13);
             this.lblProjectName.TabIndex = 12;
-            this.lblProjectName.Text = "Current BIM 360 Folder:";
+            this.lblProjectName.Text = "Glue Company ID:";
             // 
             // txtBimGlobalAccId
             // 
-            this.txtBimGlobalAccId.Location = new global::System.Drawing.Point(140, 173);
+            this.txtBimGlobalAccId.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            | global::System.Windows.Forms.AnchorStyles.Right)));
+            this.txtBimGlobalAccId.Location = new global::System.Drawing.Point(140, 147);
             this.txtBimGlobalAccId.Name = "txtBimGlobalAccId";
             this.txtBimGlobalAccId.Size = new global::System.Drawing.Size(495, 20);
             this.txtBimGlobalAccId.TabIndex = 13;
@@ -386,8 +387,12 @@ namespace App
             // 
             // grpApiCredential
             // 
-            this.grpApiCredential.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left);
-            this.grpApiCredential.Controls.Add(this.grpTestConnection);
+            this.grpApiCredential.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            | global::System.Windows.Forms.AnchorStyles.Right)));
+            this.grpApiCredential.Controls.Add(this.lblApiClient);
+            this.grpApiCredential.Controls.Add(this.txtApiClientId);
+            this.grpApiCredential.Controls.Add(this.txtApiClientSecret);
+            this.grpApiCredential.Controls.Add(this.lblApiClientSecret);
             this.grpApiCredential.Controls.Add(this.lblApiServerLocation);
             this.grpApiCredential.Controls.Add(this.cboApiServerLocation);
             this.grpApiCredential.Controls.Add(this.cboServerLocation);
@@ -398,7 +403,7 @@ namespace App
             this.grpApiCredential.Controls.Add(this.nupTimeout);
             this.grpApiCredential.Location = new global::System.Drawing.Point(2, 2);
             this.grpApiCredential.Name = "grpApiCredential";
-            this.grpApiCredential.Size = new global::System.Drawing.Size(641, 200);
+            this.grpApiCredential.Size = new global::System.Drawing.Size(636, 174);
             this.grpApiCredential.TabIndex = 16;
             this.grpApiCredential.TabStop = false;
             this.grpApiCredential.Text = "API Credentials";
@@ -410,7 +415,7 @@ namespace App
             | global::System.Windows.Forms.AnchorStyles.Right)));
             this.lblTestConnectionInstructions.AutoSize = true;
             this.lblTestConnectionInstructions.Font = new global::System.Drawing.Font(EmbeddedStringReader.ReadString(688), EmbeddedDataReader.ReadSingle(12660), ((global::System.Drawing.FontStyle)(EmbeddedDataReader.ReadInt32(12664))), ((global::System.Drawing.GraphicsUnit)(EmbeddedDataReader.ReadInt32(12668))), ((byte)(EmbeddedDataReader.ReadInt32(12672))));
-            this.lblTestConnectionInstructions.Location = new global::System.Drawing.Point(8, 73);
+            this.lblTestConnectionInstructions.Location = new global::System.Drawing.Point(8, 262);
             this.lblTestConnectionInstructions.Name = "lblTestConnectionInstructions";
             this.lblTestConnectionInstructions.Size = new global::System.Drawing.Size(619, 118);
             this.lblTestConnectionInstructions.TabIndex = 0;
@@ -421,11 +426,8 @@ namespace App
             this.AutoScaleDimensions = new global::System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.lblTestConnectionInstructions);
-            this.Controls.Add(this.lblApiClient);
-            this.Controls.Add(this.txtApiClientId);
             this.Controls.Add(this.grpApiCredential);
-            this.Controls.Add(this.txtApiClientSecret);
-            this.Controls.Add(this.lblApiClientSecret);
+            this.Controls.Add(this.grpTestConnection);
             this.Name = "Bim360DataSourceConfiguration";
             this.Size = new global::System.Drawing.Size(641, 412);
             ((global::System.ComponentModel.ISupportInitialize)(this.nupTimeout)).EndInit();
