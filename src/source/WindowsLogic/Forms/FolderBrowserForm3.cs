@@ -104,6 +104,7 @@ namespace App
 
         private void OnAfterSelect(object sender, TreeViewEventArgs e)
         {
+            selectedNode = e.Node;
             if (e.Node.Tag == null) return;
             selectedPathTextBox.Text = SelectedPath;
         }
@@ -130,11 +131,14 @@ namespace App
             return node;
         }
 
+        // The node last selected: under Mono a tree forgets its selection once the closed dialog's handle is gone.
+        private TreeNode selectedNode;
+
         public long SelectedFolderId =>
-            (long) folderTreeView.SelectedNode.Tag;
+            (long) selectedNode.Tag;
 
         public string SelectedPath =>
-            folderTreeView.SelectedNode.FullPath;
+            selectedNode.FullPath;
 
         private void OnCreateFolderClick(object sender, EventArgs e)
         {
