@@ -130,7 +130,7 @@ namespace Talnelia._360Sync.Platform
 			}
 
 			string configFile = args[EmbeddedDataReader.ReadInt32(11780)];
-			string configName = StringExtensions.ReplaceAll(configFile, EmbeddedStringReader.ReadString(33623), "");
+			string configName = StringExtensions.ReplaceAll(System.IO.Path.GetFileName(configFile), EmbeddedStringReader.ReadString(33623), "");
 			string option = configFile?.Trim()?.ToLower();
 			if (option == EmbeddedStringReader.ReadString(33632))
 			{
@@ -256,7 +256,8 @@ namespace Talnelia._360Sync.Platform
 			Logger.Info(string.Format("Configuration: {0}", configPath));
 			Logger.Info(string.Format("Integration: {0} ({1})", pluginType, pluginFile));
 
-			IIntegration integration = CreateIntegration(pluginFile, pluginType, true, args);
+			// A run of a configuration file tells the endpoints so (FileSync.PublishPropertyNames.IsThreeSixtyFile).
+			IIntegration integration = CreateIntegration(pluginFile, pluginType, true, args.Concat(new[] { FileSync.PublishPropertyNames.IsThreeSixtyFile }).ToArray());
 			if (integration == null)
 			{
 				throw new TypeLoadException(string.Format("The integration {0} could not be loaded from {1}.", pluginType, pluginFile));
