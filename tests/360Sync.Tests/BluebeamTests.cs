@@ -1,5 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App;
+using Talnelia._360Sync.Platform;
+using Talnelia._360Sync.Platform.Extension;
+using Talnelia._360Sync.WindowsSync;
 using Xunit;
 using File = System.IO.File;
 
@@ -102,6 +108,43 @@ namespace Talnelia._360Sync.Tests
 				Assert.Contains("Not connected: Bluebeam Studio Projects (An authorization code is required.)", output);
 				Assert.False(File.Exists(Path.Combine(store, "bluebeam", "projects", "P1", "Plans", "a.pdf")));
 			});
+		}
+
+		[Fact]
+		public void ThePickerShowsProjectNamesKeepsTheSavedProjectAndItsBrowserListsTheFolders()
+		{
+			string store = LayOutStore(true);
+			File.AppendAllText(Path.Combine(store, "bluebeam", "projects.txt"), "P2\tAlpha Site\n");
+			// Ann signed in before: her refresh token is kept (in the test host the sign-in form would reset the app settings).
+			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "tokens"));
+			File.WriteAllText(Path.Combine(store, "bluebeam", "tokens", "kept"), "refresh\t360sync-bluebeam\t42");
+			UserConnectionData.Load().SaveRefreshToken("ann@example.com", "360sync-bluebeam", "kept");
+			using (new KeptSettings())
+			using (new StandIn(store, ("bluebeam", 18086)))
+			{
+				Program.Settings = ApplicationSettings.Load();
+				Program.Settings.BluebeamConnection.Email = "ann@example.com";
+				var source = new OAuthIntegration();
+				Assert.True(source.TryConnect(new FileSync(), new IIntegrationConnection[0], out _));
+				IIntegrationConnection connection = source.CreateConnection();
+				var panel = (ConnectionPanel)FileSync.FindIntegration("Bluebeam Studio Projects").Connect(new[] { connection });
+				panel.ProjectId = "P1";
+				using (var form = new Form())
+				{
+					form.Controls.Add(panel);
+					form.Show();
+					Assert.Equal("Drawings", panel.projectComboBox.Text);
+					Assert.Equal("P1", panel.ProjectId);
+				}
+				using (var browser = new FolderBrowserForm3((BluebeamClient)connection.Connection, "P1"))
+				{
+					browser.Show();
+					TreeNode root = browser.Controls.OfType<TreeView>().Single().Nodes[0];
+					root.Expand();
+					Assert.Equal("Drawings", root.Text);
+					Assert.Equal(new[] { "Plans" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				}
+			}
 		}
 	}
 }
