@@ -30,9 +30,6 @@ namespace Talnelia._360Sync.Tests
 
 		private static int Run(string folder, string from, string to, bool toBluebeam, out string output)
 		{
-			// The run logs under Logs/ by the configuration's full name.
-			string log = Path.Combine(Path.GetDirectoryName(ProgramRun.Exe), "Logs", folder.TrimStart('/'), "mapping.log");
-			File.Delete(log);
 			int exitCode = ProgramRun.RunMapping(folder, m =>
 			{
 				var local = toBluebeam ? m.Source : m.Destination;
@@ -43,7 +40,6 @@ namespace Talnelia._360Sync.Tests
 				bluebeam.ProjectId = "P1";
 				bluebeam.FolderId = "1";
 			}, out output);
-			output += File.Exists(log) ? File.ReadAllText(log) : "";
 			return exitCode;
 		}
 

@@ -120,9 +120,7 @@ namespace Talnelia._360Sync.Tests
 			SaveCredentials("wrong");
 			string output;
 			Assert.Equal(1, Run(Path.Combine(root, "local"), true, out output));
-			string log = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"), "mapping.log", SearchOption.AllDirectories)
-				.Select(File.ReadAllText).Single(text => text.Contains(root));
-			Assert.Contains("(401) Unauthorized", log);
+			Assert.Contains("(401) Unauthorized", output);
 		}
 	}
 }

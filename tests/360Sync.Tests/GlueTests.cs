@@ -131,9 +131,7 @@ namespace Talnelia._360Sync.Tests
 			string output;
 			Run(local, true, out output);
 			Assert.False(File.Exists(Path.Combine(models, "house.nwd")));
-			string log = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"), "mapping.log", SearchOption.AllDirectories)
-				.Select(File.ReadAllText).Single(text => text.Contains(root));
-			Assert.Contains("Mapping 'mapping': BIM 360 Glue (target) is not available.", log);
+			Assert.Contains("Mapping 'mapping': BIM 360 Glue (target) is not available.", output);
 		}
 
 		private int Run(string local, bool upload, out string output)

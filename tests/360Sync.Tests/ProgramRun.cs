@@ -51,8 +51,9 @@ namespace Talnelia._360Sync.Tests
 			config.Mappings.Add(mapping);
 			string file = Path.Combine(folder, "mapping.xml");
 			File.WriteAllText(file, App.XmlExtensions.ToXml(config));
-			int exitCode = Run("\"" + file + "\" /log:\"mapping\"", out output);
 			string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "mapping.log");
+			File.Delete(log);
+			int exitCode = Run("\"" + file + "\" /log:\"mapping\"", out output);
 			if (File.Exists(log)) output += File.ReadAllText(log);
 			return exitCode;
 		}
