@@ -211,7 +211,7 @@ namespace App
 
 		private HttpClient CreateHttpClient()
 		{
-			string baseAddress = this.UseSandbox ? EmbeddedStringReader.ReadString(145836) : EmbeddedStringReader.ReadString(145787);
+			string baseAddress = System.Configuration.ConfigurationManager.AppSettings["ProcoreApiUri"] ?? (this.UseSandbox ? EmbeddedStringReader.ReadString(145836) : EmbeddedStringReader.ReadString(145787));
 
 			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(145893), baseAddress));
 
@@ -413,16 +413,17 @@ namespace App
 
 		private static OAuthServiceClient2 CreateOAuthServiceClient()
 		{
+			string address = System.Configuration.ConfigurationManager.AppSettings["OAuthServiceUri"] ?? EmbeddedStringReader.ReadString(144204);
 			BasicHttpBinding basicHttpBinding = new BasicHttpBinding();
-			if (EmbeddedStringReader.ReadString(144204).ToLower().StartsWith(EmbeddedStringReader.ReadString(144283)))
+			if (address.ToLower().StartsWith(EmbeddedStringReader.ReadString(144283)))
 			{
 				basicHttpBinding.Security.Mode = (BasicHttpSecurityMode)EmbeddedDataReader.ReadInt32(56924);
 				basicHttpBinding.Security.Transport.ClientCredentialType = (HttpClientCredentialType)EmbeddedDataReader.ReadInt32(56928);
 			}
 			basicHttpBinding.ReceiveTimeout = ApiClient2.RequestTimeout;
 			basicHttpBinding.SendTimeout = ApiClient2.RequestTimeout;
-			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(145893), EmbeddedStringReader.ReadString(144204)));
-			return new OAuthServiceClient2(basicHttpBinding, new EndpointAddress(EmbeddedStringReader.ReadString(144204)));
+			ApiClient2.Log.Debug(string.Format(EmbeddedStringReader.ReadString(145893), address));
+			return new OAuthServiceClient2(basicHttpBinding, new EndpointAddress(address));
 		}
 
 		private TokenResponse RequestVapidToken(string authorizationCode, string refreshToken)
@@ -434,7 +435,7 @@ namespace App
 			string exchangeKey;
 			try
 			{
-				exchangeKey = ApiClient2.NormalizeUrl(this.CallbackUrl, reqId, EmbeddedDataReader.ReadInt32(56932) != 0, EmbeddedDataReader.ReadInt32(56936) != 0);
+				exchangeKey = ApiClient2.NormalizeUrl(this.ClientId, reqId, EmbeddedDataReader.ReadInt32(56932) != 0, EmbeddedDataReader.ReadInt32(56936) != 0);
 				authorizationCode = ApiClient2.NormalizeUrl(authorizationCode, reqId, EmbeddedDataReader.ReadInt32(56940) != 0, EmbeddedDataReader.ReadInt32(56944) != 0);
 				refreshToken = ApiClient2.NormalizeUrl(refreshToken, reqId, EmbeddedDataReader.ReadInt32(56948) != 0, EmbeddedDataReader.ReadInt32(56952) != 0);
 				if (!string.IsNullOrEmpty(authorizationCode))

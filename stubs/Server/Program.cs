@@ -2,6 +2,7 @@
 // It listens on 127.0.0.1 only; each service is one option and one file, over its own folder under --store DIR:
 //   --licence PORT   the maker's licence server (Licence.cs): it never grants a licence;
 //   --smtp PORT      the mail server (Smtp.cs): mails are kept in DIR/mail.
+//   --procore PORT   Procore's OAuth and document API (Procore.cs), over DIR/procore.
 // Usage: StandInServer --store DIR [--licence PORT] [--smtp PORT]
 var options = new Dictionary<string, string>();
 for (int i = 0; i + 1 < args.Length; i += 2) options[args[i].TrimStart('-')] = args[i + 1];
@@ -10,6 +11,7 @@ var services = new Dictionary<string, Func<int, string, Task>>
 {
 	["licence"] = (port, folder) => Licence.Serve(port),
 	["smtp"] = (port, folder) => Smtp.Serve(port, Path.Combine(store, "mail")),
+	["procore"] = (port, folder) => Procore.Serve(port, folder),
 };
 var running = new List<Task>();
 foreach (var service in services)

@@ -117,7 +117,7 @@ namespace App
                 DownloadBehavior = (FolderBrowserForm2.DownloadBehavior)SingletonHolder0510.Call(values[EmbeddedStringReader.ReadString(12911)]);
             }
             FolderBrowserForm2.ProcoreFolderType folderType = ServiceLocator.Resolve<FolderBrowserForm2.ProcoreFolderType>(folderTypeName);
-            if (folderType == FolderBrowserForm2.ProcoreFolderType.ProcoreFolderStructure)
+            if (folderType == FolderBrowserForm2.ProcoreFolderType.Documents)
             {
                 _apiCalls.GetFolder = folderId => connection.GetFileVersion(project, folderId, EmbeddedDataReader.ReadInt32(75272) != 0, EmbeddedDataReader.ReadInt32(75276) != 0);
                 _apiCalls.CreateFolder = (parentFolderId, folderName) => connection.UploadFile(project, folderName, parentFolderId, EmbeddedDataReader.ReadInt32(75280) != 0, EmbeddedDataReader.ReadInt32(75284) != 0);

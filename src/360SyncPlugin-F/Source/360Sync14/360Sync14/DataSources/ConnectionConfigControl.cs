@@ -15,6 +15,8 @@ namespace App
 
         public string DataSourceName { get { return "360Tracker"; } }
 
+        public override bool EnableTestConnectionButton => true;
+
         public void LoadConfiguration()
         {
             if (!Program.Settings.ProcoreConnection.UseCustomApplicationCredentials)
@@ -46,7 +48,7 @@ namespace App
 
         public void TestConnection()
         {
-            string errorMessage = "";
+            string refreshToken = "";
 
             bool enableLogging = false;
 
@@ -57,9 +59,9 @@ namespace App
             }
 
             new ApiClient2(
-                txtTrackerUsername.Text, txtTrackerPassword.Text.ToSecureString(), txtTrackerURL.Text, null, new Action<string>(newValue => errorMessage = newValue), Program.Logger, enableLogging);
+                txtTrackerUsername.Text, txtTrackerPassword.Text.ToSecureString(), txtTrackerURL.Text, null, new Action<string>(newValue => refreshToken = newValue), Program.Logger, enableLogging);
 
-            MessageDialogs.ShowNotice("Connection test " + (!String.IsNullOrEmpty(errorMessage) ? "failed." : "succeeded."), "Test Connection");
+            MessageDialogs.ShowNotice("Connection test " + (String.IsNullOrEmpty(refreshToken) ? "failed." : "succeeded."), "Test Connection");
         }
 
         public bool ValidateConfiguration()
