@@ -127,7 +127,7 @@ static class Procore
 				context.Response.StatusCode = dir == null || IsFile(dir) ? 404 : 200;
 				Write(context, dir == null || IsFile(dir) ? new object() : FolderJson(context, root, dir, true));
 			}
-			else if (method == "DELETE" && id != null && (kind == "folders" || kind == "files") && Find(root, id) is string gone)
+			else if (method == "DELETE" && id != null && (kind == "folders" || kind == "files") && Find(root, id) is string gone && gone != root)
 			{
 				Directory.Delete(gone, true);
 				Write(context, null);
@@ -197,11 +197,12 @@ static class Procore
 			.Select(e => (long.Parse(e.Name.Split(' ')[0]), e.Name.Substring(e.Name.IndexOf(' ') + 1), e.Dir)).OrderBy(e => e.Item2);
 	}
 
-	static string Find(string root, string id) =>
+	/// <summary>The folder or file of an id in a documents root (the root itself by its own id).</summary>
+	static string Find(string root, string id) => Path.GetFileName(root).StartsWith(id + " ") ? root :
 		Directory.GetDirectories(root, id + " *", SearchOption.AllDirectories).FirstOrDefault();
 
 	static string Parent(string root, string id) =>
-		string.IsNullOrEmpty(id) || Path.GetFileName(root).StartsWith(id + " ") ? root : Find(root, id) ?? throw new ArgumentException("no folder " + id);
+		string.IsNullOrEmpty(id) ? root : Find(root, id) ?? throw new ArgumentException("no folder " + id);
 
 	static bool IsFile(string dir) => Directory.GetFiles(dir).Length > 0;
 
