@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using App;
 using Talnelia._360Sync.Platform;
+using Talnelia._360Sync.Platform.Extension;
 using Xunit;
 using File = System.IO.File;
 
@@ -30,6 +33,7 @@ namespace Talnelia._360Sync.Tests
 			ApplicationSettings settings = ApplicationSettings.Load();
 			settings.ProcoreConnection = new ProcoreConnectionSettings { Email = "bob@example.com" };
 			settings.Save();
+			Program.Settings = settings;
 			standIn = new StandIn(Path.Combine(root, "store"), ("procore", 18087));
 		}
 
@@ -42,13 +46,39 @@ namespace Talnelia._360Sync.Tests
 		}
 
 		[Fact]
+		public void TheTestPageSignsInWithItsOwnApplicationAndRefusesAWrongSecret()
+		{
+			File.AppendAllText(Path.Combine(Store, "applications.txt"), "my-app\tmy-secret\thttps://localhost/my-app\n");
+			string shown = null;
+			MessageDialogs.NoticeOverride = MessageDialogs.ErrorOverride = (text, caption) => shown = text;
+			try
+			{
+				using (var page = new ConnectionConfigControl())
+				{
+					foreach (string secret in new[] { "my-secret", "wrong" })
+					{
+						Program.Settings.ProcoreConnection = new ProcoreConnectionSettings { Email = "bob@example.com", UseCustomApplicationCredentials = true, ClientId = "my-app", ClientSecret = Program.BuildConnectionString(secret, true, true), CallbackUrl = "https://localhost/my-app" };
+						page.LoadConfiguration();
+						Assert.True(page.EnableTestConnectionButton);
+						RetryHelper.TryInvoke(page.TestConnection, MainForm.SelectorCache.Instance.ReportException);
+						Assert.StartsWith(secret == "wrong" ? "The Procore token request failed: {\"error\":\"invalid_client\"" : "Connection test succeeded.", shown);
+					}
+				}
+			}
+			finally
+			{
+				MessageDialogs.NoticeOverride = MessageDialogs.ErrorOverride = null;
+			}
+		}
+
+		[Fact]
 		public void AFolderIsSyncedToAProjectFolderAsFilesAndNewVersionsAndBack()
 		{
 			string local = Path.Combine(root, "local"), back = Path.Combine(root, "back");
 			Directory.CreateDirectory(local);
 			Directory.CreateDirectory(back);
 			File.WriteAllText(Path.Combine(local, "plan.txt"), "first");
-			SeedRefreshToken();
+			SignIn();
 			string output;
 			Assert.Equal(0, ProgramRun.RunMapping(root, m => { Windows(m.Source, local); Procore(m.Destination); }, out output));
 			string file = Directory.GetDirectories(Path.Combine(Store, "projects", "1", "10 Tower", "100 Drawings"), "* plan.txt").Single();
@@ -61,6 +91,44 @@ namespace Talnelia._360Sync.Tests
 
 			Assert.Equal(0, ProgramRun.RunMapping(root, m => { Procore(m.Source); Windows(m.Destination, back); }, out output));
 			Assert.Equal("second", File.ReadAllText(Path.Combine(back, "plan.txt")));
+		}
+
+		[Fact]
+		public void ThePickerListsTheCompaniesProjectsAndFolders()
+		{
+			Directory.CreateDirectory(Path.Combine(Store, "projects", "1", "10 Tower", "100 Drawings", "101 Details"));
+			IIntegrationConnection connection = SignIn();
+			using (var form = new Form())
+			{
+				var picker = (FolderPickerControl)new ProcoreIntegration().Connect(new[] { connection });
+				form.Controls.Add(picker);
+				form.Show();
+				Assert.Equal("Acme", picker.projectComboBox.Text);
+				Assert.Equal(new[] { "Tower", "Documents" }, picker.parentComboBox.Items.Cast<KeyValuePair<long, string>>().Select(p => p.Value));
+				picker.parentComboBox.SelectedValue = 10L;
+				picker.FolderId = "101";
+				Assert.Equal("Tower/Drawings/Details", picker.GetFolderName());
+				picker.parentComboBox.SelectedValue = -1L;
+				Assert.Equal("1", picker.ProjectId);
+				Assert.Equal("Acme", picker.GetProjectName());
+			}
+			using (var browser = new FolderBrowserForm2((ApiClient2)connection.Connection, 10, FolderBrowserForm2.ProcoreFolderType.ProcoreFolderStructure, null))
+			{
+				browser.Show();
+				TreeNode top = ((TreeView)browser.Controls.Find("folderTree", true)[0]).Nodes[0];
+				Assert.Equal("Tower", top.Text);
+				top.Nodes[0].Expand();
+				Assert.Equal("Details", top.Nodes[0].Nodes[0].Text);
+			}
+		}
+
+		/// <summary>Signs in as the program does when a mapping dialog or a run needs Procore, keeping the refresh token.</summary>
+		private static IIntegrationConnection SignIn()
+		{
+			var source = new OAuthIntegration2();
+			string error;
+			Assert.True(source.TryConnect(new WindowsSync.FileSync(), new IIntegrationConnection[0], out error), error);
+			return source.CreateConnection();
 		}
 
 		private static void Windows(WindowsSync.ConfigFileSyncMappingEndPoint side, string folder)
@@ -77,20 +145,5 @@ namespace Talnelia._360Sync.Tests
 			side.AdditionalData = "FolderType=ProcoreFolderStructure;DownloadBehavior=0;UploadBehavior=0";
 		}
 
-		private static void SeedRefreshToken()
-		{
-			var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:18087/oauth/authorize?response_type=code&client_id=360sync-procore&redirect_uri=" + Uri.EscapeDataString("https://localhost/360sync/procore"));
-			request.AllowAutoRedirect = false;
-			string location;
-			using (var response = (HttpWebResponse)request.GetResponse()) location = response.Headers["Location"];
-			string code = location.Split('=')[1].Split('&')[0];
-			using (var web = new WebClient())
-			{
-				web.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
-				string json = web.UploadString("http://127.0.0.1:18087/oauth/token", "grant_type=authorization_code&client_id=360sync-procore&client_secret=procore-secret&redirect_uri=" + Uri.EscapeDataString("https://localhost/360sync/procore") + "&code=" + code);
-				string refresh = json.Split(new[] { "\"refresh_token\":\"" }, StringSplitOptions.None)[1].Split('"')[0];
-				UserConnectionData.Load().SaveRefreshToken("bob@example.com", "360sync-procore", refresh);
-			}
-		}
 	}
 }
