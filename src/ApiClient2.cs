@@ -413,7 +413,7 @@ namespace App
 
 		private static OAuthServiceClient2 CreateOAuthServiceClient()
 		{
-			string address = System.Configuration.ConfigurationManager.AppSettings["OAuthServiceUri"] ?? EmbeddedStringReader.ReadString(144204);
+			string address = System.Configuration.ConfigurationManager.AppSettings["ProcoreOAuthServiceUri"] ?? EmbeddedStringReader.ReadString(144204);
 			BasicHttpBinding basicHttpBinding = new BasicHttpBinding();
 			if (address.ToLower().StartsWith(EmbeddedStringReader.ReadString(144283)))
 			{
