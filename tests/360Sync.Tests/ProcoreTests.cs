@@ -15,16 +15,18 @@ namespace Talnelia._360Sync.Tests
 	public class ProcoreTests : IDisposable
 	{
 		private readonly string root = Path.Combine(Path.GetTempPath(), "360Sync-procore-" + Guid.NewGuid().ToString("N"));
-		private readonly KeptSettings kept = new KeptSettings();
-		private readonly string keptTokens = File.Exists(TokensFile) ? File.ReadAllText(TokensFile) : null;
+		private readonly ApplicationSettings keptSettings = Program.Settings;
 		private readonly StandIn standIn;
 
-		private static string TokensFile => Path.Combine(Program.UserDataPath, "360Sync.UserConnectionData");
+		/// <summary>The kept refresh tokens of this process and of the 360Sync.exe that ProgramRun starts (the test process
+		/// runs from a shadow copy).</summary>
+		private static readonly string[] TokenFiles = { Path.Combine(Program.UserDataPath, "360Sync.UserConnectionData"), Path.Combine(Path.GetDirectoryName(ProgramRun.Exe), "360Sync.UserConnectionData") };
+		private readonly string[] keptTokens = TokenFiles.Select(file => File.Exists(file) ? File.ReadAllText(file) : null).ToArray();
 
 		private string Store => Path.Combine(root, "store", "procore");
 
 		/// <summary>A Procore store with the built-in application, its user, company Acme (1) and project Tower (10) with
-		/// a Drawings folder (100); the settings name the user.</summary>
+		/// a Drawings folder (100); the settings (of this process) name the user.</summary>
 		public ProcoreTests()
 		{
 			// Under Mono, System.Web's first use (HttpUtility, as the sign-in form and ApiClient2 call it) points ConfigurationManager at
@@ -36,19 +38,18 @@ namespace Talnelia._360Sync.Tests
 			Directory.CreateDirectory(Path.Combine(Store, "projects", "1", "10 Tower", "100 Drawings"));
 			File.WriteAllText(Path.Combine(Store, "applications.txt"), "360sync-procore\tprocore-secret\thttps://localhost/360sync/procore\n");
 			File.WriteAllText(Path.Combine(Store, "user.txt"), "5\tbob@example.com\tBob Builder\n");
-			ApplicationSettings settings = ApplicationSettings.Load();
-			settings.ProcoreConnection = new ProcoreConnectionSettings { Email = "bob@example.com" };
-			settings.Save();
-			Program.Settings = settings;
-			File.Delete(TokensFile);
+			Program.Settings = ApplicationSettings.Load();
+			Program.Settings.ProcoreConnection = new ProcoreConnectionSettings { Email = "bob@example.com" };
+			Array.ForEach(TokenFiles, File.Delete);
 			standIn = new StandIn(Path.Combine(root, "store"), ("procore", 18087));
 		}
 
 		public void Dispose()
 		{
 			standIn.Dispose();
-			kept.Dispose();
-			if (keptTokens == null) File.Delete(TokensFile); else File.WriteAllText(TokensFile, keptTokens);
+			Program.Settings = keptSettings;
+			for (int i = 0; i < TokenFiles.Length; i++)
+				if (keptTokens[i] == null) File.Delete(TokenFiles[i]); else File.WriteAllText(TokenFiles[i], keptTokens[i]);
 			Directory.Delete(root, true);
 		}
 
@@ -85,9 +86,9 @@ namespace Talnelia._360Sync.Tests
 			Directory.CreateDirectory(local);
 			Directory.CreateDirectory(back);
 			File.WriteAllText(Path.Combine(local, "plan.txt"), "first");
-			SignIn();
 			string output;
 			Assert.Equal(0, ProgramRun.RunMapping(root, m => { Windows(m.Source, local); Procore(m.Destination); }, out output));
+			Assert.Contains("360sync-procore", File.ReadAllText(TokenFiles[1]));
 			string file = Directory.GetDirectories(Path.Combine(Store, "projects", "1", "10 Tower", "100 Drawings"), "* plan.txt").Single();
 			Assert.Equal("first", File.ReadAllText(Directory.GetFiles(file).Single()));
 
