@@ -1,8 +1,8 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using App;
 using Talnelia._360Sync.Platform;
@@ -80,7 +80,7 @@ namespace Talnelia._360Sync.Tests
 		}
 
 		[Fact]
-		public void AFolderIsSyncedToAProjectFolderAsFilesAndNewVersionsAndBack()
+		public void ARunSignsInAndUploadsLaterRunsUseTheKeptTokenForANewVersionAndTheWayBack()
 		{
 			string local = Path.Combine(root, "local"), back = Path.Combine(root, "back");
 			Directory.CreateDirectory(local);
@@ -152,6 +152,5 @@ namespace Talnelia._360Sync.Tests
 			side.FolderId = "100";
 			side.AdditionalData = "FolderType=ProcoreFolderStructure;DownloadBehavior=0;UploadBehavior=0";
 		}
-
 	}
 }
