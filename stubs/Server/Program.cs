@@ -14,6 +14,7 @@ var services = new Dictionary<string, Func<int, string, Task>>
 	["field"] = (port, folder) => Field.Serve(port, folder),
 	["glue"] = Glue.Serve,
 	["bluebeam"] = Bluebeam.Serve,
+	["procore"] = (port, folder) => Procore.Serve(port, folder),
 };
 var running = new List<Task>();
 foreach (var service in services)
