@@ -1,6 +1,5 @@
 // Stand-in server for the remote services that 360Sync calls, for runs and tests on this machine only.
-// It listens on 127.0.0.1 only; each service is one option and one file, over its own folder under --store DIR:
-// Each option is one service, in the file of its name (Licence.cs, Smtp.cs, Asite.cs, ...), which says what it stands in
+// It listens on 127.0.0.1 only. Each option is one service, in the file of its name (Licence.cs, Smtp.cs, Asite.cs, ...), which says what it stands in
 // for and how its folder DIR/<service> is laid out; --licence never grants a licence; --smtp keeps mails in DIR/mail.
 // Usage: StandInServer --store DIR [--<service> PORT]...
 var options = new Dictionary<string, string>();
@@ -11,13 +10,16 @@ var services = new Dictionary<string, Func<int, string, Task>>
 	["licence"] = Licence.Serve,
 	["smtp"] = (port, folder) => Smtp.Serve(port, Path.Combine(store, "mail")),
 	["asite"] = Asite.Serve,
-	["field"] = (port, folder) => Field.Serve(port, folder),
+	["field"] = Field.Serve,
 	["glue"] = Glue.Serve,
 	["bluebeam"] = Bluebeam.Serve,
-	["procore"] = (port, folder) => Procore.Serve(port, folder),
+	["procore"] = Procore.Serve,
 };
 var running = new List<Task>();
 foreach (var service in services)
 	if (options.TryGetValue(service.Key, out var port)) running.Add(service.Value(int.Parse(port), Path.Combine(store, service.Key)));
+// A port that cannot be listened on (taken by another server) fails the start before it says it is ready.
+foreach (var task in running)
+	if (task.IsFaulted) throw task.Exception.InnerException;
 Console.WriteLine("stand-in server ready");
 await Task.WhenAll(running);
