@@ -263,6 +263,9 @@ namespace Talnelia._360Sync.Platform
 				throw new TypeLoadException(string.Format("The integration {0} could not be loaded from {1}.", pluginType, pluginFile));
 			}
 			ConfigureIntegration(integration, configPath, isPublishModel, true);
+			// A control made before the run (e.g. a sign-in form while connecting) installs the WinForms context, whose posts
+			// an unattended run never pumps: under Mono the WCF (SOAP) clients hand their answers to it and time out.
+			System.Threading.SynchronizationContext.SetSynchronizationContext(null);
 			return integration.DoIntegration(out message, isPublishModel);
 		}
 	}
