@@ -90,15 +90,25 @@ namespace Talnelia._360Sync.Tests
 				form.Show();
 				Application.DoEvents();
 				Assert.Equal("London", selector.projectComboBox.Text);
-				using (var picker = new DocumentPickerForm(client, enterprise, site))
+				// While Browse shows the picker: open the site and the project and choose the container.
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
 				{
+					timer.Stop();
+					DocumentPickerForm picker = Application.OpenForms.OfType<DocumentPickerForm>().Single();
 					TreeView tree = picker.Controls.OfType<TreeView>().Single();
 					TreeNode siteNode = tree.Nodes.Cast<TreeNode>().Single();
 					siteNode.Expand();
 					TreeNode projectNode = siteNode.Nodes.Cast<TreeNode>().Single();
 					projectNode.Expand();
-					Assert.Equal("London/Tower/Drawings", projectNode.Nodes.Cast<TreeNode>().Single().FullPath);
-				}
+					tree.SelectedNode = projectNode.Nodes.Cast<TreeNode>().Single();
+					picker.DialogResult = DialogResult.OK;
+				};
+				timer.Start();
+				selector.Controls[0].Controls.OfType<Button>().Single(b => b.Text == "Browse...").PerformClick();
+				Assert.Equal("London/Tower/Drawings", selector.pathTextBox.Text);
+				Assert.Equal(container.ToString(), selector.FolderId);
+				Assert.Equal("Tower", selector.GetProjectName());
 			}
 		}
 

@@ -77,6 +77,11 @@ namespace App
         }
 
         /// <summary>
+        /// The selected node, kept for after the dialog closes (Mono's tree forgets its selection with its handle).
+        /// </summary>
+        private TreeNode _SelectedNode;
+
+        /// <summary>
         /// Gets or sets the root folder of the tree.
         /// </summary>
         private ItemTreeNode _RootSite { get; set; }
@@ -159,6 +164,7 @@ namespace App
         /// <param name="e">Event arguments</param>
         private void Windows_TreeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            this._SelectedNode = e.Node;
             if (e.Node.Tag == null)
             {
                 return;
@@ -236,7 +242,7 @@ namespace App
         {
             get
             {
-                return this.windows_TreeView1.SelectedNode.FullPath;
+                return this._SelectedNode.FullPath;
             }
         }
 
@@ -252,7 +258,7 @@ namespace App
                 return item.Id;
             }
 
-            TreeNode parentNode = this.windows_TreeView1.SelectedNode.Parent;
+            TreeNode parentNode = this._SelectedNode.Parent;
             Guid? id = this.FindContainerId(parentNode);
             if (!id.HasValue)
             {
@@ -290,7 +296,7 @@ namespace App
         {
             get
             {
-                return this.windows_TreeView1.SelectedNode.Tag as ItemTreeNode;
+                return this._SelectedNode.Tag as ItemTreeNode;
             }
         }
 
