@@ -14,6 +14,7 @@ var services = new Dictionary<string, Func<int, string, Task>>
 	["glue"] = Glue.Serve,
 	["bluebeam"] = Bluebeam.Serve,
 	["procore"] = Procore.Serve,
+	["viewpoint"] = Viewpoint.Serve,
 };
 var running = new List<Task>();
 foreach (var service in services)
