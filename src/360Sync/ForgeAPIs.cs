@@ -45,8 +45,8 @@ namespace App
                     Name = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "attributes"), "name"),
                     ForgeType = HttpExtensions.GetValue<string>(c, "type"),
                     ProjectType = getProjectType.Invoke(HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "attributes"), "projectType")),
-                    RootFolderId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "relationships.rootFolder.data"), "id"),
-                    HubId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "relationships.hub.data"), "id")
+                    RootFolderId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "relationships/rootFolder/data"), "id"),
+                    HubId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "relationships/hub/data"), "id")
                 };
                 return r;
             }).ToList();
@@ -102,8 +102,8 @@ namespace App
             {
                 Type = HttpExtensions.GetValue<string>(c, "type"),
                 Id = HttpExtensions.GetValue<string>(c, "id"),
-                UploadFolderId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "links.uploadFolder"), "href"),
-                UploadFolderLink = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "links.uploadFolder.meta.link"), "href")
+                UploadFolderId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "links/uploadFolder"), "href"),
+                UploadFolderLink = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(c, "links/uploadFolder/meta/link"), "href")
             }).FirstOrDefault();
 
             if (folderItem == null) return;

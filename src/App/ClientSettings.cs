@@ -13,6 +13,6 @@ namespace App {
         public bool RethrowExceptions { get => ThrowExceptions; set => ThrowExceptions = value; }
         public bool RecordOutboundConversations { get; set; }
         public Func<bool> CancelCheck { get; set; }
-        public string AccessToken { get; set; }
+        public string AccessToken { get => ExecuteAsUserId; set => ExecuteAsUserId = value; }
     }
 }

@@ -42,13 +42,13 @@ namespace App
                 RawJsonResponse = new JavaScriptSerializer().Serialize(hubData)
 
                 ,
-                Type = HttpExtensions.GetValue<string>(hubData, EmbeddedStringReader.ReadString(106927))
+                Id = HttpExtensions.GetValue<string>(hubData, EmbeddedStringReader.ReadString(106927))
 
                 ,
-                Name = HttpExtensions.GetValue<string>(hubData, EmbeddedStringReader.ReadString(82932))
+                Type = HttpExtensions.GetValue<string>(hubData, EmbeddedStringReader.ReadString(82932))
 
                 ,
-                Id = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(hubData, EmbeddedStringReader.ReadString(272088)), EmbeddedStringReader.ReadString(55324))
+                Name = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(hubData, EmbeddedStringReader.ReadString(272088)), EmbeddedStringReader.ReadString(55324))
 
                 ,
                 SelfUrl = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(hubData, EmbeddedStringReader.ReadString(291657)), EmbeddedStringReader.ReadString(271747))

@@ -500,7 +500,7 @@ namespace App
 
 	internal static class InertToken
 	{
-		internal static object Call(object value, Type conversionType) { return Convert.ChangeType(value, conversionType); }
+		internal static object Call(object value, Type conversionType) { return conversionType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, conversionType); }
 	}
 
 	internal static class InstanceHolder0522

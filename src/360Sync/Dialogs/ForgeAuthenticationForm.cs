@@ -16,6 +16,7 @@ using Microsoft.Win32;
     internal sealed class AuthenticationForm2 : Form {
         private string _AuthenticationCode;
         private string _targetUrlRoot;
+        private string _signInUrl;
         private ObservableWebBrowser webControl;
         private Timer _ticker;
         private IContainer components;
@@ -75,13 +76,13 @@ using Microsoft.Win32;
             _ticker.Tick += ticker_timeout;
 
             string requestUri = "";
-            requestUri += "https://developer.api.autodesk.com/authentication/v1/authorize";
-            requestUri += "?response_type=token";
+            requestUri += HttpHelper.ForgeBaseAddress.TrimEnd('/') + "/authentication/v1/authorize";
+            requestUri += "?response_type=code";
             requestUri += "&client_id=" + clientId;
             requestUri += "&redirect_uri=" + Uri.EscapeUriString(redirectUri);
             requestUri += "&scope=" + Uri.EscapeUriString(scope);
 
-            this.webControl.Navigate(requestUri);
+            this.webControl.Navigate(_signInUrl = requestUri);
 
             string processName = Path.GetFileName(Process.GetCurrentProcess().MainModule.FileName);
             string[] skippedProcesses = new string[] { "", "" };
@@ -114,6 +115,14 @@ using Microsoft.Win32;
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void AuthenticationForm_Load(object sender, EventArgs e) {
+            if (this.webControl.Url == null) {
+                // The browser cannot navigate (Mono): request the sign-in address and hand its redirect over.
+                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(_signInUrl);
+                request.AllowAutoRedirect = false;
+                using (var response = request.GetResponse())
+                    Navigate(new Uri(response.Headers["Location"]));
+                return;
+            }
             this.webControl.Navigate(this.webControl.Url.ToString());
             _ticker.Start();
         }
@@ -148,10 +157,10 @@ using Microsoft.Win32;
         /// <returns>'True' if URL indicates failure, 'False' otherwise.</returns>
         private bool Navigate(Uri url) {
 
-            if (String.Equals(url.ToString().ToLower(), _targetUrlRoot)) {
+            if (url.ToString().ToLower().StartsWith(_targetUrlRoot)) {
                 // Are there query parameters?
                 NameValueCollection queryParams = HttpUtility.ParseQueryString(url.Query);
-                string accessToken = queryParams["access_token"];
+                string accessToken = queryParams["code"];
                 this.AuthenticationCode = accessToken;
                 this.DialogResult = DialogResult.OK;
                 return false;

@@ -74,11 +74,11 @@ namespace App
 																									CreateUserName = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(272088)), "createUserName"),
 																									ObjectCount = HttpExtensions.GetValue<int>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(272088)), "objectCount"),
 																									ForgeType = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(291780)), "type"),
-																									ProjectId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(291821)), "id"),
+																									ParentFolderId = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(291821)), "id"),
 																									AllowedTypes = HttpExtensions.GetValue<ArrayList>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(291872)), "allowedTypes"),
 																									VisibleTypes = HttpExtensions.GetValue<ArrayList>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(291872)), "visibleTypes"),
 																									ContentLink = HttpExtensions.GetValue<string>(HttpExtensions.ToDictionaryAtPath(d, EmbeddedStringReader.ReadString(291973)), EmbeddedStringReader.ReadString(271747)),
-																									ParentFolderId = parentId
+																									ProjectId = parentId
 																								}).ToList<Folder2>();
 		}
 	}

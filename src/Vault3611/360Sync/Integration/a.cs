@@ -32,7 +32,10 @@ namespace App
 				{
 					SharedHolder1182.Call(DefaultHolder93.Invoke(this), EmbeddedStringReader.ReadString(20251), ConnectionNameAccessor.Call(connection));
 				}
-				MessageDialogs.ShowWarning(BodyBuilder.Invoke(EmbeddedStringReader.ReadString(20350), ConnectionNameAccessor.Call(connection), EmbeddedStringReader.ReadString(20395)), EmbeddedStringReader.ReadString(1152));
+				else
+				{
+					MessageDialogs.ShowWarning(BodyBuilder.Invoke(EmbeddedStringReader.ReadString(20350), ConnectionNameAccessor.Call(connection), EmbeddedStringReader.ReadString(20395)), EmbeddedStringReader.ReadString(1152));
+				}
 				ServiceHolder060.Invoke(this, LastErrorHolder.Error);
 			}
 		}

@@ -20,7 +20,7 @@ namespace App
 
         protected override void SetConnections(params IIntegrationConnection[] connections)
         {
-            Connection = connections.GetConnection<ForgeProjectClient>(x => x.IsAuthorized());
+            Connection = connections.GetConnection<ForgeProjectClient>(x => x.ForgeConnectionData.Credentials.Scope.HasFlag(Talnelia.Bim360.Forge.Dto.Credentials.PermissionScope.AccountAdmin) && x.IsAuthorized());
         }
     }
 }
