@@ -64,19 +64,20 @@ static class Forge
 		string[] p = path.Split('/');
 		var query = Http.ReadForm(request.Url.Query);
 		byte[] body = Http.ReadBytes(request);
+		Console.WriteLine(request.HttpMethod + " " + request.Url.PathAndQuery + " " + (body.Length < 2000 ? Encoding.UTF8.GetString(body) : body.Length.ToString()));
 		if (path.StartsWith("authentication/v1/") && request.HttpMethod == "POST")
 		{
 			var form = Http.ReadForm(Encoding.UTF8.GetString(body));
 			string app = Path.Combine(root, "apps", form.GetValueOrDefault("client_id", "").Replace('/', '_'));
 			if (!File.Exists(app) || File.ReadAllLines(app)[0] != form.GetValueOrDefault("client_secret"))
-			{ await Http.Reply(context, 401, "{\"developerMessage\":\"The client_id specified does not have access to the api product\",\"errorCode\":\"AUTH-001\"}"); return; }
+			{ context.Response.KeepAlive = false; await Http.Reply(context, 401, "{\"developerMessage\":\"The client_id specified does not have access to the api product\",\"errorCode\":\"AUTH-001\"}"); return; }
 			string grant = form.GetValueOrDefault("grant_type");
 			if (grant == "client_credentials") { await Http.Reply(context, 200, Token(form["client_id"], null, false)); return; }
 			(string Client, string User) who = default;
 			string kept = Path.Combine(root, "tokens", form.GetValueOrDefault("refresh_token", "-").Replace('/', '_'));
 			if (grant == "authorization_code") lock (access) { if (codes.Remove(form.GetValueOrDefault("code", ""), out who) && form.GetValueOrDefault("redirect_uri") != File.ReadAllLines(app).ElementAtOrDefault(1)) who = default; }
 			if (grant == "refresh_token" && File.Exists(kept)) { var t = File.ReadAllText(kept).Split('\t'); who = (t[0], t[1]); File.Delete(kept); }
-			if (who.Client != form["client_id"]) { await Http.Reply(context, 400, "{\"developerMessage\":\"The authorization code or refresh token is invalid or expired.\",\"errorCode\":\"AUTH-004\"}"); return; }
+			if (who.Client != form["client_id"]) { await Http.Reply(context, 400, ""); return; }
 			await Http.Reply(context, 200, Token(who.Client, who.User, true));
 			return;
 		}
@@ -145,10 +146,10 @@ static class Forge
 				if (!Directory.Exists(hub)) return null;
 				if (p.Length == 5) return Json(new JsonArray(Directory.GetDirectories(hub).Select(d => Project(p[3], d)).ToArray()));
 				return Directory.Exists(Path.Combine(hub, p[5])) ? Json(Project(p[3], Path.Combine(hub, p[5]))) : null;
-			case ("GET", "data") when p[3] == "folders":
-				string dir = FromId(p[4]);
+			case ("GET", "data") when p[4] == "folders":
+				string dir = FromId(p[5]);
 				if (!Directory.Exists(dir)) return null;
-				if (p.Length == 5) return Json(Folder(dir));
+				if (p.Length == 6) return Json(Folder(dir));
 				var entries = new List<JsonNode>();
 				var versions = new JsonArray();
 				string filter = query.GetValueOrDefault("filter[type]");
@@ -161,22 +162,23 @@ static class Forge
 					}
 				int page = int.Parse(query.GetValueOrDefault("page[number]", "0")), limit = int.Parse(query.GetValueOrDefault("page[limit]", "200"));
 				var answer = JsonNode.Parse(Json(new JsonArray(entries.Skip(page * limit).Take(limit).ToArray()), versions));
-				if ((page + 1) * limit < entries.Count) answer["links"] = new JsonObject { ["next"] = new JsonObject { ["href"] = baseUrl + $"data/v1/projects/{p[2]}/folders/{p[4]}/contents?page[number]={page + 1}" } };
+				answer["links"] = new JsonObject { ["self"] = new JsonObject { ["href"] = baseUrl + string.Join('/', p) } };
+				if ((page + 1) * limit < entries.Count) answer["links"]["next"] = new JsonObject { ["href"] = baseUrl + $"data/v1/projects/{p[3]}/folders/{p[5]}/contents?page[number]={page + 1}" };
 				return answer.ToJsonString();
-			case ("GET", "data") when p[3] == "items":
-				return File.Exists(FromId(p[4])) ? Json(Item(FromId(p[4]))) : null;
-			case ("GET", "data") when p[3] == "versions":
-				int tilde = p[4].LastIndexOf('~');
-				return Json(Version(FromId(p[4].Substring(0, tilde).Replace("fs.file:vf.", "dm.lineage:")), int.Parse(p[4].Substring(tilde + 1))));
-			case ("POST", "data") when p[3] == "storage":
+			case ("GET", "data") when p[4] == "items":
+				return File.Exists(FromId(p[5])) ? Json(Item(FromId(p[5]))) : null;
+			case ("GET", "data") when p[4] == "versions":
+				int tilde = p[5].LastIndexOf('~');
+				return Json(Version(FromId(p[5].Substring(0, tilde).Replace("fs.file:vf.", "dm.lineage:")), int.Parse(p[5].Substring(tilde + 1))));
+			case ("POST", "data") when p[4] == "storage":
 				string obj = Guid.NewGuid().ToString("N") + Path.GetExtension(posted["data"]["attributes"]["name"].ToString());
 				Directory.CreateDirectory(Path.Combine(root, "oss"));
 				return Json(new JsonObject { ["type"] = "objects", ["id"] = "urn:adsk.objects:os.object:wip.dm.prod/" + obj });
-			case ("POST", "data") when p[3] == "folders":   // a BIM 360 Docs folder
+			case ("POST", "data") when p[4] == "folders":   // a BIM 360 Docs folder
 				string made = Path.Combine(FromId(posted["data"]["relationships"]["parent"]["data"]["id"].ToString()), posted["data"]["attributes"]["name"].ToString());
 				Directory.CreateDirectory(made);
 				return Json(Folder(made));
-			case ("POST", "data") when p[3] == "commands":
+			case ("POST", "data") when p[4] == "commands":
 				string command = posted["data"]["attributes"]["extension"]["type"].ToString();
 				if (command.EndsWith(":CreateFolder"))
 				{
@@ -190,16 +192,16 @@ static class Forge
 				if (command.EndsWith(":C4RModelGetPublishJob")) return Json(null);
 				File.AppendAllText(Path.Combine(root, "published"), Path.GetRelativePath(Hubs, model) + "\n");
 				return Json(new JsonObject { ["type"] = "commands", ["attributes"] = new JsonObject { ["status"] = "committed" } });
-			case ("POST", "data") when p[3] == "items" || p[3] == "versions":
-				JsonNode version = p[3] == "items" ? posted["included"][0] : posted["data"];
-				string target = p[3] == "items" ? Path.Combine(FromId(posted["data"]["relationships"]["parent"]["data"]["id"].ToString()), version["attributes"]["name"].ToString())
+			case ("POST", "data") when p[4] == "items" || p[4] == "versions":
+				JsonNode version = p[4] == "items" ? posted["included"][0] : posted["data"];
+				string target = p[4] == "items" ? Path.Combine(FromId(posted["data"]["relationships"]["parent"]["data"]["id"].ToString()), version["attributes"]["name"].ToString())
 					: Path.Combine(Path.GetDirectoryName(FromId(version["relationships"]["item"]["data"]["id"].ToString())), version["attributes"]["name"].ToString());
 				int kept = Latest(target);
 				if (File.Exists(target)) { Directory.CreateDirectory(Versions(target)); File.Move(target, Path.Combine(Versions(target), Path.GetFileName(target) + "~" + kept)); }
 				if (version["attributes"]["extension"]["type"].ToString().EndsWith(":Deleted")) return Json(Item(target));
 				string stored = Path.Combine(root, "oss", version["relationships"]["storage"]["data"]["id"].ToString().Split('/').Last());
 				File.Move(stored, target);
-				return p[3] == "items" ? Json(Item(target), new JsonArray(Version(target, kept + 1))) : Json(Version(target, kept + 1));
+				return p[4] == "items" ? Json(Item(target), new JsonArray(Version(target, kept + 1))) : Json(Version(target, kept + 1));
 			case ("GET", "oss"):
 				string name = Unhex(p[5]);
 				int sep = name.LastIndexOf('~');

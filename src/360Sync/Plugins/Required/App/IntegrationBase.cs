@@ -211,8 +211,9 @@ namespace App {
             return ValueHolder080.Call(folder);
         }
 
-        public SourceFileInfo[] GetEntries(string path) =>
-            DefaultHolder782.Call(CurrentForgeFolder)
+        public SourceFileInfo[] GetEntries(string path) {
+            ClearDirectory(path);
+            return DefaultHolder782.Call(CurrentForgeFolder)
                 .Select(entry => InstanceHolder1043.Call(entry).Last())
                 .Where(info => IsSpecialFolder(Slot59.Call(info)))
                 .Select(
@@ -225,11 +226,14 @@ namespace App {
                         return fileInfo;
                     })
                 .ToArray();
+        }
 
-        public string[] ListNames(string path) =>
-            SharedHolder1222.Call(CurrentForgeFolder)
+        public string[] ListNames(string path) {
+            ClearDirectory(path);
+            return SharedHolder1222.Call(CurrentForgeFolder)
                 .Select(folder => FolderNameAccessor.Call(folder))
                 .ToArray();
+        }
 
         public string GetEntryName(SourceFileInfo entry) {
             var info = ThirdCapturedTypeCaster.Cast(

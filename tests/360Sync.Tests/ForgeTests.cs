@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using Talnelia._360Sync.Platform;
+using Xunit;
+using File = System.IO.File;
+
+namespace Talnelia._360Sync.Tests
+{
+	public class ForgeTests : IDisposable
+	{
+		private const string Hub = "b.acme", Project = "b.tower", Root = "urn:adsk.wipprod:fs.folder:co.b.acme:b.tower";
+		private readonly string root = Path.Combine(Path.GetTempPath(), "360Sync-forge-" + Guid.NewGuid().ToString("N"));
+		private readonly string tokens = Path.Combine(Program.UserDataPath, "360Sync.UserConnectionData");
+		private readonly KeptSettings kept = new KeptSettings();
+		private readonly StandIn standIn;
+
+		/// <summary>A store with the two built-in applications, one user, and a Docs project whose root holds remote.txt.</summary>
+		public ForgeTests()
+		{
+			string forge = Path.Combine(root, "forge");
+			Directory.CreateDirectory(Path.Combine(forge, "apps"));
+			Directory.CreateDirectory(Path.Combine(forge, "hubs", Hub, Project));
+			File.WriteAllText(Path.Combine(forge, "apps", "360sync-teamdocs"), "teamdocs-secret\nhttps://localhost/360sync/teamdocs\n");
+			File.WriteAllText(Path.Combine(forge, "apps", "360sync-hq"), "hq-secret\n");
+			File.WriteAllText(Path.Combine(forge, "users"), "bob@example.com\tUID-BOB\n");
+			File.WriteAllText(Path.Combine(ProjectFolder, "remote.txt"), "remote");
+			File.Delete(tokens);
+			ApplicationSettings settings = ApplicationSettings.Load();
+			settings.Bim360Connection.UserName = "bob@example.com";
+			settings.Save();
+			standIn = new StandIn(root, ("forge", 18081));
+		}
+
+		private string ProjectFolder => Path.Combine(root, "forge", "hubs", Hub, Project);
+
+		public void Dispose()
+		{
+			standIn.Dispose();
+			kept.Dispose();
+			File.Delete(tokens);
+			Directory.Delete(root, true);
+		}
+
+		private int Run(string local, bool up, out string output) { int r = ProgramRun.RunMapping(root, m =>
+		{
+			var (forge, folder) = up ? (m.Destination, m.Source) : (m.Source, m.Destination);
+			forge.Name = "BIM 360 Team/Docs";
+			forge.ProjectId = Project;
+			forge.FolderId = Root;
+			forge.AdditionalData = Hub;
+			folder.Name = "Windows File Sync";
+			folder.ProjectId = folder.FolderId = local;
+		}, out output); File.WriteAllText("/tmp/fg/out" + (up ? "up" : "down") + ".txt", output); File.Copy(Path.Combine(root, "mapping.xml"), "/tmp/fg/mapping" + (up ? "up" : "down") + ".xml", true); return r; }
+
+		[Fact]
+		public void ARunUploadsAChangedFileAsANewVersionAndBringsTheFilesBack()
+		{
+			string local = Path.Combine(root, "local"), back = Path.Combine(root, "back");
+			Directory.CreateDirectory(local);
+			Directory.CreateDirectory(back);
+			File.WriteAllText(Path.Combine(local, "a.txt"), "one");
+			string output;
+			Assert.True(Run(local, true, out output) == 0, output);
+			Assert.Equal("one", File.ReadAllText(Path.Combine(ProjectFolder, "a.txt")));
+
+			File.WriteAllText(Path.Combine(local, "a.txt"), "two");
+			File.SetLastWriteTimeUtc(Path.Combine(local, "a.txt"), DateTime.UtcNow.AddMinutes(1));
+			Assert.True(Run(local, true, out output) == 0, output);
+			Assert.Equal("two", File.ReadAllText(Path.Combine(ProjectFolder, "a.txt")));
+			Assert.Equal("one", File.ReadAllText(Path.Combine(ProjectFolder, ".versions", "a.txt~1")));
+
+			Assert.True(Run(back, false, out output) == 0, output);
+			Assert.Equal("two", File.ReadAllText(Path.Combine(back, "a.txt")));
+			Assert.Equal("remote", File.ReadAllText(Path.Combine(back, "remote.txt")));
+		}
+	}
+}
