@@ -64,7 +64,6 @@ static class Forge
 		string[] p = path.Split('/');
 		var query = Http.ReadForm(request.Url.Query);
 		byte[] body = Http.ReadBytes(request);
-		Console.WriteLine(request.HttpMethod + " " + request.Url.PathAndQuery + " " + (body.Length < 2000 ? Encoding.UTF8.GetString(body) : body.Length.ToString()));
 		if (path.StartsWith("authentication/v1/") && request.HttpMethod == "POST")
 		{
 			var form = Http.ReadForm(Encoding.UTF8.GetString(body));

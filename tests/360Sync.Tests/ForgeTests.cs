@@ -41,7 +41,7 @@ namespace Talnelia._360Sync.Tests
 			Directory.Delete(root, true);
 		}
 
-		private int Run(string local, bool up, out string output) { int r = ProgramRun.RunMapping(root, m =>
+		private int Run(string local, bool up, out string output) => ProgramRun.RunMapping(root, m =>
 		{
 			var (forge, folder) = up ? (m.Destination, m.Source) : (m.Source, m.Destination);
 			forge.Name = "BIM 360 Team/Docs";
@@ -50,7 +50,7 @@ namespace Talnelia._360Sync.Tests
 			forge.AdditionalData = Hub;
 			folder.Name = "Windows File Sync";
 			folder.ProjectId = folder.FolderId = local;
-		}, out output); File.WriteAllText("/tmp/fg/out" + (up ? "up" : "down") + ".txt", output); File.Copy(Path.Combine(root, "mapping.xml"), "/tmp/fg/mapping" + (up ? "up" : "down") + ".xml", true); return r; }
+		}, out output);
 
 		[Fact]
 		public void ARunUploadsAChangedFileAsANewVersionAndBringsTheFilesBack()
@@ -72,6 +72,8 @@ namespace Talnelia._360Sync.Tests
 			Assert.True(Run(back, false, out output) == 0, output);
 			Assert.Equal("two", File.ReadAllText(Path.Combine(back, "a.txt")));
 			Assert.Equal("remote", File.ReadAllText(Path.Combine(back, "remote.txt")));
+			// Signed in once through the form; each later run traded the kept refresh token for a new one.
+			Assert.Single(Directory.GetFiles(Path.Combine(root, "forge", "tokens")));
 		}
 	}
 }
