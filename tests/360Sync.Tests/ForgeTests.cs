@@ -75,5 +75,29 @@ namespace Talnelia._360Sync.Tests
 			// Signed in once through the form; each later run traded the kept refresh token for a new one.
 			Assert.Single(Directory.GetFiles(Path.Combine(root, "forge", "tokens")));
 		}
+	
+
+		[Fact]
+		public void HQConnectsWithTheClientCredentialsOfThePageAndAWrongSecretIsRefused()
+		{
+			string local = Path.Combine(root, "local");
+			Directory.CreateDirectory(local);
+			foreach (var (secret, connects) in new[] { ("hq-secret", true), ("wrong", false) })
+			{
+				ApplicationSettings settings = ApplicationSettings.Load();
+				settings.Bim360Connection.ForgeHQClientId = "360sync-hq";
+				settings.Bim360Connection.ForgeHQClientSecret = Program.BuildConnectionString(secret, true, false);
+				settings.Save();
+				string output;
+				ProgramRun.RunMapping(root, m =>
+				{
+					m.Source.Name = m.Destination.Name = "Windows File Sync";
+					m.Source.ProjectId = m.Source.FolderId = m.Destination.ProjectId = m.Destination.FolderId = local;
+				}, out output);
+				output = output.Substring(output.LastIndexOf("Run by user"));   // the log of this run
+				Assert.Equal(connects, output.Contains("Connected: BIM 360 HQ"));
+				if (!connects) Assert.Contains("Forge request failed.\nSystem.Net.WebException: The remote server returned an error: (401) Unauthorized.", output);
+			}
+		}
 	}
 }
