@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App;
+using Talnelia._360Sync.WindowsSync;
 using Talnelia._360Sync.Platform;
 using Xunit;
 using File = System.IO.File;
@@ -97,6 +101,41 @@ namespace Talnelia._360Sync.Tests
 				output = output.Substring(output.LastIndexOf("Run by user"));   // the log of this run
 				Assert.Equal(connects, output.Contains("Connected: BIM 360 HQ"));
 				if (!connects) Assert.Contains("Forge request failed.\nSystem.Net.WebException: The remote server returned an error: (401) Unauthorized.", output);
+			}
+		}
+	
+
+		[Fact]
+		public void ThePickerListsTheHubsProjectsAndFolders()
+		{
+			Directory.CreateDirectory(Path.Combine(ProjectFolder, "Plans", "Level 1"));
+			var sync = new FileSync();
+			Program.Settings = ApplicationSettings.Load();   // as the program's start loads them
+			string output;
+			ProgramRun.RunMapping(root, m => m.Source.Name = m.Destination.Name = "Windows File Sync", out output);   // signs in, keeps the refresh token
+			// The test host under Mono reads no config of the test (nor keeps one across a modal dialog, which the kept
+			// refresh token spares here): give the program's code its stand-in addresses.
+			var settings = System.Configuration.ConfigurationManager.AppSettings;
+			typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(settings, false);
+			settings["ForgeApiUri"] = "http://127.0.0.1:18081/";
+			settings["OAuthServiceUri"] = "http://127.0.0.1:18081/OAuthService.svc";
+			var picker = (ItemPickerControl)FileSync.FindIntegration("BIM 360 Team/Docs").Connect(Program.GetConnections(sync, false, false));
+			Assert.NotNull(picker);
+			using (var form = new Form())
+			{
+				form.Controls.Add(picker);
+				form.Show();
+				Assert.Contains("acme", picker.folderCombo.Items.Cast<object>().Select(picker.folderCombo.GetItemText));
+				picker.folderCombo.SelectedIndex = picker.folderCombo.FindStringExact("acme");
+				Assert.Contains("tower", picker.projectCombo.Items.Cast<object>().Select(picker.projectCombo.GetItemText));
+			}
+			using (var browser = new ProjectBrowserForm(picker.Source, picker.Source.FindItem(Hub, Project)))
+			{
+				browser.Show();
+				TreeNode tower = browser.FileTree.Nodes[0], plans = tower.Nodes.Cast<TreeNode>().Single(n => n.Text == "Plans");
+				Assert.Equal("tower", tower.Text);
+				plans.Expand();   // a folder's children are loaded when it opens
+				Assert.Equal("Level 1", plans.Nodes[0].Text);
 			}
 		}
 	}
