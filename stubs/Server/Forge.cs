@@ -269,7 +269,7 @@ static class Forge
 			["type"] = "items", ["id"] = ItemId(file),
 			["attributes"] = new JsonObject
 			{
-				["displayName"] = Path.GetFileName(file), ["createTime"] = time, ["lastModifiedTime"] = time, ["parentFolderId"] = FolderId(Path.GetDirectoryName(file)),
+				["displayName"] = Path.GetFileName(file), ["fileType"] = Path.GetExtension(file).TrimStart('.'), ["createTime"] = time, ["lastModifiedTime"] = time, ["parentFolderId"] = FolderId(Path.GetDirectoryName(file)),
 				["extension"] = new JsonObject { ["type"] = "items:autodesk.core:File" }
 			},
 			["relationships"] = new JsonObject

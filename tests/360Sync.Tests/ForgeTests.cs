@@ -105,20 +105,26 @@ namespace Talnelia._360Sync.Tests
 		}
 	
 
-		[Fact]
-		public void ThePickerListsTheHubsProjectsAndFolders()
+		/// <summary>Signs in through an unattended run (which keeps the refresh token), then readies this process as the program's start does.</summary>
+		private void SignedInInProcess()
 		{
-			Directory.CreateDirectory(Path.Combine(ProjectFolder, "Plans", "Level 1"));
-			var sync = new FileSync();
-			Program.Settings = ApplicationSettings.Load();   // as the program's start loads them
 			string output;
-			ProgramRun.RunMapping(root, m => m.Source.Name = m.Destination.Name = "Windows File Sync", out output);   // signs in, keeps the refresh token
+			ProgramRun.RunMapping(root, m => m.Source.Name = m.Destination.Name = "Windows File Sync", out output);
+			Program.Settings = ApplicationSettings.Load();
 			// The test host under Mono reads no config of the test (nor keeps one across a modal dialog, which the kept
 			// refresh token spares here): give the program's code its stand-in addresses.
 			var settings = System.Configuration.ConfigurationManager.AppSettings;
 			typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(settings, false);
 			settings["ForgeApiUri"] = "http://127.0.0.1:18081/";
 			settings["OAuthServiceUri"] = "http://127.0.0.1:18081/OAuthService.svc";
+		}
+
+		[Fact]
+		public void ThePickerListsTheHubsProjectsAndFolders()
+		{
+			Directory.CreateDirectory(Path.Combine(ProjectFolder, "Plans", "Level 1"));
+			var sync = new FileSync();
+			SignedInInProcess();
 			var picker = (ItemPickerControl)FileSync.FindIntegration("BIM 360 Team/Docs").Connect(Program.GetConnections(sync, false, false));
 			Assert.NotNull(picker);
 			using (var form = new Form())
@@ -137,6 +143,40 @@ namespace Talnelia._360Sync.Tests
 				plans.Expand();   // a folder's children are loaded when it opens
 				Assert.Equal("Level 1", plans.Nodes[0].Text);
 			}
+		}
+	
+
+		[Fact]
+		public void APublishModelConfigurationMadeInItsEditorPublishesTheModel()
+		{
+			File.WriteAllText(Path.Combine(ProjectFolder, "model.rvt"), "revit");
+			SignedInInProcess();
+			var sync = new FileSync();
+			string file = Path.Combine(root, "publish.xml");
+			Program.ConfigureIntegration(sync, file, true, true);
+			sync.Host.ConfigPublishModel.CreateDefaultEnableForPublish(true);   // as OpenPublishModelConfigEditor does for a new one
+			MessageDialogs.NoticeOverride = (text, caption) => { };
+			using (var editor = new Talnelia._360Sync.WindowsSync.Configuration.PublishModelConfig(sync, text => { }))
+			{
+				editor.Show();
+				var picker = (ItemPickerControl)((IntegrationBase)FileSync.FindIntegration("BIM 360 Team/Docs")).ConnectWithPriority(sync.Host.Connections);
+				using (var settings = new PublishSettingsForm("BIM 360 Team/Docs", picker, null, "", ProjectSettingsHolder.Settings) { Owner = editor })
+				{
+					settings.Show();
+					picker.AdditionalData = Hub;   // what the picker's hub, project and browsed model set
+					picker.ProjectId = Project;
+					picker.FolderId = Root;
+					picker.ItemId = "urn:adsk.wipprod:dm.lineage:b.acme:b.tower:model.rvt";
+					settings.pathTextBox.Text = "Tower model";
+					((Button)settings.Controls.Find("btnOK", true)[0]).PerformClick();
+					Assert.Equal(DialogResult.OK, settings.DialogResult);
+					editor.ApplyMapping(settings, settings._existingRow);
+				}
+				((ToolStrip)editor.Controls.Find("toolStrip1", true)[0]).Items["btnSaveChanges"].PerformClick();
+			}
+			string output;
+			Assert.True(ProgramRun.Run("\"" + file + "\" /log:\"publish\"", out output) == 0, output);
+			Assert.Equal("b.acme/b.tower/model.rvt\n", File.ReadAllText(Path.Combine(root, "forge", "published")));
 		}
 	}
 }

@@ -6,8 +6,13 @@ using static Talnelia._360Sync.Platform.Extension.IntegrationExtensions;
 
 namespace App
 {
-	internal sealed class FolderSelectorIntegration : IntegrationBase
+	internal sealed class FolderSelectorIntegration : IntegrationBase, Talnelia._360Sync.WindowsSync.IPublishModelStore, Talnelia._360Sync.WindowsSync.IPublishModelSet
 	{
+		public Talnelia._360Sync.WindowsSync.IPublishModelSet Models => this;
+
+		/// <summary>Publishes the model (an item of the project) through the client's publish commands.</summary>
+		public int Compare(string sourceId, string targetId, bool publishChildModels) => Connection.CountItems(Project.ProjectId, sourceId, publishChildModels);
+
 		public override Type SettingsType => Sentinel054.FromGuid(FourteenthTypeHandleProvider.GetTypeHandle());
 
 		public override Type ConnectionType => Sentinel054.FromGuid(TypeHandleHelper06.GetTypeHandle());

@@ -30,7 +30,7 @@ namespace App
             object status = null;
             try
             {
-                if (GetFirstItem(projectId, itemId).Type == EmbeddedStringReader.ReadString(14271))
+                if (GetFirstItem(projectId, itemId).FileType != EmbeddedStringReader.ReadString(14271))
                 {
                     return EmbeddedDataReader.ReadInt32(73408);
                 }
