@@ -76,6 +76,8 @@ static class Forge
 			string kept = Path.Combine(root, "tokens", form.GetValueOrDefault("refresh_token", "-").Replace('/', '_'));
 			if (grant == "authorization_code") lock (access) { if (codes.Remove(form.GetValueOrDefault("code", ""), out who) && form.GetValueOrDefault("redirect_uri") != File.ReadAllLines(app).ElementAtOrDefault(1)) who = default; }
 			if (grant == "refresh_token" && File.Exists(kept)) { var t = File.ReadAllText(kept).Split('\t'); who = (t[0], t[1]); File.Delete(kept); }
+			// An unknown code or refresh token: 400, with an empty body (the client leaves an error response unread, and
+			// an unread body would hold the connection that its next call, the OAuth service on this same port, needs).
 			if (who.Client != form["client_id"]) { await Http.Reply(context, 400, ""); return; }
 			await Http.Reply(context, 200, Token(who.Client, who.User, true));
 			return;
