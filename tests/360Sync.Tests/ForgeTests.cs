@@ -135,7 +135,7 @@ namespace Talnelia._360Sync.Tests
 				picker.folderCombo.SelectedIndex = picker.folderCombo.FindStringExact("acme");
 				Assert.Contains("tower", picker.projectCombo.Items.Cast<object>().Select(picker.projectCombo.GetItemText));
 			}
-			using (var browser = new ProjectBrowserForm(picker.Source, picker.Source.FindItem(Hub, Project)))
+			using (var browser = new ProjectBrowserForm(picker.Source, picker.Source.FindItem(Hub, Project), null, new[] { "items", "folders" }))   // as the picker opens it on a Docs hub
 			{
 				browser.Show();
 				TreeNode tower = browser.FileTree.Nodes[0], plans = tower.Nodes.Cast<TreeNode>().Single(n => n.Text == "Plans");

@@ -91,7 +91,7 @@ namespace App
                         }
                         else
                         {
-                            QueueHolder2.Invoke(folderList, Enumerable.ToList<Folder2>(Enumerable.Where<Folder2>((IEnumerable<Folder2>)SingletonHolder027.Invoke(folderList), filter.ExcludePredicate ?? (filter.ExcludePredicate = new Func<Folder2, bool>(filter.IsExcluded)))));
+                            QueueHolder2.Invoke(folderList, Enumerable.ToList<Folder2>(Enumerable.Where<Folder2>((IEnumerable<Folder2>)SingletonHolder027.Invoke(folderList), filter.ExcludePredicate ?? (filter.ExcludePredicate = new Func<Folder2, bool>(filter.IsNotExcluded)))));
                         }
                     }
                     SingletonHolder0244.Invoke(SharedHolder1222.Invoke(folder), SingletonHolder027.Invoke(folderList));
@@ -265,9 +265,9 @@ namespace App
             public FilterContext()
             {
             }
-            internal bool IsExcluded(Folder2 candidate)
+            internal bool IsNotExcluded(Folder2 candidate)
             {
-                return Enumerable.Contains<string>(ExcludedNames, ValueHolder080.Invoke(candidate), (IEqualityComparer<string>)StaticHolder039.Call());
+                return !Enumerable.Contains<string>(ExcludedNames, ValueHolder080.Invoke(candidate), (IEqualityComparer<string>)StaticHolder039.Call());
             }
         }
         private sealed class NameMatcher
