@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App;
 using Talnelia._360Sync.WindowsSync;
 using Talnelia._360Sync.Platform;
+using Talnelia._360Sync.Platform.Extension;
 using Xunit;
 using File = System.IO.File;
 
@@ -105,8 +107,9 @@ namespace Talnelia._360Sync.Tests
 		}
 	
 
-		/// <summary>Signs in through an unattended run (which keeps the refresh token), then readies this process as the program's start does.</summary>
-		private void SignedInInProcess()
+		/// <summary>Signs in through an unattended run (which keeps the refresh token), then readies this process as the program's
+		/// start does and connects Team/Docs and HQ as Program.GetConnections does (only these: no other service is called).</summary>
+		private IIntegrationConnection[] SignedInInProcess(IIntegration sync)
 		{
 			string output;
 			ProgramRun.RunMapping(root, m => m.Source.Name = m.Destination.Name = "Windows File Sync", out output);
@@ -117,15 +120,18 @@ namespace Talnelia._360Sync.Tests
 			typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(settings, false);
 			settings["ForgeApiUri"] = "http://127.0.0.1:18081/";
 			settings["OAuthServiceUri"] = "http://127.0.0.1:18081/OAuthService.svc";
+			var connections = new List<IIntegrationConnection>();
+			string error;
+			foreach (IIntegrationSource source in new IIntegrationSource[] { new UserConnectionIntegration(), new CredentialIntegration() })
+				if (source.TryConnect(sync, connections, out error)) connections.Add(source.CreateConnection());
+			return connections.ToArray();
 		}
 
 		[Fact]
 		public void ThePickerListsTheHubsProjectsAndFolders()
 		{
 			Directory.CreateDirectory(Path.Combine(ProjectFolder, "Plans", "Level 1"));
-			var sync = new FileSync();
-			SignedInInProcess();
-			var picker = (ItemPickerControl)FileSync.FindIntegration("BIM 360 Team/Docs").Connect(Program.GetConnections(sync, false, false));
+			var picker = (ItemPickerControl)FileSync.FindIntegration("BIM 360 Team/Docs").Connect(SignedInInProcess(new FileSync()));
 			Assert.NotNull(picker);
 			using (var form = new Form())
 			{
@@ -150,10 +156,10 @@ namespace Talnelia._360Sync.Tests
 		public void APublishModelConfigurationMadeInItsEditorPublishesTheModel()
 		{
 			File.WriteAllText(Path.Combine(ProjectFolder, "model.rvt"), "revit");
-			SignedInInProcess();
 			var sync = new FileSync();
 			string file = Path.Combine(root, "publish.xml");
-			Program.ConfigureIntegration(sync, file, true, true);
+			Program.ConfigureIntegration(sync, file, true, false);
+			sync.SetConnections(SignedInInProcess(sync));
 			sync.Host.ConfigPublishModel.CreateDefaultEnableForPublish(true);   // as OpenPublishModelConfigEditor does for a new one
 			MessageDialogs.NoticeOverride = (text, caption) => { };
 			using (var editor = new Talnelia._360Sync.WindowsSync.Configuration.PublishModelConfig(sync, text => { }))
