@@ -15,6 +15,7 @@ var services = new Dictionary<string, Func<int, string, Task>>
 	["bluebeam"] = Bluebeam.Serve,
 	["procore"] = Procore.Serve,
 	["viewpoint"] = Viewpoint.Serve,
+	["forge"] = Forge.Serve,
 };
 var running = new List<Task>();
 foreach (var service in services)
