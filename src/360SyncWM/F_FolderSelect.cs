@@ -30,7 +30,12 @@ namespace App {
             AllowPhotosModelsSelection = EmbeddedDataReader.ReadInt32(72628) != 0;
             Text = EmbeddedStringReader.ReadString(269860);
             PopulateFolder(folderList, this.connection.GetFolderNames(), select);
+            folderList.AfterSelect += (sender, e) => selectedNode = e.Node;
         }
+
+        // The node last selected: under Mono a tree forgets its selection once the closed dialog's handle is gone.
+        private TreeNode selectedNode;
+        private TreeNode SelectedNode => selectedNode ?? folderList.SelectedNode;
 
         public bool AllowRootSelection {
             get { return allowRootSelection; }
@@ -74,7 +79,7 @@ namespace App {
                 if (!CheckSelectedFolder(AllowRootSelection, AllowPhotosModelsSelection, EmbeddedDataReader.ReadInt32(72284) != 0)) {
                     return null;
                 }
-                string selectedPath = TransformInventorPath((string)folderList.SelectedNode.Tag);
+                string selectedPath = TransformInventorPath((string)SelectedNode.Tag);
                 if (!string.IsNullOrEmpty(selectedPath)) {
                     return selectedPath;
                 }
@@ -91,14 +96,14 @@ namespace App {
         }
 
         private bool CheckSelectedFolder(bool allowRootSelection, bool allowPhotosModelsSelection, bool showMessages = true) {
-            if (folderList.SelectedNode == null) {
+            if (SelectedNode == null) {
                 if (showMessages) {
                     MessageDialogs.ShowWarning(EmbeddedStringReader.ReadString(138145), EmbeddedStringReader.ReadString(1152));
                 }
                 return EmbeddedDataReader.ReadInt32(72292) != 0;
             }
             if (!allowRootSelection) {
-                if (string.Equals((string)folderList.SelectedNode.Tag, EmbeddedStringReader.ReadString(14332))) {
+                if (string.Equals((string)SelectedNode.Tag, EmbeddedStringReader.ReadString(14332))) {
                     if (showMessages) {
                         MessageDialogs.ShowWarning(string.Concat(EmbeddedStringReader.ReadString(269462), EmbeddedStringReader.ReadString(14332)), EmbeddedStringReader.ReadString(1152));
                     }
@@ -106,7 +111,7 @@ namespace App {
                 }
             }
             if (!allowPhotosModelsSelection) {
-                if (string.Equals(TransformInventorPath((string)folderList.SelectedNode.Tag), EmbeddedStringReader.ReadString(21361))) {
+                if (string.Equals(TransformInventorPath((string)SelectedNode.Tag), EmbeddedStringReader.ReadString(21361))) {
                     if (showMessages) {
                         MessageDialogs.ShowWarning(EmbeddedStringReader.ReadString(269553), EmbeddedStringReader.ReadString(1152));
                     }
