@@ -28,7 +28,8 @@ namespace App
         XmlReader xmlReader = XmlReader.Create((Stream) memoryStream);
         try
         {
-          if (serializer.CanDeserialize(xmlReader))
+          // Mono's CanDeserialize compares a root name with spaces unencoded, while the serializer itself writes and reads it encoded.
+          if (serializer.CanDeserialize(xmlReader) || (rootAttributeName != null && xmlReader.IsStartElement(XmlConvert.EncodeLocalName(rootAttributeName))))
           {
             memoryStream.Seek(0L, SeekOrigin.Begin);
             result = (T) serializer.Deserialize((Stream) memoryStream);

@@ -105,9 +105,12 @@ namespace Talnelia._360Sync.Tests
 				string local = Path.Combine(store, "local"), reports = Path.Combine(store, "asite", "Harbour", "Reports");
 				Directory.CreateDirectory(local);
 				File.WriteAllText(Path.Combine(local, "plan.txt"), "one");
+				Directory.CreateDirectory(Path.Combine(local, "sub"));
+				File.WriteAllText(Path.Combine(local, "sub", "note.txt"), "note");
 				string output;
 				Assert.True(Run(local, true, out output) == 0, output);
 				Assert.Equal("one", File.ReadAllText(Path.Combine(reports, "plan.txt")));
+				Assert.Equal("note", File.ReadAllText(Path.Combine(reports, "sub", "note.txt")));
 
 				File.WriteAllText(Path.Combine(local, "plan.txt"), "two");
 				File.SetLastWriteTimeUtc(Path.Combine(local, "plan.txt"), DateTime.UtcNow.AddMinutes(1));
@@ -119,6 +122,7 @@ namespace Talnelia._360Sync.Tests
 				Directory.CreateDirectory(back);
 				Assert.True(Run(back, false, out output) == 0, output);
 				Assert.Equal("two", File.ReadAllText(Path.Combine(back, "plan.txt")));
+				Assert.Equal("note", File.ReadAllText(Path.Combine(back, "sub", "note.txt")));
 			}
 		}
 	}
