@@ -114,12 +114,7 @@ namespace Talnelia._360Sync.Tests
 			string output;
 			ProgramRun.RunMapping(root, m => m.Source.Name = m.Destination.Name = "Windows File Sync", out output);
 			Program.Settings = ApplicationSettings.Load();
-			// The test host under Mono reads no config of the test (nor keeps one across a modal dialog, which the kept
-			// refresh token spares here): give the program's code its stand-in addresses.
-			var settings = System.Configuration.ConfigurationManager.AppSettings;
-			typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(settings, false);
-			settings["ForgeApiUri"] = "http://127.0.0.1:18081/";
-			settings["OAuthServiceUri"] = "http://127.0.0.1:18081/OAuthService.svc";
+			StandIn.UseProgramConfiguration();
 			var connections = new List<IIntegrationConnection>();
 			string error;
 			foreach (IIntegrationSource source in new IIntegrationSource[] { new UserConnectionIntegration(), new CredentialIntegration() })

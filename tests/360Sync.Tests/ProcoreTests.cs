@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using Talnelia._360Sync.Platform;
@@ -29,11 +28,7 @@ namespace Talnelia._360Sync.Tests
 		/// a Drawings folder (100); the settings (of this process) name the user.</summary>
 		public ProcoreTests()
 		{
-			// Under Mono, System.Web's first use (HttpUtility, as the sign-in form and ApiClient2 call it) points ConfigurationManager at
-			// the test host process's configuration; put back this AppDomain's (App.config), as 360Sync.exe keeps its own.
-			System.Web.HttpUtility.UrlEncode("a b");
-			Type manager = typeof(System.Configuration.ConfigurationManager);
-			manager.GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+			StandIn.UseProgramConfiguration();
 			Directory.CreateDirectory(Path.Combine(Store, "companies", "1 Acme"));
 			Directory.CreateDirectory(Path.Combine(Store, "projects", "1", "10 Tower", "100 Drawings"));
 			File.WriteAllText(Path.Combine(Store, "applications.txt"), "360sync-procore\tprocore-secret\thttps://localhost/360sync/procore\n");

@@ -36,6 +36,17 @@ namespace Talnelia._360Sync.Tests
 			if (!process.HasExited) process.Kill();
 			process.WaitForExit();
 		}
+
+		/// <summary>Under Mono, System.Web's first use (HttpUtility, as the sign-in forms and clients call it) points
+		/// ConfigurationManager at the test host process's configuration; this puts back this AppDomain's (App.config),
+		/// as 360Sync.exe keeps its own.</summary>
+		internal static void UseProgramConfiguration()
+		{
+			System.Web.HttpUtility.UrlEncode("a b");
+			Type manager = typeof(System.Configuration.ConfigurationManager);
+			manager.GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+				.SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+		}
 	}
 
 	/// <summary>Keeps the program's settings file (9360Sync.cfg) as it was before a test changed it, and puts it back.</summary>
