@@ -8,7 +8,6 @@
 //   projects/<id>.index    ids given to them: `id<TAB>version<TAB>checkedOut<TAB>relative path` (given on first sight);
 //   projects/<id>.uploads/ bytes put to an upload address, until the upload or check-in is confirmed.
 using System.Net;
-using System.Text.Json;
 
 static class Bluebeam
 {
@@ -36,20 +35,20 @@ static class Bluebeam
 		if (path == "/oauth/authorize") { await Authorize(context, folder, query); return; }
 		if (path == "/token") { await Token(context, folder, Http.ReadForm(System.Text.Encoding.UTF8.GetString(Http.ReadBytes(request)))); return; }
 		string auth = request.Headers["Authorization"] ?? "";
-		var access = auth.StartsWith("Bearer ") ? Read(folder, auth.Substring(7)) : null;
+		var access = auth.StartsWith("Bearer ") ? Http.ReadToken(folder, auth.Substring(7)) : null;
 		if (access?[0] != "access") { await Http.Reply(context, 401, "{\"Message\":\"Unauthorized\"}"); return; }
 		var parts = path.Trim('/').Split('/');
 		if (path == "/users/me")
 		{
 			var user = Users(folder).First(u => u[0] == access[2]);
-			await Json(context, new { Id = long.Parse(user[0]), Email = user[1], Name = user[2] });
+			await Http.Json(context, new { Id = long.Parse(user[0]), Email = user[1], Name = user[2] });
 			return;
 		}
 		var projects = File.ReadAllLines(Path.Combine(folder, "projects.txt")).Where(l => l.Contains('\t')).Select(l => l.Split('\t')).ToList();
-		if (parts.Length == 1) { await Json(context, new { Projects = projects.Select(p => new { Id = p[0], Name = p[1] }) }); return; }
+		if (parts.Length == 1) { await Http.Json(context, new { Projects = projects.Select(p => new { Id = p[0], Name = p[1] }) }); return; }
 		var project = projects.FirstOrDefault(p => p[0] == parts[1]);
 		if (project == null) { await Http.Reply(context, 404, "{\"Message\":\"No such project\"}"); return; }
-		if (parts.Length == 2) { await Json(context, new { Id = project[0], Name = project[1] }); return; }
+		if (parts.Length == 2) { await Http.Json(context, new { Id = project[0], Name = project[1] }); return; }
 		var store = new Store(folder, project[0]);
 		long id = parts.Length > 3 ? long.Parse(parts[3]) : 0;
 		string action = parts.Length > 4 ? parts[4] : "";
@@ -73,7 +72,7 @@ static class Bluebeam
 				};
 			else answer = store.FolderOf(relative);
 			store.Save();
-			await (answer == null ? Http.Reply(context, 200, "") : Json(context, answer));
+			await (answer == null ? Http.Reply(context, 200, "") : Http.Json(context, answer));
 			return;
 		}
 		if (method == "POST" && parts.Length == 3)
@@ -82,18 +81,18 @@ static class Bluebeam
 			string relative = Path.Combine(store.PathOf(long.Parse(form["ParentFolderId"])), form["Name"]);
 			long created = store.IdOf(relative, pending: true);
 			store.Save();
-			await Json(context, new { Id = created, UploadUrl = $"{root}/upload/{project[0]}/{created}", UploadContentType = "application/pdf" });
+			await Http.Json(context, new { Id = created, UploadUrl = $"{root}/upload/{project[0]}/{created}", UploadContentType = "application/pdf" });
 			return;
 		}
 		string file = store.PathOf(id);
 		switch (method + " " + action)
 		{
-			case "GET ": await Json(context, store.FileOf(file, root)); break;
+			case "GET ": await Http.Json(context, store.FileOf(file, root)); break;
 			case "DELETE ": File.Delete(store.Full(file)); store.Save(); await Http.Reply(context, 200, ""); break;
 			case "POST checkout": store.Entries[id][1] = "1"; store.Save(); await Http.Reply(context, 200, ""); break;
 			case "POST checkin":
 				if (store.Entries[id][1] != "1") { await Http.Reply(context, 409, "{\"Message\":\"The file is not checked out\"}"); break; }
-				await Json(context, new { Id = id, UploadUrl = $"{root}/upload/{project[0]}/{id}", UploadContentType = "application/pdf" });
+				await Http.Json(context, new { Id = id, UploadUrl = $"{root}/upload/{project[0]}/{id}", UploadContentType = "application/pdf" });
 				break;
 			case "POST confirm-upload":
 			case "POST confirm-checkin":
@@ -132,7 +131,7 @@ static class Bluebeam
 		if (client == null || !string.Equals(client[2], redirect, StringComparison.OrdinalIgnoreCase)) { await Http.Reply(context, 400, "{\"error\":\"invalid_client\"}"); return; }
 		string signIn = File.Exists(Path.Combine(folder, "signin.txt")) ? File.ReadAllText(Path.Combine(folder, "signin.txt")).Trim() : null;
 		var user = Users(folder).FirstOrDefault(u => u[1] == signIn);
-		string answer = user != null ? "code=" + Issue(folder, "code", client[0], user[0]) : "error=access_denied";
+		string answer = user != null ? "code=" + Http.IssueToken(folder, "code", client[0], user[0]) : "error=access_denied";
 		context.Response.Redirect(redirect + "?" + answer + "&state=" + Uri.EscapeDataString(query.GetValueOrDefault("state") ?? ""));
 		context.Response.Close();
 	}
@@ -142,35 +141,20 @@ static class Bluebeam
 		var client = Clients(folder).FirstOrDefault(c => c[0] == form.GetValueOrDefault("client_id") && c[1] == form.GetValueOrDefault("client_secret"));
 		string type = form.GetValueOrDefault("grant_type") ?? "", given = form.GetValueOrDefault(type == "refresh_token" ? "refresh_token" : "code") ?? "";
 		string kind = type == "refresh_token" ? "refresh" : type == "authorization_code" ? "code" : null;
-		var grant = Read(folder, given);
+		var grant = Http.ReadToken(folder, given);
 		if (client == null || kind == null || grant?[0] != kind || grant[1] != client[0])
 		{
 			await Http.Reply(context, 400, "{\"error\":\"invalid_grant\"}");
 			return;
 		}
 		if (kind == "code") File.Delete(Path.Combine(folder, "tokens", given));
-		await Json(context, new { access_token = Issue(folder, "access", client[0], grant[2]), token_type = "Bearer", expires_in = 3600, refresh_token = Issue(folder, "refresh", client[0], grant[2]) });
+		await Http.Json(context, new { access_token = Http.IssueToken(folder, "access", client[0], grant[2]), token_type = "Bearer", expires_in = 3600, refresh_token = Http.IssueToken(folder, "refresh", client[0], grant[2]) });
 	}
 
 	static IEnumerable<string[]> Clients(string folder) => File.ReadAllLines(Path.Combine(folder, "clients.txt")).Where(l => l.Contains('\t')).Select(l => l.Split('\t'));
 
 	static IEnumerable<string[]> Users(string folder) => File.ReadAllLines(Path.Combine(folder, "users.txt")).Where(l => l.Contains('\t')).Select(l => l.Split('\t'));
 
-	static string Issue(string folder, string kind, string clientId, string userId)
-	{
-		string token = Guid.NewGuid().ToString("N");
-		File.WriteAllText(Path.Combine(folder, "tokens", token), kind + "\t" + clientId + "\t" + userId);
-		return token;
-	}
-
-	// A token's kind, client id and user id; null for a token never issued.
-	static string[] Read(string folder, string token)
-	{
-		string file = Path.Combine(folder, "tokens", token);
-		return token.Length > 0 && !token.Contains('.') && !token.Contains('/') && File.Exists(file) ? File.ReadAllText(file).Split('\t') : null;
-	}
-
-	static Task Json(HttpListenerContext context, object value) => Http.Reply(context, 200, JsonSerializer.Serialize(value));
 
 	// One project's folders and files with their ids, versions and check-outs.
 	sealed class Store

@@ -10,7 +10,6 @@
 // as sent, for the project they name, else for the store's first project (by id).
 using System.Net;
 using System.Text;
-using System.Text.Json;
 
 static class Field
 {
@@ -24,7 +23,7 @@ static class Field
 		var form = Http.ReadForm(request.Url.Query);
 		if ((request.ContentType ?? "").StartsWith("application/x-www-form-urlencoded"))
 			foreach (var field in Http.ReadForm(Encoding.UTF8.GetString(body))) form[field.Key] = field.Value;
-		Task Json(object value) => Http.Reply(context, 200, JsonSerializer.Serialize(value));
+		Task Json(object value) => Http.Json(context, value);
 
 		if (route == "api/login")
 		{

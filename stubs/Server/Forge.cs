@@ -49,10 +49,7 @@ static class Forge
 		var answer = new JsonObject { ["access_token"] = token, ["token_type"] = "Bearer", ["expires_in"] = 3599 };
 		if (refresh)
 		{
-			string refreshToken = Guid.NewGuid().ToString("N");
-			Directory.CreateDirectory(Path.Combine(root, "tokens"));
-			File.WriteAllText(Path.Combine(root, "tokens", refreshToken), client + "\t" + user);
-			answer["refresh_token"] = refreshToken;
+			answer["refresh_token"] = Http.IssueToken(root, client, user);
 		}
 		return answer.ToJsonString();
 	}
@@ -73,9 +70,9 @@ static class Forge
 			string grant = form.GetValueOrDefault("grant_type");
 			if (grant == "client_credentials") { await Http.Reply(context, 200, Token(form["client_id"], null, false)); return; }
 			(string Client, string User) who = default;
-			string kept = Path.Combine(root, "tokens", form.GetValueOrDefault("refresh_token", "-").Replace('/', '_'));
+			string[] kept = grant == "refresh_token" ? Http.ReadToken(root, form.GetValueOrDefault("refresh_token")) : null;
 			if (grant == "authorization_code") lock (access) { if (codes.Remove(form.GetValueOrDefault("code", ""), out who) && form.GetValueOrDefault("redirect_uri") != File.ReadAllLines(app).ElementAtOrDefault(1)) who = default; }
-			if (grant == "refresh_token" && File.Exists(kept)) { var t = File.ReadAllText(kept).Split('\t'); who = (t[0], t[1]); File.Delete(kept); }
+			if (kept != null) { who = (kept[0], kept[1]); File.Delete(Path.Combine(root, "tokens", form["refresh_token"])); }
 			// An unknown code or refresh token: 400, with an empty body (the client leaves an error response unread, and
 			// an unread body would hold the connection that its next call, the OAuth service on this same port, needs).
 			if (who.Client != form["client_id"]) { await Http.Reply(context, 400, ""); return; }

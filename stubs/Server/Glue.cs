@@ -12,7 +12,6 @@
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.Json;
 
 static class Glue
 {
@@ -46,7 +45,7 @@ static class Glue
 			}
 			string token = Guid.NewGuid().ToString("N");
 			lock (tokens) tokens[token] = company;
-			await Http.Reply(context, 200, JsonSerializer.Serialize(new { AuthToken = token, UserId = Id(company + "/" + form["login_name"]) }));
+			await Http.Json(context, new { AuthToken = token, UserId = Id(company + "/" + form["login_name"]) });
 			return;
 		}
 		lock (tokens)
@@ -66,7 +65,7 @@ static class Glue
 		{
 			int page = int.Parse(form.GetValueOrDefault("page", "1")), size = int.Parse(form.GetValueOrDefault("page_size", "100"));
 			var list = Directory.Exists(projects) ? Directory.GetDirectories(projects).Select(Path.GetFileName).Order().ToList() : new List<string>();
-			await Http.Reply(context, 200, JsonSerializer.Serialize(new { Projects = list.Skip((page - 1) * size).Take(size).Select(name => new { ProjectId = Id(name), ProjectName = name }) }));
+			await Http.Json(context, new { Projects = list.Skip((page - 1) * size).Take(size).Select(name => new { ProjectId = Id(name), ProjectName = name }) });
 			return;
 		}
 		string project = Directory.Exists(projects) ? Directory.GetDirectories(projects).FirstOrDefault(p => Id(Path.GetFileName(p)) == form.GetValueOrDefault("project_id")) : null;
@@ -77,7 +76,7 @@ static class Glue
 		}
 		if (path.EndsWith("project/v1/info.json"))
 		{
-			await Http.Reply(context, 200, JsonSerializer.Serialize(new { Id = Id(Path.GetFileName(project)), Name = Path.GetFileName(project), Folders = Nodes(projects, project) }));
+			await Http.Json(context, new { Id = Id(Path.GetFileName(project)), Name = Path.GetFileName(project), Folders = Nodes(projects, project) });
 			return;
 		}
 		if (path.EndsWith("model/v1/download"))
@@ -110,7 +109,7 @@ static class Glue
 			}
 			lock (uploads) uploads.Remove(name);
 			File.WriteAllBytes(name, chunks.ToArray());
-			await Http.Reply(context, 200, JsonSerializer.Serialize(new { FileId = Version(projects, name) }));
+			await Http.Json(context, new { FileId = Version(projects, name) });
 			return;
 		}
 		await Http.Reply(context, 404, "{\"code\":404,\"message\":\"No such route\"}");

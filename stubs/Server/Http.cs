@@ -34,6 +34,26 @@ static class Http
 		context.Response.Close();
 	}
 
+	/// <summary>Answers 200 with the value as JSON.</summary>
+	internal static Task Json(HttpListenerContext context, object value) => Reply(context, 200, System.Text.Json.JsonSerializer.Serialize(value));
+
+	/// <summary>Issues a token, kept as the file DIR/tokens/&lt;token&gt; holding the fields it was issued with (kind, client id, ...).</summary>
+	internal static string IssueToken(string folder, params string[] fields)
+	{
+		string token = Guid.NewGuid().ToString("N");
+		Directory.CreateDirectory(Path.Combine(folder, "tokens"));
+		File.WriteAllText(Path.Combine(folder, "tokens", token), string.Join("\t", fields));
+		return token;
+	}
+
+	/// <summary>The fields a token was issued with; null for a token never issued.</summary>
+	internal static string[] ReadToken(string folder, string token)
+	{
+		if (string.IsNullOrEmpty(token) || token.IndexOfAny(new[] { '.', '/', '\\' }) >= 0) return null;
+		string file = Path.Combine(folder, "tokens", token);
+		return File.Exists(file) ? File.ReadAllText(file).Split('\t') : null;
+	}
+
 	internal static byte[] ReadBytes(HttpListenerRequest request)
 	{
 		using var buffer = new MemoryStream();

@@ -38,7 +38,7 @@ static class Procore
 				await Http.Reply(context, 401, "{\"error\":\"invalid_client\",\"error_description\":\"Client authentication failed due to unknown client, no client authentication included, or unsupported authentication method.\"}");
 				return;
 			}
-			string code = Issue(store, "code", app[0]);
+			string code = Http.IssueToken(store, "code", app[0]);
 			context.Response.Redirect(app[2] + "?code=" + code + "&state=" + WebUtility.UrlEncode(query.GetValueOrDefault("state", "")));
 			context.Response.Close();
 			return;
@@ -59,12 +59,12 @@ static class Procore
 				await Http.Reply(context, 400, "{\"error\":\"invalid_grant\",\"error_description\":\"The provided authorization grant is invalid, expired, revoked, does not match the redirection URI used in the authorization request, or was issued to another client.\"}");
 				return;
 			}
-			await Reply(context, new
+			await Http.Json(context, new
 			{
-				access_token = Issue(store, "access", app[0]),
+				access_token = Http.IssueToken(store, "access", app[0]),
 				token_type = "bearer",
 				expires_in = 7200,
-				refresh_token = Issue(store, "refresh", app[0]),
+				refresh_token = Http.IssueToken(store, "refresh", app[0]),
 				created_at = DateTimeOffset.UtcNow.ToUnixTimeSeconds()
 			});
 			return;
@@ -79,8 +79,7 @@ static class Procore
 
 		string bearer = request.Headers["Authorization"] ?? "";
 		string token = bearer.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? bearer.Substring(7) : "";
-		string tokenFile = Path.Combine(store, "tokens", token);
-		if (token == "" || token.Contains('/') || !File.Exists(tokenFile) || !File.ReadAllText(tokenFile).StartsWith("access\t"))
+		if (Http.ReadToken(store, token)?[0] != "access")
 		{
 			await Http.Reply(context, 401, "{\"errors\":\"The access token is invalid.\"}");
 			return;
@@ -93,17 +92,17 @@ static class Procore
 		if (path == "vapid/me")
 		{
 			string[] user = File.ReadAllText(Path.Combine(store, "user.txt")).Trim().Split('\t');
-			await Reply(context, new { id = long.Parse(user[0]), login = user[1], name = user[2] });
+			await Http.Json(context, new { id = long.Parse(user[0]), login = user[1], name = user[2] });
 			return;
 		}
 		if (path == "vapid/companies" && method == "GET")
 		{
-			await Reply(context, Entries(Path.Combine(store, "companies")).Select(c => new { id = c.Id, name = c.Name, is_active = true }));
+			await Http.Json(context, Entries(Path.Combine(store, "companies")).Select(c => new { id = c.Id, name = c.Name, is_active = true }));
 			return;
 		}
 		if (path == "vapid/projects" && method == "GET")
 		{
-			await Reply(context, Entries(Path.Combine(store, "projects", query.GetValueOrDefault("company_id", ""))).Select(p => new { id = p.Id, name = p.Name, active = true }));
+			await Http.Json(context, Entries(Path.Combine(store, "projects", query.GetValueOrDefault("company_id", ""))).Select(p => new { id = p.Id, name = p.Name, active = true }));
 			return;
 		}
 
@@ -172,19 +171,12 @@ static class Procore
 		return File.Exists(file) ? File.ReadAllLines(file).Select(line => line.Split('\t')).FirstOrDefault(app => app.Length == 3 && app[0] == clientId) : null;
 	}
 
-	static string Issue(string store, string kind, string clientId)
-	{
-		string token = Guid.NewGuid().ToString("N");
-		File.WriteAllText(Path.Combine(store, "tokens", token), kind + "\t" + clientId);
-		return token;
-	}
-
 	/// <summary>Uses up a code or refresh token issued to the client; false when there is none.</summary>
 	static bool Redeem(string store, string kind, string token, string clientId)
 	{
-		string file = Path.Combine(store, "tokens", token ?? "");
-		if (string.IsNullOrEmpty(token) || token.Contains('/') || !File.Exists(file) || File.ReadAllText(file) != kind + "\t" + clientId) return false;
-		File.Delete(file);
+		string[] fields = Http.ReadToken(store, token);
+		if (fields == null || fields.Length != 2 || fields[0] != kind || fields[1] != clientId) return false;
+		File.Delete(Path.Combine(store, "tokens", token));
 		return true;
 	}
 
@@ -260,6 +252,4 @@ static class Procore
 		context.Response.OutputStream.Write(bytes);
 		context.Response.Close();
 	}
-
-	static Task Reply(HttpListenerContext context, object value) => Http.Reply(context, 200, JsonSerializer.Serialize(value));
 }
