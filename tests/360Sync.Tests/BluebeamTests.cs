@@ -43,16 +43,17 @@ namespace Talnelia._360Sync.Tests
 			return exitCode;
 		}
 
-		// The settings file of the exe that ProgramRun starts (the test process runs from a shadow copy).
+		// The settings file of the exe that ProgramRun starts.
 		private static readonly string Settings = Path.Combine(Path.GetDirectoryName(ProgramRun.Exe), "9360Sync.cfg");
 
 		/// <summary>Runs the body with the exe's settings naming the given Bluebeam e-mail, then puts the settings back.</summary>
 		private static void WithEmail(string email, Action body)
 		{
-			string saved = File.Exists(Settings) ? File.ReadAllText(Settings) : null;
-			File.WriteAllText(Settings, "<ApplicationSettings><BluebeamConnection><Email>" + email + "</Email></BluebeamConnection></ApplicationSettings>");
-			try { body(); }
-			finally { if (saved == null) File.Delete(Settings); else File.WriteAllText(Settings, saved); }
+			using (new KeptSettings())
+			{
+				File.WriteAllText(Settings, "<ApplicationSettings><BluebeamConnection><Email>" + email + "</Email></BluebeamConnection></ApplicationSettings>");
+				body();
+			}
 		}
 
 		[Fact]

@@ -19,8 +19,8 @@ namespace Talnelia._360Sync.Tests
 
 		/// <summary>The kept refresh tokens of this process and of the 360Sync.exe that ProgramRun starts (the test process
 		/// runs from a shadow copy).</summary>
-		private static readonly string[] TokenFiles = { Path.Combine(Program.UserDataPath, "360Sync.UserConnectionData"), Path.Combine(Path.GetDirectoryName(ProgramRun.Exe), "360Sync.UserConnectionData") };
-		private readonly string[] keptTokens = TokenFiles.Select(file => File.Exists(file) ? File.ReadAllText(file) : null).ToArray();
+		private static readonly string TokenFile = Path.Combine(Program.UserDataPath, "360Sync.UserConnectionData");
+		private readonly string keptTokens = File.Exists(TokenFile) ? File.ReadAllText(TokenFile) : null;
 
 		private string Store => Path.Combine(root, "store", "procore");
 
@@ -35,7 +35,7 @@ namespace Talnelia._360Sync.Tests
 			File.WriteAllText(Path.Combine(Store, "user.txt"), "5\tbob@example.com\tBob Builder\n");
 			Program.Settings = ApplicationSettings.Load();
 			Program.Settings.ProcoreConnection = new ProcoreConnectionSettings { Email = "bob@example.com" };
-			Array.ForEach(TokenFiles, File.Delete);
+			File.Delete(TokenFile);
 			standIn = new StandIn(Path.Combine(root, "store"), ("procore", 18087));
 		}
 
@@ -43,8 +43,7 @@ namespace Talnelia._360Sync.Tests
 		{
 			standIn.Dispose();
 			Program.Settings = keptSettings;
-			for (int i = 0; i < TokenFiles.Length; i++)
-				if (keptTokens[i] == null) File.Delete(TokenFiles[i]); else File.WriteAllText(TokenFiles[i], keptTokens[i]);
+			if (keptTokens == null) File.Delete(TokenFile); else File.WriteAllText(TokenFile, keptTokens);
 			Directory.Delete(root, true);
 		}
 
@@ -83,7 +82,7 @@ namespace Talnelia._360Sync.Tests
 			File.WriteAllText(Path.Combine(local, "plan.txt"), "first");
 			string output;
 			Assert.Equal(0, ProgramRun.RunMapping(root, m => { Windows(m.Source, local); Procore(m.Destination); }, out output));
-			Assert.Contains("360sync-procore", File.ReadAllText(TokenFiles[1]));
+			Assert.Contains("360sync-procore", File.ReadAllText(TokenFile));
 			string file = Directory.GetDirectories(Path.Combine(Store, "projects", "1", "10 Tower", "100 Drawings"), "* plan.txt").Single();
 			Assert.Equal("first", File.ReadAllText(Directory.GetFiles(file).Single()));
 
