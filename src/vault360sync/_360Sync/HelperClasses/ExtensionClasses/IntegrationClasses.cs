@@ -133,17 +133,21 @@ namespace Talnelia._360Sync.Platform.Extension
         public static object[] GetData(this IIntegration integration, Requirements dataSource)
         {
             int key = 300000 + 10 * (int)dataSource;
-            string secret = EmbeddedStringReader.ReadString(key + 1);
-            SecureString clientSecret = secret.Length == 0 ? null : StringExtensions.ToSecureString(secret);
+            SecureString ClientSecret()
+            {
+                string secret = EmbeddedStringReader.ReadString(key + 1);
+                return secret.Length == 0 ? null : StringExtensions.ToSecureString(secret);
+            }
             switch (dataSource)
             {
                 case Requirements.Bim360TeamDocs:
                 case Requirements.Bim360HQ:
-                    return new object[] { EmbeddedStringReader.ReadString(key), clientSecret, (Talnelia.Bim360.Forge.Dto.Credentials.PermissionScope)EmbeddedDataReader.ReadInt32(key), EmbeddedDataReader.ReadInt32(key + 1) != 0 };
+                    return new object[] { EmbeddedStringReader.ReadString(key), ClientSecret(), (Talnelia.Bim360.Forge.Dto.Credentials.PermissionScope)EmbeddedDataReader.ReadInt32(key), EmbeddedDataReader.ReadInt32(key + 1) != 0 };
                 case Requirements.Bluebeam:
                 case Requirements.Procore:
-                    return new object[] { EmbeddedStringReader.ReadString(key), clientSecret, EmbeddedStringReader.ReadString(key + 2) };
+                    return new object[] { EmbeddedStringReader.ReadString(key), ClientSecret(), EmbeddedStringReader.ReadString(key + 2) };
                 default:
+                    // No built-in application: the table has no entry for this data source.
                     return null;
             }
         }
