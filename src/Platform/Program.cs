@@ -246,6 +246,18 @@ namespace Talnelia._360Sync.Platform
 			}
 			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Parse(System.IO.File.ReadAllText(configPath)).Root;
 			bool isPublishModel = root.Name.LocalName == typeof(ConfigPublishModel).Name;
+			// The main window's licence gate (LoadConfigRows, StartSync): a locked configuration type or data source does not run.
+			App.MainForm.SelectorCache selectors = App.MainForm.SelectorCache.Instance;
+			List<string> locked = (isPublishModel
+				? (XmlExtensions.FromXml<ConfigPublishModel>(configPath, false, false) ?? new ConfigPublishModel()).Mappings.SelectMany(m => new[] { selectors.GetPublishKey(m), selectors.GetPublishLabel(m) })
+				: (XmlExtensions.FromXml<ConfigFileSync>(configPath, false, false) ?? new ConfigFileSync()).Mappings.SelectMany(m => new[] { selectors.GetFileKey(m), selectors.GetFileLabel(m) }))
+				.Intersect(SyncContext.Requirements.Select(RequirementFlags.Call)).ToList();
+			if (SyncContext.Types.Contains(isPublishModel ? typeof(ConfigPublishModel) : typeof(ConfigFileSync)) || locked.Count > 0)
+			{
+				message = locked.Count == 0 ? EmbeddedStringReader.ReadString(46669) : EmbeddedStringReader.ReadString(47512) + string.Join(", ", locked);
+				Logger.Error(message);
+				return false;
+			}
 			string pluginFile = (string)root.Element("DisplayName");
 			string pluginType = (string)root.Element("IntegrationType");
 			if (string.IsNullOrEmpty(pluginType))

@@ -132,8 +132,8 @@ namespace Talnelia._360Sync.Tests
 			{
 				form.Controls.Add(picker);
 				form.Show();
-				Assert.Contains("acme", picker.folderCombo.Items.Cast<object>().Select(picker.folderCombo.GetItemText));
-				picker.folderCombo.SelectedIndex = picker.folderCombo.FindStringExact("acme");
+				Assert.Contains("(Docs) acme", picker.folderCombo.Items.Cast<object>().Select(picker.folderCombo.GetItemText));
+				picker.folderCombo.SelectedIndex = picker.folderCombo.FindStringExact("(Docs) acme");
 				Assert.Contains("tower", picker.projectCombo.Items.Cast<object>().Select(picker.projectCombo.GetItemText));
 			}
 			using (var browser = new ProjectBrowserForm(picker.Source, picker.Source.FindItem(Hub, Project), null, new[] { "items", "folders" }))   // as the picker opens it on a Docs hub
@@ -175,9 +175,27 @@ namespace Talnelia._360Sync.Tests
 				}
 				((ToolStrip)editor.Controls.Find("toolStrip1", true)[0]).Items["btnSaveChanges"].PerformClick();
 			}
-			string output;
-			Assert.True(ProgramRun.Run("\"" + file + "\" /log:\"publish\"", out output) == 0, output);
+			string message;
+			Program.SyncContext = new FeatureLockRegistry();   // behind the licence gate: the run's integration, as the run hands it on once the gate lets it through
+			Program.ConfigureIntegration(sync, file, true, false);
+			Assert.True(sync.DoIntegration(out message, true), message);
 			Assert.Equal("b.acme/b.tower/model.rvt\n", File.ReadAllText(Path.Combine(root, "forge", "published")));
+		}
+
+		[Fact]
+		public void AnUnlicensedUnattendedRunOfAPublishConfigurationIsRefusedAndPublishesNothing()
+		{
+			File.WriteAllText(Path.Combine(ProjectFolder, "model.rvt"), "revit");
+			SignedInInProcess(new FileSync());
+			var config = new ConfigPublishModel();
+			config.Mappings.Add(new ConfigPublishModelMapping { Name = "Tower model", Enabled = true, Source = new ConfigPublishModelMappingEndPoint
+				{ Name = "BIM 360 Team/Docs", Enabled = true, HubId = Hub, ProjectId = Project, FolderId = Root, ItemId = "urn:adsk.wipprod:dm.lineage:b.acme:b.tower:model.rvt", ItemName = "model.rvt" } });
+			string file = Path.Combine(root, "publish.xml"), log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "publish.log"), output;
+			File.WriteAllText(file, XmlExtensions.ToXml(config));
+			File.Delete(log);
+			Assert.Equal(1, ProgramRun.Run("\"" + file + "\" /log:\"publish\"", out output));
+			Assert.Contains("Not included in the licence", File.ReadAllText(log));
+			Assert.False(File.Exists(Path.Combine(root, "forge", "published")));
 		}
 	}
 }
