@@ -119,8 +119,12 @@ using Microsoft.Win32;
                 // The browser cannot navigate (Mono): request the sign-in address and hand its redirect over.
                 var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(_signInUrl);
                 request.AllowAutoRedirect = false;
-                using (var response = request.GetResponse())
-                    Navigate(new Uri(response.Headers["Location"]));
+                try {
+                    using (var response = request.GetResponse())
+                        Navigate(new Uri(response.Headers["Location"]));
+                } catch (System.Net.WebException) {
+                    this.Close();
+                }
                 return;
             }
             this.webControl.Navigate(this.webControl.Url.ToString());
