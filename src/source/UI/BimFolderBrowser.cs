@@ -372,7 +372,7 @@ namespace App
             // 
             // createFolderCheckBox
             // 
-            this.createFolderCheckBox.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            this.createFolderCheckBox.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
             this.createFolderCheckBox.AutoSize = EmbeddedDataReader.ReadInt32(6488) != 0;
             this.createFolderCheckBox.Location = new global::System.Drawing.Point(18, 346);
