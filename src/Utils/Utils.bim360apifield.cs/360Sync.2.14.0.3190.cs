@@ -118,7 +118,7 @@ namespace App
                 { 
                     string uri     = "api/logout";
                     string method  = "POST";
-                    bool includeTicket = false;
+                    bool includeTicket = true;
                     bool includeClientHeaders = false;
                     string result = GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false);
                     this._apiAuthenticationTicket = string.Empty;
@@ -327,8 +327,8 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri      = "api/areas";
             string method   = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var areas       = jsonSerializer.Deserialize<List<Area>>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false));
             return areas.ToArray();
         }
@@ -342,8 +342,8 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri      = "fieldapi/admin/v1/companies";
             string method   = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var companies   = jsonSerializer.Deserialize<List<Company>>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false));
             return companies.ToArray();
         }
@@ -357,8 +357,8 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri      = "fieldapi/admin/v1/locations";
             string method   = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var locations   = jsonSerializer.Deserialize<List<Location>>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false));
             return locations.ToArray();
         }
@@ -372,7 +372,7 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri      = "api/projects";
             string method   = "POST";
-            bool includeTicket = false;
+            bool includeTicket = true;
             bool includeClientHeaders = false;
             var projects    = jsonSerializer.Deserialize<List<ProjectListing>>(GetResponseText(uri, method,  BuildParameters(includeTicket, includeClientHeaders, null), false));
             return projects.ToArray();
@@ -387,7 +387,7 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri      = "fieldapi/admin/v1/project_names";
             string method   = "POST";
-            bool includeTicket = false;
+            bool includeTicket = true;
             bool includeClientHeaders = false;
             var projects    = jsonSerializer.Deserialize<List<ProjectName>>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false));
             return projects.ToArray();
@@ -402,8 +402,8 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri      = "api/project";
             string method   = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var project     = jsonSerializer.Deserialize<Project>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false));
             return project;
         }
@@ -417,8 +417,8 @@ namespace App
             var jsonSerializer  = CreateSerializer();
             string uri       = "api/get_current_date";
             string method    = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var timeStamp       = jsonSerializer.Deserialize<ServerTimestamp>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false)).current_date;
             return ParseDate(timeStamp);
         }
@@ -480,8 +480,8 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri = "fieldapi/issues/v1/types";
             string method = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var types       = jsonSerializer.Deserialize<List<IssueType>>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false));
             return types.ToArray();
         }
@@ -496,8 +496,8 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri = "fieldapi/issues/v1/root_causes";
             string method = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var types       = jsonSerializer.Deserialize<List<IssueType>>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, null), false));
             return types.ToArray();
         }
@@ -520,8 +520,8 @@ namespace App
             var fileInfo         = new FileInfo(fileName);
             var jsonSerializer = CreateSerializer();
             folderId = FolderPickerForm.ToDisplayPath(folderId);
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var parameters = new[]
             {
                 Tuple.Create(EmbeddedStringReader.ReadString(268186), string.Concat(folderId, EmbeddedStringReader.ReadString(3633))),
@@ -556,8 +556,8 @@ namespace App
         { 
 
             parentId = FolderPickerForm.ToDisplayPath(parentId);
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var customRequestHeaders = BuildParameters(includeTicket, includeClientHeaders, null);
             if (parentId != null)
             {
@@ -656,8 +656,8 @@ namespace App
 
             string uri = string.Concat(EmbeddedStringReader.ReadString(268422), string.Join(EmbeddedStringReader.ReadString(14077), docVersionTypes));
             string method = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var parameters = BuildParameters(includeTicket, includeClientHeaders, null);
             GetResponseText(uri, method, parameters, false);
         }
@@ -686,8 +686,8 @@ namespace App
             var jsonSerializer = CreateSerializer();
             string uri      = "api/library/all_folders";
             string method   = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var customRequestHeaders = BuildParameters(includeTicket, includeClientHeaders, null);
             List<Talnelia.Bim360.Field.Folder> folders = jsonSerializer.Deserialize<List<Talnelia.Bim360.Field.Folder>>(GetResponseText(uri, method, customRequestHeaders, false));
             return folders.Select(f => f.path).ToArray();
@@ -702,8 +702,8 @@ namespace App
             var jsonSerializer  = CreateSerializer();
             string uri       = EmbeddedStringReader.ReadString(268561);
             string method    = "GET";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var customRequestHeaders = BuildParameters(includeTicket, includeClientHeaders, null);
             var hierarchy       = jsonSerializer.Deserialize<List<FolderHierarchy>>(GetResponseText(uri, method, customRequestHeaders, true));
             return hierarchy.ToArray();
@@ -741,8 +741,8 @@ namespace App
                 var jsonSerializer = CreateSerializer();
                 string uri = "api/library/folder/add";
                 string method = "POST";
-                bool includeTicket = false;
-                bool includeClientHeaders = false;
+                bool includeTicket = true;
+                bool includeClientHeaders = true;
                 var customRequestHeaders = new[] { Tuple.Create("folder_id", folderPath) };
                 return jsonSerializer.Deserialize<Talnelia.Bim360.Field.Folder>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, customRequestHeaders), logVerboseDetails));
             }
@@ -759,8 +759,8 @@ namespace App
             var jsonSerializer  = CreateSerializer();
             string uri       = "api/library/folder/delete";
             string method    = "POST";
-            bool includeTicket = false;
-            bool includeClientHeaders = false;
+            bool includeTicket = true;
+            bool includeClientHeaders = true;
             var customRequestHeaders = new[] { Tuple.Create("folder_id", folderPath) };
             var deleteResponse  = jsonSerializer.Deserialize<DeleteFolderResponse>(GetResponseText(uri, method, BuildParameters(includeTicket, includeClientHeaders, customRequestHeaders), true));
             return deleteResponse.documents_deleted;
