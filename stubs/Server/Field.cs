@@ -5,9 +5,9 @@
 //   users/<user name>                    a file holding the user's password
 //   projects/<project id>/name           a file holding the project's name
 //   projects/<project id>/library/...    the project's library: its folders and files
-// A document's id is the hex of its library path. Login hands out a ticket, kept while the server runs; a call that
-// sends a token must send a live one. The program sends no token or project id on most calls: those are served
-// as sent, for the project they name, else for the store's first project (by id).
+// A document's id is the hex of its library path. Login hands out a ticket, kept while the server runs; every other
+// call must send a live one as its token (else 401), and all but logout and the project names answer for the project
+// that project_id names (404 for a missing or unknown one).
 using System.Net;
 using System.Text;
 
@@ -38,15 +38,13 @@ static class Field
 			await Json(new { ticket });
 			return;
 		}
-		if (form.TryGetValue("token", out var token))
+		string token = form.GetValueOrDefault("token", "");
+		bool live;
+		lock (tickets) live = route == "api/logout" ? tickets.Remove(token) : tickets.ContainsKey(token);
+		if (!live)
 		{
-			bool live;
-			lock (tickets) live = route == "api/logout" ? tickets.Remove(token) : tickets.ContainsKey(token);
-			if (!live)
-			{
-				await Http.Reply(context, 401, "{\"message\":\"Invalid ticket.\"}");
-				return;
-			}
+			await Http.Reply(context, 401, "{\"message\":\"Invalid ticket.\"}");
+			return;
 		}
 		if (route == "api/logout") { await Json(new { }); return; }
 
@@ -57,7 +55,7 @@ static class Field
 			await Json(projects.Select(p => new { project_id = Path.GetFileName(p), name = File.ReadAllText(Path.Combine(p, "name")).Trim() }));
 			return;
 		}
-		string project = form.TryGetValue("project_id", out var id) ? projects.FirstOrDefault(p => Path.GetFileName(p) == id) : projects.FirstOrDefault();
+		string project = projects.FirstOrDefault(p => Path.GetFileName(p) == form.GetValueOrDefault("project_id"));
 		if (project == null)
 		{
 			await Http.Reply(context, 404, "{\"message\":\"No such project.\"}");

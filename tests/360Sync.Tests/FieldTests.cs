@@ -10,11 +10,11 @@ using File = System.IO.File;
 namespace Talnelia._360Sync.Tests
 {
 	/// <summary>BIM 360 Field through the stand-in (stubs/Server --field): user "ann" (password "secret"), project "p1"
-	/// with library folder Docs/Sub.</summary>
+	/// with library folder Docs/Sub, then project "p2" with Docs/Deck and Docs/plan.txt.</summary>
 	public class FieldTests : IDisposable
 	{
 		private readonly string root = Path.Combine(Path.GetTempPath(), "360Sync-field-" + Guid.NewGuid().ToString("N"));
-		private readonly string library;
+		private readonly string library, bridge;
 		private readonly StandIn standIn;
 		private readonly KeptSettings kept = new KeptSettings();
 
@@ -26,6 +26,10 @@ namespace Talnelia._360Sync.Tests
 			library = Path.Combine(field, "projects", "p1", "library");
 			Directory.CreateDirectory(Path.Combine(library, "Docs", "Sub"));
 			File.WriteAllText(Path.Combine(field, "projects", "p1", "name"), "Tower");
+			bridge = Path.Combine(field, "projects", "p2", "library");
+			Directory.CreateDirectory(Path.Combine(bridge, "Docs", "Deck"));
+			File.WriteAllText(Path.Combine(bridge, "Docs", "plan.txt"), "plan");
+			File.WriteAllText(Path.Combine(field, "projects", "p2", "name"), "Bridge");
 			standIn = new StandIn(Path.Combine(root, "store"), ("field", 18082));
 		}
 
@@ -44,14 +48,14 @@ namespace Talnelia._360Sync.Tests
 			settings.Save();
 		}
 
-		private int Run(string local, bool upload, out string output)
+		private int Run(string local, bool upload, out string output, string project = "p1")
 		{
 			return ProgramRun.RunMapping(root, m =>
 			{
 				var field = upload ? m.Destination : m.Source;
 				var windows = upload ? m.Source : m.Destination;
 				field.Name = "BIM 360 Field";
-				field.ProjectId = "p1";
+				field.ProjectId = project;
 				field.FolderId = "Docs";
 				windows.Name = "Windows File Sync";
 				windows.ProjectId = windows.FolderId = local;
@@ -112,6 +116,24 @@ namespace Talnelia._360Sync.Tests
 			Assert.True(Run(back, false, out output) == 0, output);
 			Assert.Equal("one", File.ReadAllText(Path.Combine(back, "one.txt")));
 			Assert.Equal("two", File.ReadAllText(Path.Combine(back, "Plans", "two.txt")));
+		}
+
+		[Fact]
+		public void AMappingToTheSecondProjectPicksBringsAndPutsInItsLibrary()
+		{
+			using (var client = new FieldClient("ann", "secret"))
+			using (var picker = new FolderPickerForm(client, "p2", false))
+				Assert.Equal("Deck", ((TreeView)picker.Controls.Find("folderList", true)[0]).Nodes[0].Nodes[0].Nodes[0].Text);
+
+			SaveCredentials("secret");
+			string local = Path.Combine(root, "local"), output;
+			Directory.CreateDirectory(local);
+			Assert.True(Run(local, false, out output, "p2") == 0, output);
+			Assert.Equal("plan", File.ReadAllText(Path.Combine(local, "plan.txt")));
+
+			File.WriteAllText(Path.Combine(local, "new.txt"), "new");
+			Assert.True(Run(local, true, out output, "p2") == 0, output);
+			Assert.Equal("new", File.ReadAllText(Path.Combine(bridge, "Docs", "new.txt")));
 		}
 
 		[Fact]
