@@ -19,12 +19,12 @@ namespace App
 
         public void LoadConfiguration()
         {
-            txtApplicationSecret.Text = Program.Settings.BluebeamConnection.Email;
+            txtApplicationSecret.Text = Program.BuildConnectionString(Program.Settings.BluebeamConnection.ClientSecret, false, false);
         }
 
         public void SaveConfiguration()
         {
-            Program.Settings.BluebeamConnection.Email = txtApplicationSecret.Text;
+            Program.Settings.BluebeamConnection.ClientSecret = Program.BuildConnectionString(txtApplicationSecret.Text, true, false);
         }
 
         public void TestConnection()

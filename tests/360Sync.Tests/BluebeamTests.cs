@@ -68,10 +68,18 @@ namespace Talnelia._360Sync.Tests
 			using (new StandIn(store, ("bluebeam", 18086)))
 			WithEmail("", () =>
 			{
+				Program.Settings = ApplicationSettings.Load();
+				var page = new ConnectionConfigurationControl();
+				page.LoadConfiguration();
 				string output;
 				Assert.True(Run(root, local, "", true, out output) == 0, output);
 				Assert.Equal("one", File.ReadAllText(Path.Combine(plans, "a.pdf")));
 				Assert.Contains("<Email>ann@example.com</Email>", File.ReadAllText(Settings));
+
+				// The main window, whose settings the sign-in changed, saves the page it shows when the editor closes.
+				Program.Settings = ApplicationSettings.Load();
+				page.SaveConfiguration();
+				Program.Settings.Save();
 
 				// From now on the sign-in page refuses: the later runs sign in with the kept refresh token.
 				File.Delete(Path.Combine(store, "bluebeam", "signin.txt"));
