@@ -146,7 +146,9 @@ namespace App
                 return;
             }
 
-            projectComboBox.DataSource = new BindingSource(_companyCache, CurrentName.Name);
+            BindingSource companies = new BindingSource(_companyCache, CurrentName.Name);
+            companies.Position = _companyCache.Keys.ToList().FindIndex(company => FolderType == FolderBrowserForm2.ProcoreFolderType.Documents ? company == projectId : _connection.GetFolderItems(company).Any(project => project.Id == projectId));
+            projectComboBox.DataSource = companies;
             ComboBox comboBox = projectComboBox;
             KeyValuePair<long, string> selected = (KeyValuePair<long, string>)projectComboBox.SelectedItem;
             comboBox.Text = selected.Value;
@@ -164,7 +166,9 @@ namespace App
             _projectCache.Add(RootFolderId, RootFolderName);
             parentComboBox.DisplayMember = EmbeddedStringReader.ReadString(288);
             parentComboBox.ValueMember = EmbeddedStringReader.ReadString(281);
-            parentComboBox.DataSource = new BindingSource(_projectCache, CurrentName.Name);
+            BindingSource projects = new BindingSource(_projectCache, CurrentName.Name);
+            projects.Position = _projectCache.Keys.ToList().IndexOf(FolderType == FolderBrowserForm2.ProcoreFolderType.Documents && projectId == companyId ? RootFolderId : projectId.GetValueOrDefault());
+            parentComboBox.DataSource = projects;
         }
 
         public void SetPanelsEnabled(bool enabled)

@@ -124,6 +124,32 @@ namespace Talnelia._360Sync.Tests
 			}
 		}
 
+		[Fact]
+		public void AReopenedMappingKeepsItsCompanyProjectAndFolderAndRuns()
+		{
+			// Company Able (2) and its project Bridge (20) come first in the lists.
+			Directory.CreateDirectory(Path.Combine(Store, "companies", "2 Able"));
+			Directory.CreateDirectory(Path.Combine(Store, "projects", "2", "20 Bridge"));
+			string local = Path.Combine(root, "local"), output;
+			Directory.CreateDirectory(local);
+			File.WriteAllText(Path.Combine(local, "plan.txt"), "first");
+			using (var form = new Form())
+			{
+				var picker = (FolderPickerControl)new ProcoreIntegration().Connect(new[] { SignIn() });
+				// Edit Mapping sets the saved mapping's Procore side before the dialog shows the picker.
+				picker.ProjectId = "10";
+				picker.FolderId = "100";
+				picker.AdditionalData = "FolderType=ProcoreFolderStructure;DownloadBehavior=0;UploadBehavior=0";
+				form.Controls.Add(picker);
+				form.Show();
+				Assert.Equal(new[] { "Acme", "Tower", "Tower/Drawings" }, new[] { picker.projectComboBox.Text, picker.parentComboBox.Text, picker.pathTextBox.Text });
+				// OK, as the mapping dialog's FillRow reads the picker, and a run of what it saves.
+				Assert.Equal(new[] { "Tower", "Tower/Drawings" }, new[] { picker.GetProjectName(), picker.GetFolderName() });
+				Assert.Equal(0, ProgramRun.RunMapping(root, m => { Windows(m.Source, local); m.Destination.Name = "Procore"; m.Destination.ProjectId = picker.ProjectId; m.Destination.FolderId = picker.FolderId; m.Destination.AdditionalData = picker.AdditionalData; }, out output));
+			}
+			Assert.Single(Directory.GetDirectories(Path.Combine(Store, "projects", "1", "10 Tower", "100 Drawings"), "* plan.txt"));
+		}
+
 		/// <summary>Signs in as the program does when a mapping dialog or a run needs Procore, keeping the refresh token.</summary>
 		private static IIntegrationConnection SignIn()
 		{
