@@ -147,7 +147,7 @@ namespace App
             }
 
             BindingSource companies = new BindingSource(_companyCache, CurrentName.Name);
-            companies.Position = _companyCache.Keys.ToList().FindIndex(company => FolderType == FolderBrowserForm2.ProcoreFolderType.Documents ? company == projectId : _connection.GetFolderItems(company).Any(project => project.Id == projectId));
+            companies.Position = _companyCache.Keys.ToList().FindIndex(company => FolderType == FolderBrowserForm2.ProcoreFolderType.Documents ? company == projectId : projectId.HasValue && _connection.GetFolderItems(company).Any(project => project.Id == projectId));
             projectComboBox.DataSource = companies;
             ComboBox comboBox = projectComboBox;
             KeyValuePair<long, string> selected = (KeyValuePair<long, string>)projectComboBox.SelectedItem;
