@@ -147,7 +147,7 @@ namespace App
 				{
 					result = database.ExecuteScalar(sql, null, commandType, parameters, Holder69.Transaction);
 				}
-				return (T)Convert.ChangeType(result, typeof(T));
+				return result == null ? default(T) : (T)Convert.ChangeType(result, typeof(T));
 			}
 		}
 
