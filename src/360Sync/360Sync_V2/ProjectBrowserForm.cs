@@ -173,7 +173,7 @@ namespace App
 			}
 			foreach (TreeNode treeNode in nodes)
 			{
-				Folder2 folder = (Folder2)treeNode.Tag;
+				Folder2 folder = treeNode.Tag as Folder2;
 				string text;
 				if (folder == null)
 				{
@@ -412,7 +412,7 @@ namespace App
 			this.buttonPanel.Name = "panel1";
 			this.buttonPanel.Size = new global::System.Drawing.Size(710, 44);
 			this.buttonPanel.TabIndex = 5;
-			this.addButton.DialogResult = DialogResult.OK;
+			this.addButton.DialogResult = DialogResult.None;
 			this.addButton.Location = new global::System.Drawing.Point(15, 13);
 			this.addButton.Name = "buttonUpOneLevel";
 			this.addButton.Size = new global::System.Drawing.Size(120, 23);
