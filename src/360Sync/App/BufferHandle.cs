@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.Versioning;
 using System.Security;
@@ -40,17 +41,17 @@ namespace App
 
 		public void ReadArray(byte[] buffer, int index, int count)
 		{
-			InstanceHolder862.Invoke(buffer, index, handle, count);
+			SingletonHolder0724.Invoke(handle, buffer, index, count);
 		}
 
 		public void ReadArray(char[] buffer, int index, int count)
 		{
-			SingletonHolder016.Invoke(buffer, index, handle, count);
+			Marshal.Copy(handle, buffer, index, count);
 		}
 
 		public void ReadArray(char[] buffer, int index, int count, int offset)
 		{
-			SingletonHolder016.Invoke(buffer, index, new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), count);
+			Marshal.Copy(new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), buffer, index, count);
 		}
 
 		public void WriteArray(int offset, byte[] source)
@@ -68,7 +69,7 @@ namespace App
 			{
 				throw SingletonHolder023.Invoke(EmbeddedStringReader.ReadString(54807), SingletonHolder0812.Invoke());
 			}
-			SingletonHolder0724.Invoke(new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), source, EmbeddedDataReader.ReadInt32(19196), length);
+			InstanceHolder862.Invoke(source, EmbeddedDataReader.ReadInt32(19196), new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), length);
 		}
 
 		public void WriteArray(byte[] source, int startIndex, int count)
@@ -93,7 +94,7 @@ namespace App
 			{
 				throw SingletonHolder023.Invoke(EmbeddedStringReader.ReadString(54865), SingletonHolder0812.Invoke());
 			}
-			SingletonHolder0724.Invoke(handle, source, startIndex, count);
+			InstanceHolder862.Invoke(source, startIndex, handle, count);
 		}
 
 		public void WriteArray(int offset, byte[] source, int startIndex, int count)
@@ -118,7 +119,7 @@ namespace App
 			{
 				throw SingletonHolder023.Invoke(EmbeddedStringReader.ReadString(54865), SingletonHolder0812.Invoke());
 			}
-			SingletonHolder0724.Invoke(new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), source, startIndex, count);
+			InstanceHolder862.Invoke(source, startIndex, new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), count);
 		}
 
 		public byte[] ReadBytes(int index, int count)
@@ -128,7 +129,7 @@ namespace App
 				return null;
 			}
 			byte[] array = ByteArrayFactory.CreateByteArray(count);
-			SingletonHolder0724.Invoke(handle, array, index, count);
+			SingletonHolder0724.Invoke(new IntPtr(InstanceHolder98.Invoke(ref handle) + index), array, 0, count);
 			return array;
 		}
 
