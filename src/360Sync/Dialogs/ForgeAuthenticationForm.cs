@@ -120,8 +120,13 @@ using Microsoft.Win32;
                 var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(_signInUrl);
                 request.AllowAutoRedirect = false;
                 try {
-                    using (var response = request.GetResponse())
-                        Navigate(new Uri(response.Headers["Location"]));
+                    using (var response = request.GetResponse()) {
+                        string location = response.Headers["Location"];
+                        if (location != null)
+                            Navigate(new Uri(location));
+                        else
+                            this.Close();
+                    }
                 } catch (System.Net.WebException) {
                     this.Close();
                 }
@@ -132,7 +137,7 @@ using Microsoft.Win32;
         }
 
         private void WebControl_NavigateError(object sender, ItemChangedEventArgs e) {
-            if (!Navigate(new Uri(e.Name))) {
+            if (Navigate(new Uri(e.Name))) {
                 int[] failureCodes = new int[] { 0 };
                 if (failureCodes.Contains(e.Code)) {
                     throw new Exception(String.Format("", Environment.NewLine, (object)e.Code, e.Name));
@@ -175,6 +180,8 @@ using Microsoft.Win32;
             if (disposing) {
                 if (components != null)
                     components.Dispose();
+                if (_ticker != null)
+                    _ticker.Dispose();
             }
             base.Dispose(disposing);
         }
