@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Talnelia._360Sync.WindowsSync
@@ -35,6 +36,9 @@ namespace Talnelia._360Sync.WindowsSync
 	/// </summary>
 	internal static class ConfigurationDialogs
 	{
+		[DllImport("user32.dll", SetLastError = true)]
+		private static extern bool DestroyIcon(IntPtr handle);
+
 		internal sealed class Lifetime
 		{
 			private readonly Form parent;
@@ -64,7 +68,18 @@ namespace Talnelia._360Sync.WindowsSync
 			{
 				try
 				{
-					parent.Icon = Icon.FromHandle(bitmap.GetHicon());
+					IntPtr hicon = bitmap.GetHicon();
+					parent.Icon = Icon.FromHandle(hicon);
+					parent.Disposed += (sender, e) =>
+					{
+						try
+						{
+							DestroyIcon(hicon);
+						}
+						catch (Exception)
+						{
+						}
+					};
 				}
 				catch (Exception)
 				{
