@@ -68,7 +68,10 @@ namespace App
                 ClientId = (string)data[0];
                 ClientSecret = (SecureString)data[1];
                 CallbackUrl = (string)data[2];
-                return true;
+                if (data[0] != null && data[1] != null && data[2] != null)
+                {
+                    return true;
+                }
             }
 
             if (string.IsNullOrEmpty(ClientId))
