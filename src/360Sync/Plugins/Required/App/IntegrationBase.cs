@@ -328,8 +328,12 @@ namespace App {
                 CurrentForgeFolder = Connection.GetNode(
                     ValueHolder115.Call(Project),
                     path);
-            } catch {
+            } catch (Exception ex) {
+                SharedHolder73.Call(
+                    Log,
+                    WrenchHolder.Call(ex));
                 CurrentForgeFolder = ServiceHolder078.Value;
+                throw;
             }
 
             Connection.RequestRefreshFiltered(
