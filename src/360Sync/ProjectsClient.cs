@@ -319,7 +319,12 @@ namespace App
 		}
 		public bool DeleteDocumentContainer(Guid containerId)
 		{
-			return Holder662.Call(QueryExecutor.ExecuteQuery(new Func<SdkResult>(this.GetDocumentContainer(containerId).Delete), InstanceHolder11.Invoke(EmbeddedStringReader.ReadString(279507), (object)containerId)));
+			SdkDocumentContainer container = this.GetDocumentContainer(containerId);
+			if (container == null)
+			{
+				return false;
+			}
+			return Holder662.Call(QueryExecutor.ExecuteQuery(new Func<SdkResult>(container.Delete), InstanceHolder11.Invoke(EmbeddedStringReader.ReadString(279507), (object)containerId)));
 		}
 		public IEnumerable<DocumentInfo> GetDocuments(Guid containerId)
 		{
