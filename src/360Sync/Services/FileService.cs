@@ -50,7 +50,7 @@ namespace App
                 parentFolder = GetRootFolderById(rootFolder, parentFolderPath);
             }
 
-            if (parentFolder.HasError)
+            if (parentFolder == null || parentFolder.HasError)
             {
                 throw new Exception("Error in parent folder: " + parentFolderPath + ".");
             }
