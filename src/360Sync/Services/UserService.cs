@@ -60,7 +60,7 @@ namespace App
 
             bool results = string.Equals(Service.RequestToken(User.Sessionid), "true");
 
-            if (results)
+            if (!results)
             {
                 currentUser = null;
                 Service = null;
