@@ -33,6 +33,8 @@ namespace Talnelia._360Sync.WindowsSync
             if (!string.Equals(VaultPath, vaultPath, StringComparison.InvariantCulture))
                 using (var tableAdapter = new FileTableAdapter())
                     tableAdapter.UpdateVaultPath(vaultPath, ID);
+
+            VaultPath = vaultPath;
         }
     }
 
