@@ -421,10 +421,12 @@ namespace App
         {
             try
             {
-                var service = new TaskService();
-                if (service.RootFolder.SubFolders.Exists(folderName))
+                using (var service = new TaskService())
                 {
-                    return service.RootFolder.SubFolders[folderName].Tasks.Select(t => t.Name).ToArray();
+                    if (service.RootFolder.SubFolders.Exists(folderName))
+                    {
+                        return service.RootFolder.SubFolders[folderName].Tasks.Select(t => t.Name).ToArray();
+                    }
                 }
             }
             catch (Exception)
@@ -445,6 +447,11 @@ namespace App
                 if (this.components != null)
                 {
                     this.components.Dispose();
+                }
+
+                if (this.taskFolder != null)
+                {
+                    this.taskFolder.TaskService.Dispose();
                 }
             }
 
