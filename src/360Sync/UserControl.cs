@@ -35,7 +35,7 @@ namespace App
         public bool ValidateConfiguration()
         {
             if (!Program.Settings.BluebeamConnection.UseCustomApplicationCredentials)
-                return EnableTestConnectionButton;
+                return true;
             var fields = new Tuple<Control, string>[1];
             fields[0] = Tuple.Create<Control, string>(txtApplicationSecret, txtApplicationSecret.Text);
 
