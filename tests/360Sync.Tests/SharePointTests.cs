@@ -98,12 +98,23 @@ namespace Talnelia._360Sync.Tests
 		public void ThePageTestConnectsWithTheSiteUserAndRefusesAWrongPassword()
 		{
 			Assert.True(SharePointClient.TryConnect(Site, "alice", "secret", false));
-			Assert.ThrowsAny<Exception>(() => SharePointClient.TryConnect(Site, "alice", "wrong", false));
+			Assert.False(SharePointClient.TryConnect(Site, "alice", "wrong", false));
 		}
 
 		[Fact]
 		public void ThePickerListsTheSitesOfTheSearch()
 		{
+			using (var client = new SharePointClient(Site, "alice", "secret"))
+				Assert.Equal(Site, client.GetWebProperties()["team"]);
+		}
+
+		[Fact]
+		public void ThePickerListsTheSitesWhenAGroupSiteHasTheSameTitle()
+		{
+			string group = Path.Combine(root, "store", "contoso.example", "sites", "team-group");
+			Directory.CreateDirectory(group);
+			File.WriteAllText(Path.Combine(group, ".sptemplate"), "GROUP");
+			File.WriteAllText(Path.Combine(group, ".sptitle"), "team");
 			using (var client = new SharePointClient(Site, "alice", "secret"))
 				Assert.Equal(Site, client.GetWebProperties()["team"]);
 		}

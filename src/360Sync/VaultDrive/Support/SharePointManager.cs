@@ -126,7 +126,15 @@ namespace App
 				}
 				closure.RowCount += 500;
 			}
-			return closure.Properties.OrderBy((KeyValuePair<string, string> m) => m.Key).ToDictionary((KeyValuePair<string, string> m) => m.Value, (KeyValuePair<string, string> m) => m.Key);
+			Dictionary<string, string> result = new Dictionary<string, string>();
+			foreach (KeyValuePair<string, string> m in closure.Properties.OrderBy((KeyValuePair<string, string> m) => m.Key))
+			{
+				if (!result.ContainsKey(m.Value))
+				{
+					result.Add(m.Value, m.Key);
+				}
+			}
+			return result;
 		}
 
 		public static void LoadAndExecute<T>(T clientObject, ClientRuntimeContext context, params Expression<Func<T, object>>[] retrievals) where T : ClientObject
@@ -257,9 +265,10 @@ namespace App
 			{
 				throw new Exception("This file does not exist");
 			}
+			using (Stream responseStream = fileInformation.Stream)
 			using (FileStream fileStream = new FileStream(localPath, FileMode.Create))
 			{
-				fileInformation.Stream.CopyTo(fileStream);
+				responseStream.CopyTo(fileStream);
 			}
 		}
 
@@ -296,7 +305,7 @@ namespace App
 			EnsureLoaded<Folder>(parent);
 			if (!parent.IsObjectPropertyInstantiated("Folders"))
 			{
-				LoadAndExecute<Folder>(parent, parent.Context, x => parent.Folders);
+				LoadAndExecute<Folder>(parent, parent.Context, x => x.Folders);
 			}
 			Folder folder = parent.Folders.FirstOrDefault((Folder x) => x.Name.Equals(name, StringComparison.CurrentCulture));
 			if (folder != null)
@@ -321,7 +330,20 @@ namespace App
 
 		public static bool TryConnect(string url, string userName, string password, bool showMessages = true)
 		{
-			using (SharePointClient client = new SharePointClient(url, userName, password, LoggerHolder2.Log))
+			SharePointClient connected;
+			try
+			{
+				connected = new SharePointClient(url, userName, password, LoggerHolder2.Log);
+			}
+			catch (Exception)
+			{
+				if (showMessages)
+				{
+					MessageDialogs.ShowError("Environment", "LiveFeed");
+				}
+				return false;
+			}
+			using (SharePointClient client = connected)
 			{
 				if (client.Web != null)
 				{
