@@ -76,8 +76,6 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
                 try
                 {
                     var row = mappingTable.NewRow();
-                    // resolve the connection of the mapping source
-                    var connection = (ItemPickerControl)GetConnection(connections, mapping.Source);
                     row[ColumnNames.ProcessOrder] = order;
                     row[ColumnNames.SourceName] = mapping.Source.Name;
                     row[ColumnNames.PublishName] = mapping.Name;
@@ -92,6 +90,8 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
                     mappingTable.Rows.Add(row);
                     decimal progress = decimal.Divide(order, this.integration.Host.ConfigPublishModel.Mappings.Count);
                     feedback(progress.ToString("P0"));
+                    // resolve the connection of the mapping source
+                    var connection = (ItemPickerControl)GetConnection(connections, mapping.Source);
                 }
                 catch (Exception ex)
                 {
@@ -157,8 +157,8 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
             }
             catch (Exception ex)
             {
-                if (mappingTable.Rows.Count != 0)
-                    MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
+                return;
             }
             mappingTable.AcceptChanges();
             MessageDialogs.ShowNotice("Publish model settings saved.", "Publish Models");
@@ -225,7 +225,13 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
                 {
                     var mapping = this.integration.Host.ConfigPublishModel.Mappings
                         .Where(m => m.Name == mappingTable.Rows[e.RowIndex][ColumnNames.PublishName].ToString())
-                        .First();
+                        .FirstOrDefault();
+                    if (mapping == null)
+                    {
+                        mappingTable.Rows[e.RowIndex][ColumnNames.PublishEnabled] = !(bool)mappingTable.Rows[e.RowIndex][ColumnNames.PublishEnabled];
+                        UpdateSaveButton(sender, e);
+                        return;
+                    }
                     mapping.Enabled = !mapping.Enabled;
                     mapping.Source.Enabled = !mapping.Source.Enabled;
                     mappingTable.Rows[e.RowIndex][ColumnNames.PublishEnabled] = mapping.Enabled;
@@ -272,7 +278,7 @@ namespace Talnelia._360Sync.WindowsSync.Configuration
                     cleaned = trimmed.TrimEnd(dots);
                     cell.Value = cleaned;
                 }
-                this._sourceFileNameColumn.TextChanged += _sourceFileNameColumn_TextChanged;
+                this._sourceFileNameColumn.TextChanged -= _sourceFileNameColumn_TextChanged;
                 _sourceFileNameColumn = null;
             }
             catch
