@@ -246,6 +246,7 @@ namespace App
 			if (!session.Login())
 			{
 				SingletonHolder1197.Invoke(SingletonHolder0192.Invoke(this), BodyBuilder.Invoke(EmbeddedStringReader.ReadString(10939), ExtensionName, EmbeddedStringReader.ReadString(10978)));
+				return EmbeddedDataReader.ReadInt32(1492) != 0;
 			}
 			StaticHolder37.Invoke(this, session);
 			InstanceHolder58.Invoke(this, SingletonHolder0623.Invoke(session).GetWorkspace(workspaceId));
