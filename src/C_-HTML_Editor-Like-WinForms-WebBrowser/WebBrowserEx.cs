@@ -52,7 +52,9 @@ namespace App {
                 this.browser = browser;
             }
             public void NavigateError(object pDisp, ref object url, ref object frame, ref object statusCode, ref bool cancel) {
-                browser.OnNavigateError(new ItemChangedEventArgs((string)url, (string)frame, (int)statusCode, cancel));
+                ItemChangedEventArgs e = new ItemChangedEventArgs((string)url, (string)frame, (int)statusCode, cancel);
+                browser.OnNavigateError(e);
+                cancel = e.Enabled;
             }
         }
     }

@@ -49,7 +49,9 @@ namespace App
 
             public void NavigateError(object pDisp, ref object url, ref object frame, ref object statusCode, ref bool cancel)
             {
-                this.owner.OnNavigateError(new NavigateErrorEventArgs2((string)url, (string)frame, (int)statusCode, cancel));
+                NavigateErrorEventArgs2 e = new NavigateErrorEventArgs2((string)url, (string)frame, (int)statusCode, cancel);
+                this.owner.OnNavigateError(e);
+                cancel = e.Cancel;
             }
         }
     }
