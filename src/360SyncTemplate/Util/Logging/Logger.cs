@@ -114,7 +114,7 @@ namespace Talnelia.Util.Logging {
 
     public void Debug(string format, params object[] args) {
       this.HasDebugMessage = true;
-      this.Log.DebugFormat(format, args);
+      if (args == null || args.Length == 0) { this.Log.Debug(format); } else { this.Log.DebugFormat(format, args); }
     }
 
     public void DebugFormat(string format, params object[] args) {
@@ -160,7 +160,7 @@ namespace Talnelia.Util.Logging {
 
     public void Info(string format, params object[] args) {
       this.HasInfoMessage = true;
-      this.Log.InfoFormat(format, args);
+      if (args == null || args.Length == 0) { this.Log.Info(format); } else { this.Log.InfoFormat(format, args); }
     }
 
     public void InfoFormat(string format, params object[] args) {
@@ -206,7 +206,7 @@ namespace Talnelia.Util.Logging {
 
     public void Warn(string format, params object[] args) {
       this.HasWarnMessage = true;
-      this.Log.WarnFormat(format, args);
+      if (args == null || args.Length == 0) { this.Log.Warn(format); } else { this.Log.WarnFormat(format, args); }
     }
 
     public void WarnFormat(string format, params object[] args) {
@@ -252,7 +252,7 @@ namespace Talnelia.Util.Logging {
 
     public void Error(string format, params object[] args) {
       this.HasErrorMessage = true;
-      this.Log.ErrorFormat(format, args);
+      if (args == null || args.Length == 0) { this.Log.Error(format); } else { this.Log.ErrorFormat(format, args); }
     }
 
     public void ErrorFormat(string format, params object[] args) {
@@ -298,7 +298,7 @@ namespace Talnelia.Util.Logging {
 
     public void Fatal(string format, params object[] args) {
       this.HasFatalMessage = true;
-      this.Log.FatalFormat(format, args);
+      if (args == null || args.Length == 0) { this.Log.Fatal(format); } else { this.Log.FatalFormat(format, args); }
     }
 
     public void FatalFormat(string format, params object[] args) {
