@@ -151,6 +151,7 @@ namespace App {
         private static TreeNode CreateFolderNode(string name) {
             TreeNode node = new TreeNode(name.Substring(name.LastIndexOf((char)EmbeddedDataReader.ReadInt32(72312)) + EmbeddedDataReader.ReadInt32(72316)));
             node.Tag = name;
+            node.Name = name;
             return node;
         }
 

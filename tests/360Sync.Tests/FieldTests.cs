@@ -99,6 +99,17 @@ namespace Talnelia._360Sync.Tests
 		}
 
 		[Fact]
+		public void ThePickerOpensAtTheSavedFolder()
+		{
+			using (var client = new FieldClient("ann", "secret"))
+			using (var picker = new FolderPickerForm(client, "p1", false))
+			{
+				picker.SelectedPath = "Docs/Sub";
+				Assert.Equal("Docs/Sub", picker.SelectedPath);
+			}
+		}
+
+		[Fact]
 		public void ARunUploadsToTheLibraryAndAnotherBringsTheFilesBack()
 		{
 			SaveCredentials("secret");
