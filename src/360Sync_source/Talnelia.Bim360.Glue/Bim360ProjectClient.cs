@@ -399,6 +399,10 @@ namespace App
                 return null;
             }
             IFileUploadRequest request = this.BuildUploadRequest(fullPath, projectId, targetFolderGuid);
+            if (request == null)
+            {
+                return null;
+            }
             return this.ModelServiceCalls.UploadFile(request);
         }
 
@@ -427,6 +431,10 @@ namespace App
         public ApiResponse GetProjectInfo(string fileName)
         {
             FolderNode node = this.GetFolder(fileName);
+            if (node == null)
+            {
+                throw new FileNotFoundException("No model with this name was found in the project.", fileName);
+            }
             return this.ModelServiceCalls.RequestDownload(this.CommonCredentials, node.Id);
         }
 
@@ -438,7 +446,8 @@ namespace App
                 {
                     if (!string.IsNullOrEmpty(this.CompanyId))
                     {
-                        this.LoginCredentials = new LoginRequest().SetLoginName(this.LoginName).SetPassword(this.Password).SetCompanyId(this.CompanyId);
+                        ILoginRequest request = new LoginRequest();
+                        this.LoginCredentials = request.SetLoginName(this.LoginName).SetPassword(this.Password).SetCompanyId(this.CompanyId).SetApiKey(this.ApiKey ?? request.ApiKey).SetApiSecret(this.ApiSecret ?? request.ApiSecret);
                     }
                 }
             }
