@@ -126,7 +126,7 @@ namespace App {
 
         internal static string FindKnownElement(string path) {
             string elementName = "";
-            FileStream stream = new FileStream(path, FileMode.Open);
+            FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
             try {
                 using(XmlReader reader = XmlReader.Create(new StreamReader(stream, Encoding.UTF8))) {
