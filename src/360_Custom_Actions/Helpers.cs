@@ -281,6 +281,9 @@ namespace App
             bool requested = SignalSetter.Call(state.requestSignal);
             if (TimedSignalWaiter.Call(state.doneSignal, timeout * EmbeddedDataReader.ReadInt32(36624)))
             {
+                thread.Join();
+                state.requestSignal.Dispose();
+                state.doneSignal.Dispose();
                 return state.result;
             }
             throw InstanceHolder0942.Invoke(InstanceHolder11.Invoke(EmbeddedStringReader.ReadString(59759), IntToStringConverter.Invoke(ref timeout)));
@@ -301,6 +304,7 @@ namespace App
                     bool requested = SignalWaiter.Call(requestSignal);
                     result = InstanceHolder081.Invoke();
                     bool done = SignalSetter.Call(doneSignal);
+                    return;
                 }
             }
 
