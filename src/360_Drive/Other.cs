@@ -27,7 +27,7 @@ namespace App
 			if (parameters != null && SingletonHolder076.Invoke(parameters) > EmbeddedDataReader.ReadInt32(71488))
 			{
 				text = Aurora.Call(text, ShadowToken.Call("", parameters.Select(pair =>
-				WhistleHolder.Call(EmbeddedStringReader.ReadString(100529), SingletonHolder404.Call(ref pair), EmbeddedStringReader.ReadString(60337), ValueHolder006.Call(ref pair))).ToArray<string>()));
+				WhistleHolder.Call(EmbeddedStringReader.ReadString(100529), WebUtility.UrlEncode(SingletonHolder404.Call(ref pair)), EmbeddedStringReader.ReadString(60337), WebUtility.UrlEncode(ValueHolder006.Call(ref pair)))).ToArray<string>()));
 			}
 			HttpWebRequest httpWebRequest = HttpWebRequestCaster.Cast(SingletonHolder071.Call(text));
 			SharedHolder18.Invoke(httpWebRequest, EmbeddedDataReader.ReadInt32(71492) != 0);
