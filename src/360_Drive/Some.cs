@@ -17,7 +17,7 @@ namespace App
 		{
 			if (StaticHolder46.Call(QueueRegistry.Invoke(control), Sentinel054.FromGuid(DataGridViewTypeHandle.GetTypeHandle())))
 			{
-				SingletonHolder068.Invoke(DataGridViewCaster.CastToDataGridView(control), EmbeddedDataReader.ReadInt32(71388) != 0);
+				SingletonHolder068.Invoke(DataGridViewCaster.CastToDataGridView(control), (enabled ? 1 : 0) == EmbeddedDataReader.ReadInt32(71388));
 			}
 			else if (InstanceHolder066.Invoke(ControlsAccessor.Invoke(control)) == 0)
 			{
