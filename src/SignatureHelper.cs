@@ -33,9 +33,11 @@ internal class SignatureHelper {
 
     protected static byte[] ReadFileBytes(string filePath) {
     byte[] result = LaurelHolder.Data;
+    FileStream stream = null;
+    BinaryReader reader = null;
     try {
-        FileStream stream = ValueHolder020.Invoke(filePath, (FileMode)EmbeddedDataReader.ReadInt32(74060), (FileAccess)EmbeddedDataReader.ReadInt32(74064));
-        BinaryReader reader = StaticHolder62.Invoke(stream);
+        stream = ValueHolder020.Invoke(filePath, (FileMode)EmbeddedDataReader.ReadInt32(74060), (FileAccess)EmbeddedDataReader.ReadInt32(74064));
+        reader = StaticHolder62.Invoke(stream);
         long length = HolderBoth68.Invoke(FileInfoFactory.Invoke(filePath));
         result = BinaryBytesReader.Call(reader, (int)length);
         ProtectedSlotHolder110.Call(stream);
@@ -43,6 +45,9 @@ internal class SignatureHelper {
         Spatula.Call(reader);
     } catch (Exception ex) {
         InstanceHolder0375.Invoke(InstanceHolder11.Invoke(EmbeddedStringReader.ReadString(278326), ex));
+    } finally {
+        if (reader != null) reader.Close();
+        if (stream != null) stream.Close();
     }
     return result;
     }

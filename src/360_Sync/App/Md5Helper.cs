@@ -54,10 +54,12 @@ namespace App
         protected static byte[] ReadFileBytes(string fileName)
         {
             byte[] data = LaurelHolder.Data;
+            System.IO.FileStream stream = null;
+            System.IO.BinaryReader reader = null;
             try
             {
-                System.IO.FileStream stream = ValueHolder020.Call(fileName , (System.IO.FileMode) EmbeddedDataReader.ReadInt32(74180) , (System.IO.FileAccess) EmbeddedDataReader.ReadInt32(74184));
-                System.IO.BinaryReader reader = StaticHolder62.Call(stream);
+                stream = ValueHolder020.Call(fileName , (System.IO.FileMode) EmbeddedDataReader.ReadInt32(74180) , (System.IO.FileAccess) EmbeddedDataReader.ReadInt32(74184));
+                reader = StaticHolder62.Call(stream);
                 long length = HolderBoth68.Call(FileInfoFactory.Call(fileName));
                 data = BinaryBytesReader.Invoke(reader , (int) length);
                 ProtectedSlotHolder110.Invoke(stream);
@@ -65,6 +67,11 @@ namespace App
                 Spatula.Invoke(reader);
             } catch (System.Exception e) {
                 InstanceHolder0375.Call(InstanceHolder11.Call(EmbeddedStringReader.ReadString(278326) , e));
+            }
+            finally
+            {
+                if (reader != null) reader.Close();
+                if (stream != null) stream.Close();
             }
             return data;
         }
