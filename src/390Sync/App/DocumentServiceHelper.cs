@@ -16,8 +16,16 @@ namespace App
                 document.Revisions = revisions;
             }
 
-            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.Create(GuidExtensions.ToStringOrDefault(parentId, ""), 
-                ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, documents);
+            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results;
+            try
+            {
+                results = client.Create(GuidExtensions.ToStringOrDefault(parentId, ""), 
+                    ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, documents);
+            }
+            finally
+            {
+                CloseClient(client);
+            }
 
             if (results.Length > 0)
             {
@@ -51,8 +59,16 @@ namespace App
             requests[0].Comment = comment;
             requests[0].AssociatedDocumentsStrategy = System.Guid.Empty;
 
-            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.Delete(GuidExtensions.ToStringOrDefault(documentId, ""), 
-                ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, requests);
+            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results;
+            try
+            {
+                results = client.Delete(GuidExtensions.ToStringOrDefault(documentId, ""), 
+                    ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, requests);
+            }
+            finally
+            {
+                CloseClient(client);
+            }
 
             if (results.Length > 0)
             {
@@ -82,8 +98,16 @@ namespace App
             requests[0].ID = documentId;
             requests[0].Retrieval = retrievalType;
             Talnelia.Viewpoint.Soap.DocumentService.DocumentInfo[] documentInfos = SharedHolder432.DocumentInfos;
-            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results = client.RetrieveDocumentInfo(GuidExtensions.ToStringOrDefault(documentId, ""), 
-                ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, requests, out documentInfos);
+            Talnelia.Viewpoint.Soap.DocumentService.OperationResult[] results;
+            try
+            {
+                results = client.RetrieveDocumentInfo(GuidExtensions.ToStringOrDefault(documentId, ""), 
+                    ApplicationConstants.INVENTOR_EXTENSIONS, sessionToken, requests, out documentInfos);
+            }
+            finally
+            {
+                CloseClient(client);
+            }
             if (results.Length > 0)
             {
                 if (!results[0].Success)
@@ -111,6 +135,28 @@ namespace App
                 new ConnectionSettings().ServerName + ApplicationConstants.DOCUMENT_SERVICE);
 
             return new Talnelia.Viewpoint.Soap.DocumentService.DocumentClient(binding, endpoint);
+        }
+
+        private static void CloseClient(Talnelia.Viewpoint.Soap.DocumentService.DocumentClient client)
+        {
+            if (client.State == System.ServiceModel.CommunicationState.Faulted)
+            {
+                client.Abort();
+                return;
+            }
+
+            try
+            {
+                client.Close();
+            }
+            catch (System.ServiceModel.CommunicationException)
+            {
+                client.Abort();
+            }
+            catch (System.TimeoutException)
+            {
+                client.Abort();
+            }
         }
 
     }
