@@ -629,8 +629,8 @@ namespace App
 						FolderArray[] array2 = InstanceHolder1018.Invoke(TaskSlot108.Invoke(manager), array, EmbeddedDataReader.ReadInt32(70508) != 0);
 						for (int i = EmbeddedDataReader.ReadInt32(70512); i < Int64ArrayLength.GetLength(array); i += EmbeddedDataReader.ReadInt32(70520))
 						{
-							Folder[] array3 = InstanceHolder1113.Invoke(array2[i]);
-							bool flag5 = array2 != null;
+							Folder[] array3 = (array2 != null && array2[i] != null) ? InstanceHolder1113.Invoke(array2[i]) : null;
+							bool flag5 = array3 != null;
 							if (flag5)
 							{
 								InstanceHolder193.Invoke(folders, GetFolderTree(manager, array[i], depth - EmbeddedDataReader.ReadInt32(70516), array3));
