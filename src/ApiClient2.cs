@@ -231,7 +231,7 @@ namespace App
 		{
 			if (this.Token.IsExpired())
 			{
-				this.Token = this.RefreshAuthToken(null);
+				this.Token = this.ClientSecret == null ? this.RequestVapidToken(null, this.Token.refresh_token) : this.RefreshAuthToken(null);
 			}
 			if (isValidResponse == null)
 			{
@@ -533,7 +533,8 @@ namespace App
 
 		private FolderItem CreateFolder(string path, FolderSummary summary, Func<long, FolderItem> loadParent, Dictionary<string, string> queryParameters = null)
 		{
-			FolderItem existing = loadParent(summary.parent_id).folders.FirstOrDefault(folder => folder.name == summary.name);
+			FolderItem parent = loadParent(summary.parent_id);
+			FolderItem existing = parent != null ? parent.folders.FirstOrDefault(folder => folder.name == summary.name) : null;
 			if (existing != null)
 			{
 				return existing;
