@@ -88,7 +88,7 @@ namespace App
 					bool isMoreToRead = true;
 					using (Stream contentStream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
 					{
-						using (Stream fileStream = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None, 4096, true))
+						using (Stream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None, 4096, true))
 						{
 							do
 							{
