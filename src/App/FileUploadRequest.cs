@@ -53,7 +53,10 @@ namespace App
                 StaticHolder089.Invoke(this, Holder1132.Get(request));
                 SingletonHolder121.Invoke(this, FolderGuidReader.Get(request));
                 FormatBinder.Invoke(this, ConstantHolder09.Get(request));
-                Holder312.Invoke(this, new System.IO.FileInfo(SingletonHolder772.Invoke(this)));
+                if (SingletonHolder772.Invoke(this) != null)
+                {
+                    Holder312.Invoke(this, new System.IO.FileInfo(SingletonHolder772.Invoke(this)));
+                }
                 DefaultSubstitute.Invoke(this, Holder1110.Get(request));
                 Holder212.Invoke(this, InstanceHolder1005.Get(request));
             }
@@ -74,7 +77,7 @@ namespace App
                 Holder312.Invoke(this, file);
                 FormatBinder.Invoke(this, ConstantHolder09.Get(request));
                 DefaultSubstitute.Invoke(this, Holder1110.Get(request));
-                DefaultSubstitute.Invoke(this, InstanceHolder1005.Get(request));
+                Holder212.Invoke(this, InstanceHolder1005.Get(request));
             }
             catch (System.Exception)
             {
