@@ -37,13 +37,15 @@ namespace App
                         WriteRequestBody(httpRequest, item.PostBody);
                     }
 
-                    HttpWebResponse response = (HttpWebResponse)httpRequest.GetResponse();
-                    string headers = ReadResponseHeaders(response);
-                    string responseString = ReadResponseBody(response);
-                    message = headers + responseString;
-                    responseDataObject.ResponseText = responseString;
-                    responseDataObject.StatusCode = response.StatusCode;
-                    response.Close();
+                    using (HttpWebResponse response = (HttpWebResponse)httpRequest.GetResponse())
+                    {
+                        string headers = ReadResponseHeaders(response);
+                        string responseString = ReadResponseBody(response);
+                        message = headers + responseString;
+                        responseDataObject.ResponseText = responseString;
+                        responseDataObject.StatusCode = response.StatusCode;
+                        response.Close();
+                    }
                 }
                 catch (WebException exc)
                 {
@@ -112,11 +114,13 @@ namespace App
 
             httpRequest.ContentLength = bytes.Length; //バイト数設定
 
-            Stream requestStream = httpRequest.GetRequestStream();
-            requestStream.Write(bytes, 0, bytes.Length);
+            using (Stream requestStream = httpRequest.GetRequestStream())
+            {
+                requestStream.Write(bytes, 0, bytes.Length);
 
-            // ストリームを閉じる。
-            requestStream.Close();
+                // ストリームを閉じる。
+                requestStream.Close();
+            }
 
             using (HttpWebResponse response = (HttpWebResponse)httpRequest.GetResponse())
             {
