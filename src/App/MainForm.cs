@@ -48,6 +48,7 @@ namespace App {
         private void LoadIntegrations() {
             if (!ValidateFile(Talnelia._360Sync.Platform.Program.ProfilePath)) throw new DirectoryNotFoundException(string.Concat("History directory does not exist: ", Talnelia._360Sync.Platform.Program.ProfilePath));
             MainForm.sourceTable.Clear();
+            MainForm.sourceTable.Columns.Clear();
             var c = MainForm.sourceTable.Columns.Add(Messages.LookupKey03, typeof(string));
             var c2 = MainForm.sourceTable.Columns.Add(Messages.LookupKey01, typeof(string));
             var c3 = MainForm.sourceTable.Columns.Add(Messages.LookupKey04, typeof(byte[]));
