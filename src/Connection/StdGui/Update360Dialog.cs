@@ -67,7 +67,12 @@ namespace App
                 foreach (string segment in segments.Skip(EmbeddedDataReader.ReadInt32(80880)))
                 {
                     current.Expand();
-                    TreeNode child = current.Nodes.Cast<TreeNode>().First(n => n.Text.Equals(segment));
+                    TreeNode child = current.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text.Equals(segment));
+                    if (child == null)
+                    {
+                        break;
+                    }
+
                     child.Expand();
                     current = child;
                 }
