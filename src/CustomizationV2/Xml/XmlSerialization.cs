@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -96,7 +97,7 @@ namespace App
 			{
 				var p = ps[i];
 
-				if (p.IsDefined(typeof(XmlIgnoreAttribute), false))
+				if (p.IsDefined(typeof(XmlIgnoreAttribute), false) || p.GetIndexParameters().Length > 0)
 				{
 					continue;
 				}
@@ -125,7 +126,7 @@ namespace App
 		{
 			object value = null;
 			string nodeName = pi.Name;
-			if (checkPropertyAttribute(pi, typeof(XmlAttributeAttribute), EmbeddedStringReader.ReadString(123119), false, ref value))
+			if (checkPropertyAttribute(pi, typeof(XmlAttributeAttribute), EmbeddedStringReader.ReadString(123119), false, ref value) && !string.IsNullOrEmpty(value as string))
 			{
 				nodeName = value.ToString();
 			}
@@ -369,33 +370,6 @@ namespace App
 				}
 			}
 
-			if (reader.HasAttributes)
-			{
-				for (int i = 0; i < reader.AttributeCount; i++)
-				{
-					reader.MoveToAttribute(i);
-					if (attributeDict.TryGetValue(reader.Name, out pi) && isOutOfTheBoxType(pi.PropertyType))
-					{
-						object v;
-						if (pi.PropertyType.IsEnum)
-						{
-							v = Enum.Parse(pi.PropertyType, reader.Value);
-						}
-						else
-						{
-							v = Convert.ChangeType(reader.Value, pi.PropertyType);
-						}
-
-						if (filter != null)
-						{
-							filter(pi, obj, ref v);
-						}
-
-						pi.SetValue(obj, v, null);
-					}
-				}
-			}
-
 			while (reader.MoveToContent() == XmlNodeType.Element)
 			{
 				if (!childDict.TryGetValue(reader.Name, out pi))
@@ -506,7 +480,17 @@ namespace App
 						{
 							try
 							{
-								pi.SetValue(obj, values, null);
+								object assignedValue = values;
+								if (subType.IsArray)
+								{
+									Array array = Array.CreateInstance(subType.GetElementType(), items.Count);
+									for (int k = 0; k < items.Count; k++)
+									{
+										array.SetValue(items[k], k);
+									}
+									assignedValue = array;
+								}
+								pi.SetValue(obj, assignedValue, null);
 								assigned = true;
 							}
 							catch
@@ -594,6 +578,63 @@ namespace App
 			}
 		}
 
+		private static void readAttributes(XmlReader reader, object obj, PropertyFilter filter)
+		{
+			PropertyInfo pi;
+			Dictionary<string, PropertyInfo> attributeDict = new Dictionary<string, PropertyInfo>();
+			foreach (PropertyInfo p in obj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (!p.IsDefined(typeof(XmlIgnoreAttribute), false) && p.IsDefined(typeof(XmlAttributeAttribute), false))
+				{
+					attributeDict.Add(GetElementName(p), p);
+				}
+			}
+
+			if (reader.HasAttributes)
+			{
+				for (int i = 0; i < reader.AttributeCount; i++)
+				{
+					reader.MoveToAttribute(i);
+					if (attributeDict.TryGetValue(reader.Name, out pi) && isOutOfTheBoxType(pi.PropertyType))
+					{
+						object v;
+						if (pi.PropertyType.IsEnum)
+						{
+							v = Enum.Parse(pi.PropertyType, reader.Value);
+						}
+						else if (pi.PropertyType == typeof(Guid))
+						{
+							v = XmlConvert.ToGuid(reader.Value);
+						}
+						else if (pi.PropertyType == typeof(TimeSpan))
+						{
+							v = XmlConvert.ToTimeSpan(reader.Value);
+						}
+						else if (pi.PropertyType == typeof(double))
+						{
+							v = XmlConvert.ToDouble(reader.Value);
+						}
+						else if (pi.PropertyType == typeof(float))
+						{
+							v = XmlConvert.ToSingle(reader.Value);
+						}
+						else
+						{
+							v = Convert.ChangeType(reader.Value, pi.PropertyType, CultureInfo.InvariantCulture);
+						}
+
+						if (filter != null)
+						{
+							filter(pi, obj, ref v);
+						}
+
+						pi.SetValue(obj, v, null);
+					}
+				}
+				reader.MoveToElement();
+			}
+		}
+
 		public static void ReadObjectContent(XmlReader reader, object obj, PropertyFilter filter = null)
 		{
 			if (obj == null)
@@ -618,6 +659,8 @@ namespace App
 			{
 				throw new Exception(EmbeddedStringReader.ReadString(123780));
 			}
+
+			readAttributes(reader, obj, filter);
 
 			if (!reader.IsEmptyElement)
 			{
