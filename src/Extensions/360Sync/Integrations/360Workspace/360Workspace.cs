@@ -154,7 +154,7 @@ namespace App
             ModelName = newModelName;
 
             LogResolvedPath(EmbeddedStringReader.ReadString(632), folderId, ref state);
-            if (!IsEmpty(ModelName))
+            if (!IsEmpty(modelName))
             {
                 LogResolvedPath(EmbeddedStringReader.ReadString(15344), modelName, ref state);
             }
@@ -549,7 +549,7 @@ namespace App
 
             internal IEnumerable<FolderNode> GetChildren(FolderNode node)
             {
-                return node.Children;
+                return node.Children ?? new List<FolderNode>();
             }
 
             internal bool IsNotDeleted(FolderNode node)
