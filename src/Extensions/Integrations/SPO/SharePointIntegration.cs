@@ -60,6 +60,7 @@ namespace App
             {
                 SP.InitializeContext(siteUrl);
                 Site = SP.Web;
+                folderCache.Clear();
                 Log.Info(EmbeddedStringReader.ReadString(22204), EmbeddedStringReader.ReadString(5527), ExtensionName, Site.Url);
             }
             catch (Exception e)
