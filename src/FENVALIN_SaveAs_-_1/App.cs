@@ -160,7 +160,7 @@ namespace App
 
 		public static bool MatchesPattern(this string value, string pattern, bool caseSensitive = false)
 		{
-			string text = string.Format("({0})", pattern.Trim().Replace("*", ".*").Replace("?", "."));
+			string text = string.Format("^({0})$", Regex.Escape(pattern.Trim()).Replace("\\*", ".*").Replace("\\?", "."));
 			string input = value;
 			string regexPattern = text;
 			RegexOptions options;
@@ -321,7 +321,7 @@ namespace App
 				}
 				this.Text = text;
 				this.Key = RepeatToLength(key, 32);
-				this.Vector = RepeatToLength(StringExtensions.OrDefault(vector, StringExtensions.EncryptText(StringExtensions.ToBase64(this.Text.Substring(0)), "", "")), 16);
+				this.Vector = RepeatToLength(StringExtensions.OrDefault(vector, StringExtensions.EncryptText(StringExtensions.ToBase64(this.Key), "", "")), 16);
 			}
 
 			public string Encrypt()
@@ -334,7 +334,7 @@ namespace App
 				{
 					aSCIIEncoding = new ASCIIEncoding();
 					CryptoStream cryptoStream = new CryptoStream(memoryStream, new RijndaelManaged().CreateEncryptor(aSCIIEncoding.GetBytes(this.Key), aSCIIEncoding.GetBytes(this.Vector)), CryptoStreamMode.Write);
-					bytes = Encoding.ASCII.GetBytes(this.Text);
+					bytes = Encoding.UTF8.GetBytes(this.Text);
 					cryptoStream.Write(bytes, 0, bytes.Length);
 					cryptoStream.FlushFinalBlock();
 					memoryStream.Position = 0;
@@ -383,7 +383,7 @@ namespace App
 					memoryStream.Position = 0;
 					byte[] array2 = new byte[checked((int)memoryStream.Length)];
 					memoryStream.Read(array2, 0, array2.Length);
-					return Encoding.ASCII.GetString(array2);
+					return Encoding.UTF8.GetString(array2);
 				}
 				finally
 				{
