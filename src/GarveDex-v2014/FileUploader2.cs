@@ -40,6 +40,7 @@ namespace App
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
