@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System;
 using IWshRuntimeLibrary;
+using File = System.IO.File;
 using Microsoft.CSharp.RuntimeBinder;
 using Talnelia.Util.Logging;
 using Talnelia._360Sync.Platform;
