@@ -34,7 +34,7 @@ namespace App
 
             if (data != null && data.Any())
             {
-                address = string.Concat(address, string.Join("", data.Select(p => string.Concat(EmbeddedStringReader.ReadString(100529), p.Key, EmbeddedStringReader.ReadString(60337), p.Value))));
+                address = string.Concat(address, string.Join("", data.Select(p => string.Concat(EmbeddedStringReader.ReadString(100529), p.Key, EmbeddedStringReader.ReadString(60337), Uri.EscapeDataString(p.Value ?? "")))));
             }
 
             var request = (HttpWebRequest)WebRequest.Create(address);
