@@ -75,6 +75,9 @@ namespace App
 			{
 				FolderSelectionControl.resultbim360Folders.Rows.Add(new object[] { project.Id, project.Name });
 			}
+			this.resultArray = FolderSelectionControl.resultBim360Projects;
+			this.resultDT = FolderSelectionControl.resultbim360Folders;
+			this.projectComboBox.DataSource = new DataView(this.resultDT, "", "ProjectName", DataViewRowState.CurrentRows);
 		}
 
 		public IIntegrationExtension EndPoint

@@ -110,6 +110,22 @@ namespace Talnelia._360Sync.Tests
 		}
 
 		[Fact]
+		public void TheRefreshLinkListsAProjectAddedMeanwhile()
+		{
+			using (var client = new FieldClient("ann", "secret"))
+			using (var control = new FolderSelectionControl(client))
+			{
+				string pier = Path.Combine(root, "store", "field", "projects", "p3");
+				Directory.CreateDirectory(Path.Combine(pier, "library"));
+				File.WriteAllText(Path.Combine(pier, "name"), "Pier");
+				Control refresh = control.Controls.Find("refreshLabel", true)[0];
+				typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(refresh, new object[] { EventArgs.Empty });
+				var projects = ((System.Data.DataView)control.projectComboBox.DataSource).Cast<System.Data.DataRowView>();
+				Assert.Contains(projects, row => (string)row["ProjectId"] == "p3" && (string)row["ProjectName"] == "Pier");
+			}
+		}
+
+		[Fact]
 		public void ARunUploadsToTheLibraryAndAnotherBringsTheFilesBack()
 		{
 			SaveCredentials("secret");
