@@ -93,7 +93,7 @@ namespace App
 
                             if (propDefInfo.ListValArray != null)
                             {
-                                l_Box.Items.AddRange(propDefInfo.ListValArray);
+                                l_Box.Items.AddRange(propDefInfo.ListValArray.Where(v => !l_Box.Items.Contains(v)).ToArray());
                                 l_Box.DroppedDown = false;
                                 PropConstr l_LOV = null;
                                 if (propDefInfo.PropConstrArray != null)
@@ -111,8 +111,11 @@ namespace App
                             }
                             else if (propDefInfo.PropDef.Typ == DataType.Bool)
                             {
-                                l_Box.Items.Add(bool.TrueString);
-                                l_Box.Items.Add(bool.FalseString);
+                                if (!l_Box.Items.Contains(bool.TrueString))
+                                {
+                                    l_Box.Items.Add(bool.TrueString);
+                                    l_Box.Items.Add(bool.FalseString);
+                                }
                                 l_Box.DropDownStyle = ComboBoxStyle.DropDownList;
                             }
                         }
@@ -204,6 +207,10 @@ namespace App
                 KeyValuePair<Control, PropDef>[] l_Entries = this.m_control2PropDef.Where(p => p.Value.Id == propDef.Id).ToArray();
                 foreach (var l_Entry in l_Entries)
                 {
+                    if (l_Entry.Value.Typ == DataType.Numeric)
+                    {
+                        l_Entry.Key.Validating -= new System.ComponentModel.CancelEventHandler(this.m_Box_Validating);
+                    }
                     this.m_control2PropDef.Remove(l_Entry.Key);
                 }
 
