@@ -16,7 +16,7 @@ namespace App
             string text = comboBox.Text;
             if (!states.ContainsValue(text))
             {
-                states.Add(3, text);
+                states.Add(System.Math.Min(states.Keys.Min(), 0) - 1, text);
             }
             comboBox.DataSource = new BindingSource(states, null);
             comboBox.Name = "LifeCycleState";
