@@ -150,11 +150,12 @@ namespace App
 				requestState.ResponseStream = responseStream;
 				CompletionSignal.Set();
 			});
+			CompletionSignal.Set();
 		}
 
 		protected static void WriteRequestBody(HttpWebRequest request, string content)
 		{
-			ExecuteSafelyVoid(delegate
+			new Action(delegate
 			{
 				if (content.Length > EmbeddedDataReader.ReadInt32(80748))
 				{
@@ -174,7 +175,7 @@ namespace App
 						}
 					}
 				}
-			});
+			}).Invoke();
 		}
 
 		protected static string ReadResponseHeaders(HttpWebResponse response)
