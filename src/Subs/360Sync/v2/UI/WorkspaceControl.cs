@@ -101,7 +101,8 @@ namespace App
             ValueMemberSetter.Invoke(workspaceComboBox, EmbeddedStringReader.ReadString(288));            
 
             BindingSource workspaces = SingletonHolder483.Call(EngineHolder.Call(this), CurrentName.Name);
-            workspaces.Position = workspaces.IndexOf(new KeyValuePair<string, string>(workspace, workspace));
+            string workspaceName = workspace != null && this._workspaceCache.TryGetValue(workspace, out var cachedName) ? cachedName : workspace;
+            workspaces.Position = workspaces.IndexOf(new KeyValuePair<string, string>(workspace, workspaceName));
             StaticHolder49.Invoke(workspaceComboBox, workspaces);
         }
 
