@@ -72,7 +72,7 @@ namespace App
                 return;
             }
 
-            throw new InvalidEnumArgumentException(paramName ?? nameof(value), Convert.ToInt32(value), typeof(T));
+            throw new InvalidEnumArgumentException(paramName ?? nameof(value), unchecked((int)Convert.ToInt64(value)), typeof(T));
         }
 
         /// <summary>
@@ -92,14 +92,19 @@ namespace App
                 throw new ArgumentException("Value has no flag set.");
             }
 
-            double index = Math.Log(current, 2);
-            double whole = Math.Floor(index);
-            if (!whole.Equals(index))
+            ulong bits = unchecked((ulong)current) & (ulong.MaxValue >> (64 - 8 * System.Runtime.InteropServices.Marshal.SizeOf(Enum.GetUnderlyingType(typeof(T)))));
+            if ((bits & (bits - 1UL)) != 0UL)
             {
                 throw new InvalidOperationException("Value must contain a single flag.");
             }
 
-            return Convert.ToByte(index);
+            byte index = 0;
+            while ((bits >>= 1) != 0UL)
+            {
+                index++;
+            }
+
+            return index;
         }
 
         /// <summary>
@@ -189,7 +194,7 @@ namespace App
 
             foreach (T flag in Enum.GetValues(typeof(T)))
             {
-                if (HasFlag(value, flag))
+                if (HasFlag(value, flag) && (Convert.ToInt64(flag) != 0L || Convert.ToInt64(value) == 0L))
                 {
                     yield return flag;
                 }
