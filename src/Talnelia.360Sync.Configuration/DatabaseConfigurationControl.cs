@@ -66,6 +66,8 @@ namespace App
             try
             {
                 bool result = SharePointClient.TryConnect(textBoxSiteUrl.Text, textBoxUserName.Text, textBoxPassword.Text, false);
+                if (!result)
+                    MessageDialogs.ShowError(EmbeddedStringReader.ReadString(41985), EmbeddedStringReader.ReadString(14260));
             }
             catch
             {
