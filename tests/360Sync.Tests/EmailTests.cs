@@ -56,5 +56,24 @@ namespace Talnelia._360Sync.Tests
 			Assert.Contains("RCPT TO:<bob@example.com>", received);
 			Assert.Contains("Subject: 360Sync test", received);
 		}
+
+		[Fact]
+		public void AMailToTwoRecipientsSeparatedByACommaReachesBoth()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			string received = null;
+			var server = new Thread(() => received = ReceiveOneMail(listener)) { IsBackground = true };
+			server.Start();
+
+			var settings = new EmailSettings("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, false, "sync@example.com", "", "");
+			bool sent = EmailSender.SendEmail(settings, "bob@example.com, carol@example.com", "360Sync test", "body text");
+
+			Assert.True(sent);
+			server.Join(10000);
+			listener.Stop();
+			Assert.Contains("RCPT TO:<bob@example.com>", received);
+			Assert.Contains("RCPT TO:<carol@example.com>", received);
+		}
 	}
 }

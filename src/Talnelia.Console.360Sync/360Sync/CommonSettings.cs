@@ -385,9 +385,9 @@ namespace Talnelia._360Sync.Platform
 				logError = log.Error;
 			}
 
-			toEmail = (toEmail ?? "").Trim().Replace(',', ';');
-			cc = (cc ?? "").Trim().Replace(',', ';');
-			bcc = (bcc ?? "").Trim().Replace(',', ';');
+			toEmail = (toEmail ?? "").Trim().Replace(';', ',');
+			cc = (cc ?? "").Trim().Replace(';', ',');
+			bcc = (bcc ?? "").Trim().Replace(';', ',');
 
 			subject = subject ?? "";
 			body = body ?? "";
@@ -411,6 +411,10 @@ namespace Talnelia._360Sync.Platform
 					if (System.IO.File.Exists(file))
 					{
 						mailMsg.Attachments.Add(new Attachment(file));
+					}
+					else if (throwErrorWhenAttachmentNotFound)
+					{
+						throw new System.IO.FileNotFoundException($"Attachment file '{file}' was not found.", file);
 					}
 				}
 				catch (Exception ex)
@@ -444,8 +448,11 @@ namespace Talnelia._360Sync.Platform
 
 			try
 			{
-				CreateClient()
-				.Send(CreateEmail(toEmail, subject, body, cc, bcc, attachments, log, throwErrorWhenAttachmentNotFound));
+				using (SmtpClient client = CreateClient())
+				using (MailMessage message = CreateEmail(toEmail, subject, body, cc, bcc, attachments, log, throwErrorWhenAttachmentNotFound))
+				{
+					client.Send(message);
+				}
 
 				logInfo("Email Sent Successfully");
 			}
