@@ -64,7 +64,9 @@ namespace App
 
             public void NavigateError(object pDisp, ref object url, ref object frame, ref object statusCode, ref bool cancel)
             {
-                this.host.OnNavigateError(new NavigateErrorEventArgs((string)url, (string)frame, (int)statusCode, cancel));
+                NavigateErrorEventArgs e = new NavigateErrorEventArgs((string)url, (string)frame, (int)statusCode, cancel);
+                this.host.OnNavigateError(e);
+                cancel = e.Cancel;
             }
         }
     }
