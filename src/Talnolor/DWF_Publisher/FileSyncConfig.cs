@@ -79,6 +79,10 @@ namespace App
 		}
 		private void OnCellClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.ColumnIndex < 0)
+			{
+				return;
+			}
 			MessageBox.Show(this.mappingGrid.Columns[e.ColumnIndex].Name, "Column Value");
 		}
 		private void ReloadMappings(object sender, EventArgs e)
