@@ -55,10 +55,10 @@ namespace Talnelia._360Sync.Platform.Configuration {
         // Padding yields a border around the image while keeping the image
         // itself unbothered by the border.
         logo.Padding = new Padding(
-          left: 10,
-          top: margin,
-          right: 10,
-          bottom: margin
+          left: margin,
+          top: 10,
+          right: margin,
+          bottom: 10
         );
         bannerPanel.Controls.Add( logo );
       }
