@@ -33,7 +33,7 @@ namespace App
       {
         throw new ArgumentNullException( "pattern" );
       }
-      if (0 == pattern.Trim().Length)
+      if (0 == pattern.Length)
       {
         throw new ArgumentException( message: "Repeated sequence must have none-zero length" );
       }
