@@ -81,6 +81,21 @@ namespace Talnelia._360Sync.Tests
 		}
 
 		[Fact]
+		public void ThePasswordOfTheTestPageMayHoldAnAmpersandOrAPlus()
+		{
+			File.WriteAllText(Path.Combine(root, "store", "field", "users", "bea"), "s&cret+1");
+			MessageDialogs.NoticeOverride = MessageDialogs.ErrorOverride = (text, caption) => { };
+			try
+			{
+				Assert.True(FieldClient.TryLogin("bea", "s&cret+1"));
+			}
+			finally
+			{
+				MessageDialogs.NoticeOverride = MessageDialogs.ErrorOverride = null;
+			}
+		}
+
+		[Fact]
 		public void ThePickerListsTheProjectsAndTheLibraryFolders()
 		{
 			using (var client = new FieldClient("ann", "secret"))

@@ -276,7 +276,7 @@ namespace App
                 requestState.ResponseText = requestState.HttpResponse.ContentType.ToLowerInvariant();
                 if (requestState.ResponseText.Equals(EmbeddedStringReader.ReadString(136140)))
                 {
-                    requestState.ResponseText = Encoding.ASCII.GetString(requestState.ResponseBody.ToArray());
+                    requestState.ResponseText = Encoding.UTF8.GetString(requestState.ResponseBody.ToArray());
                 }
 
                 requestState.ResponseBody.Seek(0, SeekOrigin.Begin);
@@ -289,6 +289,7 @@ namespace App
                 {
                     LogExceptionTicket(e, ticketId);
                 }
+                CloseResult(requestState);
                 throw;
             }
 
@@ -297,7 +298,7 @@ namespace App
         
         private static string BuildQueryString(Dictionary<string, string> headers)
         {
-            var parameters = headers.Select(kp => $"{kp.Key}={Uri.EscapeUriString(kp.Value)}").ToArray();
+            var parameters = headers.Select(kp => $"{kp.Key}={Uri.EscapeDataString(kp.Value)}").ToArray();
             return string.Join("&", parameters);
         }
 
@@ -540,7 +541,7 @@ namespace App
 
                 byte[] responseBytes = client.UploadFile(uploadUrl, fileInfo.FullName);
 
-                var response = Encoding.ASCII.GetString(responseBytes);
+                var response = Encoding.UTF8.GetString(responseBytes);
 
                 LogUploadResponse(response, ticketId);
                 return jsonSerializer.Deserialize<UploadResponse>(response);
@@ -614,9 +615,10 @@ namespace App
                 // Call binary handler
                 RequestResult state = BuildRequest(uri, "POST", BuildParameters(true, true, null), null, true);
                 
-                FileStream fileStream = new FileStream(filePath, FileMode.Create);
+                FileStream fileStream = null;
                 try
                 {
+                    fileStream = new FileStream(filePath, FileMode.Create);
                     state.ResponseBody.CopyTo(fileStream);
                 }
                 finally
@@ -625,8 +627,8 @@ namespace App
                     {
                         fileStream.Close();
                     }
+                    CloseResult(state);
                 }
-                CloseResult(state);
 
                 return true;
             }
