@@ -286,7 +286,7 @@ namespace App
             else
                 Properties = new PropInst[EmbeddedDataReader.ReadInt32(70764)];
 
-            cachedProperties = Properties.ToArray();
+            cachedProperties = Properties.Select(p => p == null ? null : new PropInst { EntityId = p.EntityId, PropDefId = p.PropDefId, Val = p.Val, ValTyp = p.ValTyp }).ToArray();
         }
 
         /// <summary>
@@ -320,6 +320,7 @@ namespace App
 
             if (pi == null)
             {
+                if (def == null) return EmbeddedDataReader.ReadInt32(70772) != 0;
                 pi = new PropInst();
                 pi.EntityId = this.CustomObject.Id;
                 pi.PropDefId = def.PropDef.Id;
@@ -457,7 +458,7 @@ namespace App
         public void UpdateNameControl(Form form)
         {
             if (this.NameControl != null)
-                this.NameControl.Text = CustomObject.Name;
+                this.NameControl.Text = CustomObject.Name ?? this.pendingValue ?? "";
 
             string InventorFileName = form.Text;
 
