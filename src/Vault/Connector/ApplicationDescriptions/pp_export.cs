@@ -41,7 +41,7 @@ namespace App
             }
             internal string FormatMessage(string value)
             {
-                var a = "Запись ";
+                var a = "Запись {0}{1} {2} {3}";
                 return string.Format(a, SingletonHolder1176.cc7ed0fe86838f6fc719f5745b1aee501(), value, ErrorReporter.MapKey(value), ErrorReporter.Resolve(value));
             }
             internal void HandleError(Exception exception)
