@@ -148,7 +148,7 @@ namespace App
                     trimmed = trimmed.TrimEnd(trailing);
                     cell.Value = trimmed;
                 }
-                EditingControl.TextChanged += IgnoreEditorEvent;
+                EditingControl.TextChanged -= IgnoreEditorEvent;
                 EditingControl = EditingControlHolder.EditingControl;
             }
             catch
