@@ -27,9 +27,12 @@ namespace App
 		public static void RunSuspended(this Control control, Action updateUiCode)
 		{
 			control.Cursor = Cursors.WaitCursor;
-			Application.DoEvents();
-			updateUiCode?.Invoke();
-			control.Cursor = Cursors.Default;
+			try {
+				Application.DoEvents();
+				updateUiCode?.Invoke();
+			} finally {
+				control.Cursor = Cursors.Default;
+			}
 		}
 
 		public static string PromptForInput(string message, string label = "Enter a value", string defaultValue = "") =>
