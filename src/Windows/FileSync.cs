@@ -32,11 +32,14 @@ namespace Talnelia._360Sync.WindowsSync
             {
                 FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1365), ConstantHolder31.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host))));
                 FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1416), StaticHolder90.Invoke(SingletonHolder953.Invoke(Host)));
-                FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1475), ValueHolder069.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
-                FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1510), InstanceHolder672.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
-                FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1553), Sentinel103.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
-                FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1594) + ": {0}", DefaultHolder058.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
-                FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1621), InstanceHolder1272.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
+                if (InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).Any())
+                {
+                    FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1475), ValueHolder069.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
+                    FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1510), InstanceHolder672.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
+                    FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1553), Sentinel103.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
+                    FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1594) + ": {0}", DefaultHolder058.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
+                    FormatLogger.Invoke(logger, EmbeddedStringReader.ReadString(1621), InstanceHolder1272.Invoke(SingletonHolder252.Invoke(InstanceHolder1093.Invoke(SingletonHolder953.Invoke(Host)).First())));
+                }
                 SingletonHolder0043.Invoke(logger, Queue.ToString(), Array.Empty<object>());
                 SingletonHolder0043.Invoke(logger, "", Array.Empty<object>());
             }
