@@ -163,10 +163,10 @@ namespace Talnelia._360Sync.Tests
 				var picker = (ItemPickerControl)((IntegrationBase)FileSync.FindIntegration("BIM 360 Team/Docs")).ConnectWithPriority(sync.Host.Connections);
 				using (var settings = new PublishSettingsForm("BIM 360 Team/Docs", picker, null, "", ProjectSettingsHolder.Settings) { Owner = editor })
 				{
-					settings.Show();
 					picker.AdditionalData = Hub;   // what the picker's hub, project and browsed model set
 					picker.ProjectId = Project;
 					picker.FolderId = Root;
+					settings.Show();
 					picker.ItemId = "urn:adsk.wipprod:dm.lineage:b.acme:b.tower:model.rvt";
 					settings.pathTextBox.Text = "Tower model";
 					((Button)settings.Controls.Find("btnOK", true)[0]).PerformClick();

@@ -129,6 +129,12 @@ namespace App
                 }
                 return EmbeddedDataReader.ReadInt32(9272) != 0;
             }
+            if (errors.Any())
+            {
+                if (showAlert)
+                    MessageDialogs.ShowError(string.Join(EmbeddedStringReader.ReadString(14807), errors), EmbeddedStringReader.ReadString(14260));
+                return false;
+            }
             if (!StringValidator.Check(DrumHolder.Get(Item)))
             {
                 return EmbeddedDataReader.ReadInt32(9276) != 0;
