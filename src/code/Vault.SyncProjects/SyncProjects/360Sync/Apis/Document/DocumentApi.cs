@@ -83,30 +83,43 @@ namespace App
             }
             string resolvedName = name;
             System.Runtime.CompilerServices.TaskAwaiter<Talnelia.Asite.Dto.Document.DownloadResults> taskAwaiter;
+            bool allSucceeded = true;
             if (includeFile)
             {
                 folderPath = CreateSubDirectory(targetPath, resolvedName);
                 taskAwaiter = ViewerHolder.Apply(Holder192.Invoke(this).DownloadDocumentFileAsync(document, Aurora.Invoke(folderPath, EmbeddedStringReader.ReadString(139769))));
                 Talnelia.Asite.Dto.Document.DownloadResults fileResults = StaticHolder13.Invoke(ref taskAwaiter);
+                allSucceeded &= IsSuccessful(fileResults);
             }
             if (includeSource)
             {
                 folderPath = CreateSubDirectory(targetPath, resolvedName);
                 taskAwaiter = ViewerHolder.Apply(Holder192.Invoke(this).DownloadDocumentSourceAsync(document, Aurora.Invoke(folderPath, EmbeddedStringReader.ReadString(139800))));
                 Talnelia.Asite.Dto.Document.DownloadResults sourceResults = StaticHolder13.Invoke(ref taskAwaiter);
+                allSucceeded &= IsSuccessful(sourceResults);
             }
             if (includeAlternateSource)
             {
                 folderPath = CreateSubDirectory(targetPath, resolvedName);
                 taskAwaiter = ViewerHolder.Apply(Holder192.Invoke(this).DownloadDocumentSourceAsync(document, Aurora.Invoke(folderPath, EmbeddedStringReader.ReadString(139839))));
                 Talnelia.Asite.Dto.Document.DownloadResults alternateResults = StaticHolder13.Invoke(ref taskAwaiter);
+                allSucceeded &= IsSuccessful(alternateResults);
             }
             string documentPath = Aurora.Invoke(targetPath, resolvedName);
             taskAwaiter = ViewerHolder.Apply(Holder192.Invoke(this).DownloadDocumentAsync(document, documentPath));
             Talnelia.Asite.Dto.Document.DownloadResults downloadResults = StaticHolder13.Invoke(ref taskAwaiter);
             if (!FailureHolder.Apply(downloadResults))
             {
-                return (InstanceHolder042.Apply(downloadResults) ? 1 : 0) == EmbeddedDataReader.ReadInt32(55816);
+                return allSucceeded && (InstanceHolder042.Apply(downloadResults) ? 1 : 0) == EmbeddedDataReader.ReadInt32(55816);
+            }
+            return allSucceeded && EmbeddedDataReader.ReadInt32(55820) != 0;
+        }
+
+        private static bool IsSuccessful(Talnelia.Asite.Dto.Document.DownloadResults results)
+        {
+            if (!FailureHolder.Apply(results))
+            {
+                return (InstanceHolder042.Apply(results) ? 1 : 0) == EmbeddedDataReader.ReadInt32(55816);
             }
             return EmbeddedDataReader.ReadInt32(55820) != 0;
         }
