@@ -52,11 +52,11 @@ namespace App
             var baseType = typeof(T);
 
             return assembly.GetTypes().Where(type => baseType.IsAssignableFrom(type))
-                .Where(type => !type.IsInterface).Select(type => (T)Activator.CreateInstance(type));
+                .Where(type => !type.IsInterface && !type.IsAbstract).Select(type => (T)Activator.CreateInstance(type));
         }
         public static string GetMemberName<TObject, TProperty>(TObject instance, Expression<Func<TObject, TProperty>> expression)
         {
-            return (((MemberExpression)expression.Body).Member as PropertyInfo).Name;
+            return ((MemberExpression)expression.Body).Member.Name;
         }
     }
 }
