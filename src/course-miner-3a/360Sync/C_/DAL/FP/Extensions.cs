@@ -25,14 +25,14 @@ namespace App
                     current == '\r' ||
                     current == '\b' ||
                     current == '\f')
-                    builder.Append("\\" + current.ToString() + "\\");
+                    builder.Append("\\" + (current == '\n' ? "n" : current == '\r' ? "r" : current == '\b' ? "b" : "f"));
                 else if (current == '\t')
                     builder.Append("\\t");
                 else
                     builder.Append(current);
 
             }
-            string prefix = "\"";
+            string prefix = quoted ? "\"" : "";
 
             string body = builder.ToString();
             string closing = quoted ? "\"" : "";
