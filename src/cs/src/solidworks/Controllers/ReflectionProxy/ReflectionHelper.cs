@@ -34,6 +34,14 @@ namespace App
 
         public static T InvokeStaticMethod<T>(Type typeInfo, string memberName, params object[] propertyValues)
         {
+            Type[] objectParameterTypes = propertyValues == null || propertyValues.Length == 0 ? Type.EmptyTypes : Array.ConvertAll<object, Type>(propertyValues, o => o == null ? typeof(object) : o.GetType());
+            var methodInfo = typeInfo == null ? null :
+            typeInfo.GetMethod(memberName, BindingFlags.Public | BindingFlags.Static, null, objectParameterTypes, null);
+            if (methodInfo != null)
+            {
+                return (T)Convert.ChangeType(methodInfo.Invoke(null, propertyValues), typeof(T));
+            }
+
             return InvokeInstanceMethod<T>(Activator.CreateInstance(typeInfo), memberName, propertyValues);
         }
 
