@@ -39,7 +39,7 @@ namespace App
                 memorySize = (UInt32)RUNTIME_UNMANAGED_MAX_LENGTH;
             }
 
-            pointerMemory = Marshal.AllocHGlobal(RUNTIME_UNMANAGED_MAX_LENGTH);
+            pointerMemory = Marshal.AllocHGlobal((int)memorySize);
         }
 
         public static void FreeIfAllocated(ref IntPtr pointerMemory, ref UInt32 memorySize)
