@@ -162,7 +162,10 @@ namespace App
         public static string ComputeKeyedHash(string value, string prefix = "", string suffix = "")
         {
             byte[] array = Encoding.UTF8.GetBytes(prefix + value + suffix);
-            array = SHA512Managed.Create().ComputeHash(array);
+            using (SHA512 sha = SHA512Managed.Create())
+            {
+                array = sha.ComputeHash(array);
+            }
             return Convert.ToBase64String(array);
         }
 
