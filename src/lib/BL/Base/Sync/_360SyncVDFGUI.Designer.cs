@@ -3,6 +3,7 @@ namespace App
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using Autodesk.Connectivity.WebServices;
     using Autodesk.Connectivity.WebServicesTools;
@@ -11,6 +12,8 @@ namespace App
     internal static class PropertyDialogHelper
     {
         private static Func<Control, IPanelView> GetOwnerView = control => (IPanelView)control.FindForm();
+
+        private static readonly ConditionalWeakTable<ComboBox, PropertyEditor.LoadedHandler> LoadedHandlers = new ConditionalWeakTable<ComboBox, PropertyEditor.LoadedHandler>();
 
         public static TDialog CreateDialog<TDialog>(Vault.Currency.Connections.Connection conn, long entityId, long stateId, long parentStateId, long revision = 0L, WebServiceManager serMgr = null)
         where TDialog : IPanelView, new()
@@ -161,13 +164,19 @@ namespace App
 
             PropertyEditor.LoadedHandler onLoaded = loadedEditor => FillLifeCycleCombo(comboBox, lfCycDefs, lfCycDefIds);
             comboBox.SelectedIndexChanged -= OnComboSelectionChanged;
-            editor.Loaded -= onLoaded;
+            PropertyEditor.LoadedHandler previousOnLoaded;
+            if (LoadedHandlers.TryGetValue(comboBox, out previousOnLoaded))
+            {
+                editor.Loaded -= previousOnLoaded;
+                LoadedHandlers.Remove(comboBox);
+            }
 
             if (!editor.IsNewEntity && editor.CustomObject.LfCyc != null)
             {
                 LifeCycleComboPopulator.PopulateStateCombo(editor.CustomObject.LfCyc.LfCycStateId, lfCycDefs, lfCycDefIds, comboBox);
                 comboBox.SelectedIndexChanged += OnComboSelectionChanged;
                 editor.Loaded += onLoaded;
+                LoadedHandlers.Add(comboBox, onLoaded);
             }
         }
 
