@@ -19,8 +19,8 @@ namespace App
 				{
 					return;
 				}
-				List<DataRow> droppedItem = MappingTable.Rows.Cast<DataRow>().ToList();
-				DataRow droppedRow = MappingTable.Rows[this.dragIndex];
+				List<DataRow> droppedItem = MappingTable.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+				DataRow droppedRow = droppedItem[this.dragIndex];
 				droppedItem.RemoveAt(this.dragIndex);
 				droppedItem.Insert(this.dropIndex, droppedRow);
 				DataTable tbl = this.MappingTable.Copy();
