@@ -74,7 +74,9 @@ namespace App
             lines[EmbeddedDataReader.ReadInt32(16460)] = DeleteOldLogs(InstanceHolder94.Call(ConstantHolder091.Invoke(daysUpDown)), EmbeddedDataReader.ReadInt32(16464) != 0, LoggerHolder2.Log);
 
             InstanceHolder0505.Call(fileName, lines);
-            Process process = ProcessLauncher.Call(str);
+            using (Process process = ProcessLauncher.Call(str))
+            {
+            }
         }
 
         private void OnReloadClick(object sender, EventArgs e)
