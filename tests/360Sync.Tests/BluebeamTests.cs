@@ -151,5 +151,31 @@ namespace Talnelia._360Sync.Tests
 				}
 			}
 		}
+
+		[Fact]
+		public void ThePickerNamesTheFolderOfTheProjectNowChosen()
+		{
+			string store = LayOutStore(true);
+			File.AppendAllText(Path.Combine(store, "bluebeam", "projects.txt"), "P2\tAlpha Site\n");
+			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "projects", "P2", "Specs"));
+			File.WriteAllText(Path.Combine(store, "bluebeam", "projects", "P2.index"), "1\t1\t0\tSpecs\n");
+			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "tokens"));
+			File.WriteAllText(Path.Combine(store, "bluebeam", "tokens", "kept"), "refresh\t360sync-bluebeam\t42");
+			UserConnectionData.Load().SaveRefreshToken("ann@example.com", "360sync-bluebeam", "kept");
+			using (new KeptSettings())
+			using (new StandIn(store, ("bluebeam", 18086)))
+			{
+				Program.Settings = ApplicationSettings.Load();
+				Program.Settings.BluebeamConnection.Email = "ann@example.com";
+				var source = new OAuthIntegration();
+				Assert.True(source.TryConnect(new FileSync(), new IIntegrationConnection[0], out _));
+				var panel = (ConnectionPanel)FileSync.FindIntegration("Bluebeam Studio Projects").Connect(new[] { source.CreateConnection() });
+				panel.ProjectId = "P1";
+				panel.FolderId = "1";
+				Assert.Equal("/Plans", panel.GetFolderName());
+				panel.ProjectId = "P2";
+				Assert.Equal("/Specs", panel.GetFolderName());
+			}
+		}
 	}
 }

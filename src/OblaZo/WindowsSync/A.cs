@@ -88,6 +88,7 @@ namespace App
                 SharedHolder1182.Invoke(Log, EmbeddedStringReader.ReadString(1167), ExtensionName);
                 return EmbeddedDataReader.ReadInt32(2108) != 0;
             }
+            _folderCache.Clear();
             long project = InstanceHolder0872.Call(projectId);
             char[] separators = CharArrayFactory.CreateArray(EmbeddedDataReader.ReadInt32(2112));
             separators[EmbeddedDataReader.ReadInt32(2116)] = (char)EmbeddedDataReader.ReadInt32(2120);

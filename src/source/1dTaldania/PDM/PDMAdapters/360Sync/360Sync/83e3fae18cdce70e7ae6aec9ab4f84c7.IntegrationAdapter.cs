@@ -224,6 +224,8 @@ namespace App
 				return false;
 			}
 
+			_folderCache.Clear();
+
 			_callbacks.GetFolder = folderId => client.GetFolder(rootId, folderId);
 			_callbacks.GetSubFolders = parentFolderId => client.GetFolderItems(rootId, parentFolderId);
 			_callbacks.CreateFolder = (parentFolderId, folderName) => client.FindOrCreateFolder(rootId, folderName, "Created by sync", parentFolderId);
