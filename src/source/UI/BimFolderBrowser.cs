@@ -133,8 +133,8 @@ namespace App
         void folderTreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
             TreeItemTag tag = GetTag(e.Node);
-            FolderId = tag.FolderId;
-            AdditionalData = tag.ModelId;
+            FolderId = tag?.FolderId;
+            AdditionalData = tag?.ModelId;
         }
         void ReloadFolders()
         {
@@ -439,12 +439,12 @@ namespace App
 
         bool MatchesFolder(TreeNode node)
         {
-            return string.Compare(GetTag(node).FolderId, FolderId, EmbeddedDataReader.ReadInt32(6564) != 0) == 0;
+            return GetTag(node) != null && string.Compare(GetTag(node).FolderId, FolderId, EmbeddedDataReader.ReadInt32(6564) != 0) == 0;
         }
 
         bool MatchesModel(TreeNode node)
         {
-            return string.Compare(GetTag(node).ModelId, AdditionalData, EmbeddedDataReader.ReadInt32(6568) != 0) == 0;
+            return GetTag(node) != null && string.Compare(GetTag(node).ModelId, AdditionalData, EmbeddedDataReader.ReadInt32(6568) != 0) == 0;
         }
     }
 }
