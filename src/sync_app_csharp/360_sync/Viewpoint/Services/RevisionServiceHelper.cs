@@ -11,7 +11,14 @@ namespace App {
         }
 
         internal static IEnumerable<OperationResult> GetRevisionResults(string sessionToken, List<RevisionInfo> revisions, Guid documentId) {
-            OperationResult[] results = InstanceHolder1122.Invoke(CreateClient(), documentId.ToString(), "Update", sessionToken, revisions.ToArray());
+            RevisionClient client = CreateClient();
+            OperationResult[] results;
+            try {
+                results = InstanceHolder1122.Invoke(client, documentId.ToString(), "Update", sessionToken, revisions.ToArray());
+            }
+            finally {
+                CloseClient(client);
+            }
             if (results.Count() > 1 && !SuccessFlagReader.Invoke(results[1])) {
                 throw FaultExceptionFactory.Invoke(Peak.Invoke("Unable to create new revision for document with id '{0}'. Reason: {1}", (object)documentId, InstanceHolder372.Invoke(results[1])));
             }
@@ -23,12 +30,18 @@ namespace App {
             if (documentInfo == null)
                 return false;
             RevisionClient revisionClient = CreateClient();
-            DeletionMessageRequestSingle[] deletionRequests = new DeletionMessageRequestSingle[1];
-            deletionRequests[0] = new DeletionMessageRequestSingle();
-            SingletonHolder0693.Invoke(deletionRequests[0], SharedHolder71.Invoke(documentInfo));
-            Trellis.Invoke(deletionRequests[0], message);
-            RequestGuidSetter.Invoke(deletionRequests[0], Guid.Empty);
-            OperationResult[] operationResults = Orderer.Invoke(revisionClient, GuidExtensions.ToStringOrDefault(SharedHolder71.Invoke(documentInfo), ""), "Update", sessionToken, deletionRequests);
+            OperationResult[] operationResults;
+            try {
+                DeletionMessageRequestSingle[] deletionRequests = new DeletionMessageRequestSingle[1];
+                deletionRequests[0] = new DeletionMessageRequestSingle();
+                SingletonHolder0693.Invoke(deletionRequests[0], SharedHolder71.Invoke(documentInfo));
+                Trellis.Invoke(deletionRequests[0], message);
+                RequestGuidSetter.Invoke(deletionRequests[0], Guid.Empty);
+                operationResults = Orderer.Invoke(revisionClient, GuidExtensions.ToStringOrDefault(SharedHolder71.Invoke(documentInfo), ""), "Update", sessionToken, deletionRequests);
+            }
+            finally {
+                CloseClient(revisionClient);
+            }
             if (operationResults.Length != 0 && !SuccessFlagReader.Invoke(operationResults[0])) {
                 return false;
             }
@@ -37,11 +50,17 @@ namespace App {
 
         internal static bool DownloadRevisionToFile(string sessionToken, Guid revisionId, Guid documentId, string filePath) {
             System.IO.Stream stream;
-            OperationResult[] operationResults = RevisionDownloader.Invoke(CreateClient(), documentId, GuidExtensions.ToStringOrDefault(documentId, ""), "Update", Guid.Empty, revisionId, sessionToken, out stream);
-            if (operationResults.Length != 0 && !SuccessFlagReader.Invoke(operationResults[0]))
-                return false;
-            Dagger.Invoke(stream, filePath);
-            return true;
+            RevisionClient client = CreateClient();
+            try {
+                OperationResult[] operationResults = RevisionDownloader.Invoke(client, documentId, GuidExtensions.ToStringOrDefault(documentId, ""), "Update", Guid.Empty, revisionId, sessionToken, out stream);
+                if (operationResults.Length != 0 && !SuccessFlagReader.Invoke(operationResults[0]))
+                    return false;
+                Dagger.Invoke(stream, filePath);
+                return true;
+            }
+            finally {
+                CloseClient(client);
+            }
         }
 
         internal static RevisionInfo[] GetRevisionInfos(string sessionToken, Guid documentId) {
@@ -50,7 +69,13 @@ namespace App {
             Guid[] documentIds = guidArray;
             RevisionClient client = CreateClient();
             RevisionInfo[] revisionInfo = new RevisionInfo[0];
-            OperationResult[] operationResults = StaticHolder087.Invoke(client, GuidExtensions.ToStringOrDefault(documentId, ""), "Update", sessionToken, documentIds, out revisionInfo);
+            OperationResult[] operationResults;
+            try {
+                operationResults = StaticHolder087.Invoke(client, GuidExtensions.ToStringOrDefault(documentId, ""), "Update", sessionToken, documentIds, out revisionInfo);
+            }
+            finally {
+                CloseClient(client);
+            }
             if (operationResults.Length != 0 && !SuccessFlagReader.Invoke(operationResults[0])) {
                 throw FaultExceptionFactory.Invoke(Peak.Invoke("Unable to create new revision for document with id '{0}'. Reason: {1}", (object)documentId, InstanceHolder372.Invoke(operationResults[0])));
             }
@@ -66,9 +91,11 @@ namespace App {
                 ElmHolder.Invoke(fileInfo, versionId);
                 HingeAnchor.Invoke(fileInfo, uploadFlag);
                 System.IO.Stream fileStream = System.IO.File.Open(filePath, System.IO.FileMode.Open);
+                RevisionClient client = null;
                 try {
                     ProtectedSlotHolder109.Invoke(fileInfo, InstanceHolder129.Invoke(fileStream));
-                    result = TaskSentinel72.Invoke(CreateClient(), GuidExtensions.ToStringOrDefault(SharedHolder71.Invoke(document), ""), "Update", SharedHolder71.Invoke(document), fileInfo, versionId, 0, sessionToken, fileStream);
+                    client = CreateClient();
+                    result = TaskSentinel72.Invoke(client, GuidExtensions.ToStringOrDefault(SharedHolder71.Invoke(document), ""), "Update", SharedHolder71.Invoke(document), fileInfo, versionId, 0, sessionToken, fileStream);
                     ProtectedSlotHolder110.Invoke(fileStream);
                     Knurl.Invoke(fileInfo, LeverHolder.Invoke(result[1]));
                 }
@@ -76,6 +103,7 @@ namespace App {
                     if (fileStream != null) {
                         ComponentDisposer.Invoke(fileStream);
                     }
+                    CloseClient(client);
                 }
                 return result;
             }
@@ -99,6 +127,23 @@ namespace App {
             Bramble.Invoke(binding, TransferMode.Buffered);
             var endpointAddress = InstanceHolder0552.Invoke(string.Format("{0}/fp/services/v11_1/RevisionService.svc", TaskSlot047.Invoke(DefaultAtom.Invoke()), EmbeddedStringReader.ReadString(281257)));
             return InstanceHolder332.Invoke(binding, endpointAddress);
+        }
+
+        private static void CloseClient(RevisionClient client) {
+            if (client == null)
+                return;
+            try {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
+            catch (CommunicationException) {
+                client.Abort();
+            }
+            catch (TimeoutException) {
+                client.Abort();
+            }
         }
     }
 }
