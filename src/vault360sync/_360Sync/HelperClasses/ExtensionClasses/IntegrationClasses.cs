@@ -165,7 +165,10 @@ namespace Talnelia._360Sync.Platform.Extension
             }
             using (var ms = new MemoryStream())
             {
-                integration.Icon.ToBitmap().Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                using (var bitmap = integration.Icon.ToBitmap())
+                {
+                    bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
                 return ms.ToArray();
             }
         }
