@@ -41,7 +41,7 @@ namespace App
 
 		public void ReadArray(byte[] buffer, int index, int count)
 		{
-			SingletonHolder0724.Invoke(handle, buffer, index, count);
+			Marshal.Copy(handle, buffer, index, count);
 		}
 
 		public void ReadArray(char[] buffer, int index, int count)
@@ -69,7 +69,7 @@ namespace App
 			{
 				throw SingletonHolder023.Invoke(EmbeddedStringReader.ReadString(54807), SingletonHolder0812.Invoke());
 			}
-			InstanceHolder862.Invoke(source, EmbeddedDataReader.ReadInt32(19196), new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), length);
+			Marshal.Copy(source, EmbeddedDataReader.ReadInt32(19196), new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), length);
 		}
 
 		public void WriteArray(byte[] source, int startIndex, int count)
@@ -94,7 +94,7 @@ namespace App
 			{
 				throw SingletonHolder023.Invoke(EmbeddedStringReader.ReadString(54865), SingletonHolder0812.Invoke());
 			}
-			InstanceHolder862.Invoke(source, startIndex, handle, count);
+			Marshal.Copy(source, startIndex, handle, count);
 		}
 
 		public void WriteArray(int offset, byte[] source, int startIndex, int count)
@@ -119,7 +119,7 @@ namespace App
 			{
 				throw SingletonHolder023.Invoke(EmbeddedStringReader.ReadString(54865), SingletonHolder0812.Invoke());
 			}
-			InstanceHolder862.Invoke(source, startIndex, new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), count);
+			Marshal.Copy(source, startIndex, new IntPtr(InstanceHolder98.Invoke(ref handle) + offset), count);
 		}
 
 		public byte[] ReadBytes(int index, int count)
@@ -129,7 +129,7 @@ namespace App
 				return null;
 			}
 			byte[] array = ByteArrayFactory.CreateByteArray(count);
-			SingletonHolder0724.Invoke(new IntPtr(InstanceHolder98.Invoke(ref handle) + index), array, 0, count);
+			Marshal.Copy(new IntPtr(InstanceHolder98.Invoke(ref handle) + index), array, 0, count);
 			return array;
 		}
 

@@ -558,21 +558,6 @@ namespace App
 		internal static void Invoke(SafeHandle safeHandle, IntPtr value) { typeof(SafeHandle).GetMethod("SetHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(safeHandle, new object[] { value }); }
 	}
 
-	internal static class InstanceHolder862
-	{
-		internal static void Invoke(byte[] source, int startIndex, IntPtr destination, int length) { Marshal.Copy(source, startIndex, destination, length); }
-	}
-
-	internal static class SingletonHolder016
-	{
-		internal static void Invoke(char[] source, int startIndex, IntPtr destination, int length) { Marshal.Copy(source, startIndex, destination, length); }
-	}
-
-	internal static class SingletonHolder0724
-	{
-		internal static void Invoke(IntPtr source, byte[] destination, int startIndex, int length) { Marshal.Copy(source, destination, startIndex, length); }
-	}
-
 	internal static class ExceptionFactory
 	{
 		internal static ArgumentNullException Invoke(string paramName) { return new ArgumentNullException(paramName); }
