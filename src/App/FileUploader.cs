@@ -73,7 +73,7 @@ namespace App
         /// ファイルデータをアップロードします。
         /// </summary>
         /// <returns>レスポンスオブジェクト</returns>
-        protected static ApiResponse UploadBytes(IGlueUploader uploader, byte[] byteData, int chunkCount, int chunkIndex)
+        protected static ApiResponse UploadBytes(IGlueUploader uploader, byte[] byteData, int chunkIndex, int chunkCount)
         {
             ApiResponse responseDataObject = new ApiResponse();
             string message = string.Empty;
@@ -96,18 +96,18 @@ namespace App
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278764), uploader.AuthorizationToken.ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(146218), uploader.ProjectId.ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278785), uploader.GlueTargetFolderGuid.ToString(), PostDataParamType.Metadata));
-            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278814), chunkIndex.ToString(), PostDataParamType.Metadata));
-            if (chunkCount == 0)
+            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278814), chunkCount.ToString(), PostDataParamType.Metadata));
+            if (chunkIndex == 0)
             {
                 paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278837), EmbeddedStringReader.ReadString(11112), PostDataParamType.Metadata));
             }
-            if (chunkCount == chunkIndex - 1)
+            if (chunkIndex == chunkCount - 1)
             {
                 paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278850), EmbeddedStringReader.ReadString(11112), PostDataParamType.Metadata));
             }
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(86994), timestampText.ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278879), signature.ToString(), PostDataParamType.Metadata));
-            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278886), chunkCount.ToString(), PostDataParamType.Metadata));
+            paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278886), chunkIndex.ToString(), PostDataParamType.Metadata));
             paramList.Add(new PostDataParam(EmbeddedStringReader.ReadString(278911), uploader.FileName, byteData, PostDataParamType.Content));
 
             byte[] bytes = BuildMultipartBody(paramList);
@@ -131,7 +131,7 @@ namespace App
                 responseDataObject.StatusCode = response.StatusCode;
             }
 
-            if (chunkCount == chunkIndex - 1)
+            if (chunkIndex == chunkCount - 1)
             {
                 try
                 {
