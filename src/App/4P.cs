@@ -86,14 +86,14 @@ namespace App
 
             DownloadFile_ToCleanup = System.IO.Path.Combine(System.IO.Path.GetTempPath(), entry.Name);
 
-            this._Connection.HasDocumentName(document.Id, DownloadFile_ToCleanup);
+            this._Connection.DownloadDocument(document.Id, DownloadFile_ToCleanup);
 
             return DownloadFile_ToCleanup;
         }
 
         public void Cleanup()
         {
-            FileSync.SetReadOnly(DownloadFile_ToCleanup, false);
+            FileSync.DeleteFile(DownloadFile_ToCleanup, false);
 
             DownloadFile_ToCleanup = string.Empty;
         }

@@ -126,9 +126,9 @@ namespace App
 			}
 			DefaultMinimal.Invoke(Sentinel073.Invoke(this));
 		}
-		public bool CheckAccess(Guid documentId, string value)
+		public bool DeleteDocument(Guid documentId, string comment)
 		{
-			return DocumentServiceHelper.DeleteDocument(Sentinel073.Invoke(this), documentId, value);
+			return DocumentServiceHelper.DeleteDocument(Sentinel073.Invoke(this), documentId, comment);
 		}
 		private bool TryLogin(out string error)
 		{
@@ -432,20 +432,20 @@ namespace App
 			}
 			return list;
 		}
-		public bool HasDocumentName(Guid documentId, string filePath)
+		public bool DownloadDocument(Guid documentId, string filePath)
 		{
-			return this.HasDocumentAccess(documentId, filePath);
+			return this.DownloadLatestRevision(documentId, filePath);
 		}
 		public DocumentInfo GetDocumentInfo(Guid documentId)
 		{
 			return DocumentServiceHelper.GetDocumentInfo(Sentinel073.Invoke(this), documentId);
 		}
-		public bool HasDocumentAccess(Guid documentId, string filePath)
+		public bool DownloadLatestRevision(Guid documentId, string filePath)
 		{
 			DocumentInfo documentInfo = DocumentServiceHelper.GetDocumentInfo(Sentinel073.Invoke(this), documentId);
-			return this.HasDocumentAccess(documentInfo, filePath);
+			return this.DownloadLatestRevision(documentInfo, filePath);
 		}
-		public bool HasDocumentAccess(DocumentInfo documentInfo, string filePath)
+		public bool DownloadLatestRevision(DocumentInfo documentInfo, string filePath)
 		{
 			return RevisionServiceHelper.DownloadRevisionToFile(Sentinel073.Invoke(this), SharedHolder71.Call(documentInfo), LatestRevisionReader.Call(documentInfo), filePath);
 		}
