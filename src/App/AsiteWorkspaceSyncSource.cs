@@ -147,9 +147,9 @@ namespace App
 		{
 		}
 
-		public string ResolvePath(string childPath, string parentPath)
+		public string ResolvePath(string parentPath, string name)
 		{
-			return HeronHolder.Invoke(OptionHolder.Invoke(InstanceHolder874.Invoke(this)).ResolvePath(WorkspaceHolder.Invoke(this), parentPath, childPath));
+			return HeronHolder.Invoke(OptionHolder.Invoke(InstanceHolder874.Invoke(this)).ResolvePath(WorkspaceHolder.Invoke(this), name, parentPath));
 		}
 
 		public void RemoveEntry(SourceFileInfo entry)
@@ -180,7 +180,7 @@ namespace App
 
 		public void Cleanup()
 		{
-			FileSync.SetReadOnly(CleanupPathHolder.Invoke(this), EmbeddedDataReader.ReadInt32(1484) != 0);
+			FileSync.DeleteFile(CleanupPathHolder.Invoke(this), EmbeddedDataReader.ReadInt32(1484) != 0);
 			InstanceHolder67.Invoke(this, CurrentName.Name);
 		}
 
