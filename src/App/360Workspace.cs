@@ -282,7 +282,7 @@ namespace App
 
         public void Cleanup()
         {
-            FileSync.SetReadOnly(DownloadFile_ToCleanup, EmbeddedDataReader.ReadInt32(6960) != 0);
+            FileSync.DeleteFile(DownloadFile_ToCleanup, EmbeddedDataReader.ReadInt32(6960) != 0);
             DownloadFile_ToCleanup = CurrentName.Name;
         }
 

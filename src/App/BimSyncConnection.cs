@@ -277,7 +277,7 @@ namespace App
         #region file versioning
         public void Cleanup()
         {
-            FileSync.SetReadOnly(DownloadFile_ToCleanup, EmbeddedDataReader.ReadInt32(6868) != 0);
+            FileSync.DeleteFile(DownloadFile_ToCleanup, EmbeddedDataReader.ReadInt32(6868) != 0);
             DownloadFile_ToCleanup = CurrentName.Name;
         }
 

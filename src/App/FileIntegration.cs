@@ -152,7 +152,7 @@ namespace App
 
 		public void Cleanup()
 		{
-			FileSync.SetReadOnly(DownloadFile_ToCleanup, false);
+			FileSync.DeleteFile(DownloadFile_ToCleanup, false);
 
 			DownloadFile_ToCleanup = string.Empty;
 		}

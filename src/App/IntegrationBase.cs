@@ -282,7 +282,7 @@ namespace App {
         public string DownloadFile_ToCleanup { get; set; }
 
         public void Cleanup() {
-            FileSync.SetReadOnly(
+            FileSync.DeleteFile(
                 DownloadFile_ToCleanup,
                 EmbeddedDataReader.ReadInt32(1668) != 0);
             DownloadFile_ToCleanup = CurrentName.Name;

@@ -212,7 +212,7 @@ namespace App
 
     public void RemoveEntry(SourceFileInfo entry)
     {
-      FileSync.SetReadOnly((string)entry.FullPath, false);
+      FileSync.DeleteFile((string)entry.FullPath, false);
     }
 
     public void ClearDirectory(string path)

@@ -182,7 +182,7 @@ namespace App
 
         public void Cleanup()
         {
-            FileSync.SetReadOnly(DownloadFile_ToCleanup, EmbeddedDataReader.ReadInt32(2144) != 0);
+            FileSync.DeleteFile(DownloadFile_ToCleanup, EmbeddedDataReader.ReadInt32(2144) != 0);
             DownloadFile_ToCleanup = CurrentName.Name;
         }
 

@@ -157,7 +157,7 @@ namespace App
 
         public void Cleanup()
         {
-            FileSync.SetReadOnly(DownloadFile_ToCleanup, false);
+            FileSync.DeleteFile(DownloadFile_ToCleanup, false);
             DownloadFile_ToCleanup = null;
         }
 

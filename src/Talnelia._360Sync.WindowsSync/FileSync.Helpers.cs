@@ -58,9 +58,9 @@ namespace Talnelia._360Sync.WindowsSync
         internal static void SaveFileIndex(FileFilter filter, string value)
         {
             SyncIndex idx = XmlExtensions.FromXml<SyncIndex>(filter.IndexPath, EmbeddedDataReader.ReadInt32(1424) != 0, EmbeddedDataReader.ReadInt32(1428) != 0);
-            bool fileFound;
-            SyncIndexFile indexFile = idx.FindOrAddProject(filter.SyncId).FindOrAddFile(filter.FileName, out fileFound);
-            if (!fileFound)
+            bool added;
+            SyncIndexFile indexFile = idx.FindOrAddProject(filter.SyncId).FindOrAddFile(filter.FileName, out added);
+            if (!added)
             {
                 if (!ConstantHolder04.Matches(indexFile.Value, value, EmbeddedDataReader.ReadInt32(1432) != 0))
                 {
@@ -91,13 +91,13 @@ namespace Talnelia._360Sync.WindowsSync
             return ConstantHolder04.Matches(Path.GetFileName(path), LookupTextFour, EmbeddedDataReader.ReadInt32(1436) != 0);
         }
 
-        internal static void SetReadOnly(string filePath, bool fForce = true)
+        internal static void DeleteFile(string filePath, bool ignoreReadOnly = true)
         {
             if (!string.IsNullOrEmpty(filePath))
             {
                 if (Alphaleonis.Win32.Filesystem.File.Exists(filePath))
                 {
-                    Alphaleonis.Win32.Filesystem.File.Delete(filePath, fForce);
+                    Alphaleonis.Win32.Filesystem.File.Delete(filePath, ignoreReadOnly);
                 }
             }
         }
