@@ -24,7 +24,7 @@ namespace App
             }
             finally
             {
-                CloseClient(client);
+                RevisionServiceHelper.CloseClient(client);
             }
 
             if (results.Length > 0)
@@ -67,7 +67,7 @@ namespace App
             }
             finally
             {
-                CloseClient(client);
+                RevisionServiceHelper.CloseClient(client);
             }
 
             if (results.Length > 0)
@@ -106,7 +106,7 @@ namespace App
             }
             finally
             {
-                CloseClient(client);
+                RevisionServiceHelper.CloseClient(client);
             }
             if (results.Length > 0)
             {
@@ -135,28 +135,6 @@ namespace App
                 new ConnectionSettings().ServerName + ApplicationConstants.DOCUMENT_SERVICE);
 
             return new Talnelia.Viewpoint.Soap.DocumentService.DocumentClient(binding, endpoint);
-        }
-
-        private static void CloseClient(Talnelia.Viewpoint.Soap.DocumentService.DocumentClient client)
-        {
-            if (client.State == System.ServiceModel.CommunicationState.Faulted)
-            {
-                client.Abort();
-                return;
-            }
-
-            try
-            {
-                client.Close();
-            }
-            catch (System.ServiceModel.CommunicationException)
-            {
-                client.Abort();
-            }
-            catch (System.TimeoutException)
-            {
-                client.Abort();
-            }
         }
 
     }

@@ -129,7 +129,7 @@ namespace App {
             return InstanceHolder332.Invoke(binding, endpointAddress);
         }
 
-        private static void CloseClient(RevisionClient client) {
+        internal static void CloseClient(ICommunicationObject client) {
             if (client == null)
                 return;
             try {
