@@ -108,11 +108,7 @@ namespace App
             string documentPath = Aurora.Invoke(targetPath, resolvedName);
             taskAwaiter = ViewerHolder.Apply(Holder192.Invoke(this).DownloadDocumentAsync(document, documentPath));
             Talnelia.Asite.Dto.Document.DownloadResults downloadResults = StaticHolder13.Invoke(ref taskAwaiter);
-            if (!FailureHolder.Apply(downloadResults))
-            {
-                return allSucceeded && (InstanceHolder042.Apply(downloadResults) ? 1 : 0) == EmbeddedDataReader.ReadInt32(55816);
-            }
-            return allSucceeded && EmbeddedDataReader.ReadInt32(55820) != 0;
+            return allSucceeded && IsSuccessful(downloadResults);
         }
 
         private static bool IsSuccessful(Talnelia.Asite.Dto.Document.DownloadResults results)
