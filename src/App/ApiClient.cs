@@ -148,34 +148,30 @@ namespace App
 				requestState.Response = (HttpWebResponse)httpWebRequest.EndGetResponse(asyncResult);
 				Stream responseStream = requestState.Response.GetResponseStream();
 				requestState.ResponseStream = responseStream;
-				CompletionSignal.Set();
 			});
 			CompletionSignal.Set();
 		}
 
 		protected static void WriteRequestBody(HttpWebRequest request, string content)
 		{
-			new Action(delegate
+			if (content.Length > EmbeddedDataReader.ReadInt32(80748))
 			{
-				if (content.Length > EmbeddedDataReader.ReadInt32(80748))
+				request.ContentType = "application/x-www-form-urlencoded";
+				byte[] bytes = Encoding.ASCII.GetBytes(content);
+				request.ContentLength = bytes.Length;
+				Stream stream = request.GetRequestStream();
+				try
 				{
-					request.ContentType = "application/x-www-form-urlencoded";
-					byte[] bytes = Encoding.ASCII.GetBytes(content);
-					request.ContentLength = bytes.Length;
-					Stream stream = request.GetRequestStream();
-					try
+					stream.Write(bytes, 0, bytes.Length);
+				}
+				finally
+				{
+					if (stream != null)
 					{
-						stream.Write(bytes, 0, bytes.Length);
-					}
-					finally
-					{
-						if (stream != null)
-						{
-							((IDisposable)stream).Dispose();
-						}
+						((IDisposable)stream).Dispose();
 					}
 				}
-			}).Invoke();
+			}
 		}
 
 		protected static string ReadResponseHeaders(HttpWebResponse response)
