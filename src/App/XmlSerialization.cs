@@ -350,7 +350,6 @@ namespace App
 		{
 			PropertyInfo pi;
 			PropertyInfo[] ps = obj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
-			Dictionary<string, PropertyInfo> attributeDict = new Dictionary<string, PropertyInfo>(ps.Length);
 			Dictionary<string, PropertyInfo> childDict = new Dictionary<string, PropertyInfo>(ps.Length);
 
 			foreach (PropertyInfo p in ps)
@@ -360,11 +359,7 @@ namespace App
 					continue;
 				}
 
-				if (p.IsDefined(typeof(XmlAttributeAttribute), false))
-				{
-					attributeDict.Add(GetElementName(p), p);
-				}
-				else
+				if (!p.IsDefined(typeof(XmlAttributeAttribute), false))
 				{
 					childDict.Add(GetItemName(p), p);
 				}
