@@ -74,9 +74,7 @@ namespace App
             lines[EmbeddedDataReader.ReadInt32(16460)] = DeleteOldLogs(InstanceHolder94.Call(ConstantHolder091.Invoke(daysUpDown)), EmbeddedDataReader.ReadInt32(16464) != 0, LoggerHolder2.Log);
 
             InstanceHolder0505.Call(fileName, lines);
-            using (Process process = ProcessLauncher.Call(str))
-            {
-            }
+            ProcessLauncher.Call(str)?.Dispose();
         }
 
         private void OnReloadClick(object sender, EventArgs e)
