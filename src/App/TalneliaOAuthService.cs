@@ -126,12 +126,12 @@ namespace App
             /// <summary>
             /// Returns true/false based on if the token has expired by comparing 
             /// the created_at time + time it will expire against time now. 
-            /// Added 180 seconds to the total time as a cache to prevent failures, erring on the side of caution.
+            /// Takes 180 seconds off the total time as a margin to prevent failures, erring on the side of caution.
             /// </summary>
             /// <returns></returns>
             public bool IsExpired()
             {
-                long expiryTime = this.created_at + this.expires_in + 180;
+                long expiryTime = this.created_at + this.expires_in - 180;
                 long timeNow = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 return (expiryTime < timeNow);
             }
@@ -437,7 +437,7 @@ namespace App
         }
         internal bool UploadFile(string filePath, string contentType, string uploadUrl)
         {
-            using (var stream = new FileStream(filePath, FileMode.Open))
+            using (var stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
                 var request = new HttpRequestMessage();
                 request.Method = HttpMethod.Put;

@@ -153,6 +153,36 @@ namespace Talnelia._360Sync.Tests
 		}
 
 		[Fact]
+		public void AFileThatAViewerHoldsOpenIsUploaded()
+		{
+			string store = LayOutStore(true), local = Path.Combine(root, "a.pdf");
+			File.WriteAllText(local, "one");
+			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "tokens"));
+			File.WriteAllText(Path.Combine(store, "bluebeam", "tokens", "kept"), "refresh\t360sync-bluebeam\t42");
+			UserConnectionData.Load().SaveRefreshToken("ann@example.com", "360sync-bluebeam", "kept");
+			using (new KeptSettings())
+			using (new StandIn(store, ("bluebeam", 18086)))
+			using (new FileStream(local, FileMode.Open, FileAccess.Read, FileShare.Read))
+			{
+				Program.Settings = ApplicationSettings.Load();
+				Program.Settings.BluebeamConnection.Email = "ann@example.com";
+				var source = new OAuthIntegration();
+				Assert.True(source.TryConnect(new FileSync(), new IIntegrationConnection[0], out _));
+				Assert.True(((BluebeamClient)source.CreateConnection().Connection).UploadFile(local, "a.pdf", "P1", out _, "", 1));
+				Assert.Equal("one", File.ReadAllText(Path.Combine(store, "bluebeam", "projects", "P1", "Plans", "a.pdf")));
+			}
+		}
+
+		[Fact]
+		public void AnAccessTokenCountsAsExpiredThreeMinutesBeforeItsLifetimeEnds()
+		{
+			long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			Assert.True(new BluebeamClient.AuthToken { expires_in = 3600, created_at = now - 3600 + 60 }.IsExpired());
+			Assert.True(new BluebeamClient.AuthToken { expires_in = 3600, created_at = now - 3600 - 60 }.IsExpired());
+			Assert.False(new BluebeamClient.AuthToken { expires_in = 3600, created_at = now - 3000 }.IsExpired());
+		}
+
+		[Fact]
 		public void ThePickerNamesTheFolderOfTheProjectNowChosen()
 		{
 			string store = LayOutStore(true);
