@@ -615,7 +615,7 @@ namespace App
 			{
 				return loadVersion(existing.id);
 			}
-			FileStream fileStream = new FileStream(entry.path, (FileMode)EmbeddedDataReader.ReadInt32(56972));
+			FileStream fileStream = new FileStream(entry.path, (FileMode)EmbeddedDataReader.ReadInt32(56972), FileAccess.Read);
 			try
 			{
 				MultipartFormDataContent content = new MultipartFormDataContent();
@@ -715,7 +715,7 @@ namespace App
 		private FileVersion UploadVersionContent(string path, Dictionary<string, string> queryParameters, string filePath, string description)
 		{
 			string fileName = Path.GetFileName(filePath);
-			FileStream fileStream = new FileStream(filePath, (FileMode)EmbeddedDataReader.ReadInt32(57008));
+			FileStream fileStream = new FileStream(filePath, (FileMode)EmbeddedDataReader.ReadInt32(57008), FileAccess.Read);
 			try
 			{
 				MultipartFormDataContent content = new MultipartFormDataContent();

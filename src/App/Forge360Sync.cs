@@ -382,7 +382,7 @@ namespace App
             long chunkSize = EmbeddedDataReader.ReadInt32(80600);
             long chunkCount = (long)Math.Ceiling(EmbeddedDataReader.ReadDouble(80604) + (double)size / chunkSize);
 
-            using (FileStream stream = new FileStream(localPath, (FileMode)EmbeddedDataReader.ReadInt32(80612)))
+            using (FileStream stream = new FileStream(localPath, (FileMode)EmbeddedDataReader.ReadInt32(80612), FileAccess.Read))
             {
                 for (int index = EmbeddedDataReader.ReadInt32(80616); index < chunkCount; index += EmbeddedDataReader.ReadInt32(80656))
                 {

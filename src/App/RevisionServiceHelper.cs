@@ -90,7 +90,7 @@ namespace App {
                 fileInfo.FileType = FileType.RegisteredFile;
                 ElmHolder.Invoke(fileInfo, versionId);
                 HingeAnchor.Invoke(fileInfo, uploadFlag);
-                System.IO.Stream fileStream = System.IO.File.Open(filePath, System.IO.FileMode.Open);
+                System.IO.Stream fileStream = System.IO.File.Open(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 RevisionClient client = null;
                 try {
                     ProtectedSlotHolder109.Invoke(fileInfo, InstanceHolder129.Invoke(fileStream));

@@ -276,7 +276,7 @@ namespace App
 		{
 			EnsureLoaded<Folder>(folder);
 			this.logger.Debug("Uploading {0} to {1}. Overwrite - {2}", localPath, folder.Name, overwrite);
-			using (FileStream fileStream = new FileStream(localPath, FileMode.Open))
+			using (FileStream fileStream = new FileStream(localPath, FileMode.Open, FileAccess.Read))
 			{
 				this.logger.Debug("Opened Filestream");
 				FileCollection files = folder.Files;
