@@ -101,7 +101,7 @@ namespace App
             if (includeAlternateSource)
             {
                 folderPath = CreateSubDirectory(targetPath, resolvedName);
-                taskAwaiter = ViewerHolder.Apply(Holder192.Invoke(this).DownloadDocumentSourceAsync(document, Aurora.Invoke(folderPath, EmbeddedStringReader.ReadString(139839))));
+                taskAwaiter = ViewerHolder.Apply(Holder192.Invoke(this).DownloadDocumentCopyAsync(document, Aurora.Invoke(folderPath, EmbeddedStringReader.ReadString(139839))));
                 Talnelia.Asite.Dto.Document.DownloadResults alternateResults = StaticHolder13.Invoke(ref taskAwaiter);
                 allSucceeded &= IsSuccessful(alternateResults);
             }
