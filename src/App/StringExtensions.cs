@@ -216,8 +216,8 @@ namespace App
 
 		public static string IncrementTrailingNumber(this string value)
 		{
-			string digits = value.ExtractTrailingDigits();
-			return value.Substring(0, value.Length - digits.Length) + digits.PadLeftWith('0');
+			string digits = new string(value.Reverse().TakeWhile(char.IsDigit).Reverse().ToArray());
+			return value.Substring(0, value.Length - digits.Length) + (digits.Length == 0 ? "1" : digits.PadLeftWith('0'));
 		}
 
 		public static SecureString ToSecureString(this string value)
