@@ -62,6 +62,7 @@ namespace App
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
         
@@ -81,6 +82,7 @@ namespace App
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
         
