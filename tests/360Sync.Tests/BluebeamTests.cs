@@ -56,6 +56,24 @@ namespace Talnelia._360Sync.Tests
 			}
 		}
 
+		/// <summary>Ann signed in before: her refresh token is kept (in the test host the sign-in form would reset the app settings).</summary>
+		private static void KeepAnnsRefreshToken(string store)
+		{
+			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "tokens"));
+			File.WriteAllText(Path.Combine(store, "bluebeam", "tokens", "kept"), "refresh\t360sync-bluebeam\t42");
+			UserConnectionData.Load().SaveRefreshToken("ann@example.com", "360sync-bluebeam", "kept");
+		}
+
+		/// <summary>Connects Bluebeam in this process for Ann with her kept refresh token, as the main window does.</summary>
+		private static IIntegrationConnection ConnectAsAnn()
+		{
+			Program.Settings = ApplicationSettings.Load();
+			Program.Settings.BluebeamConnection.Email = "ann@example.com";
+			var source = new OAuthIntegration();
+			Assert.True(source.TryConnect(new FileSync(), new IIntegrationConnection[0], out _));
+			return source.CreateConnection();
+		}
+
 		[Fact]
 		public void SignInUploadCheckInAChangeUploadNothingTwiceAndBringBack()
 		{
@@ -120,18 +138,11 @@ namespace Talnelia._360Sync.Tests
 		{
 			string store = LayOutStore(true);
 			File.AppendAllText(Path.Combine(store, "bluebeam", "projects.txt"), "P2\tAlpha Site\n");
-			// Ann signed in before: her refresh token is kept (in the test host the sign-in form would reset the app settings).
-			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "tokens"));
-			File.WriteAllText(Path.Combine(store, "bluebeam", "tokens", "kept"), "refresh\t360sync-bluebeam\t42");
-			UserConnectionData.Load().SaveRefreshToken("ann@example.com", "360sync-bluebeam", "kept");
+			KeepAnnsRefreshToken(store);
 			using (new KeptSettings())
 			using (new StandIn(store, ("bluebeam", 18086)))
 			{
-				Program.Settings = ApplicationSettings.Load();
-				Program.Settings.BluebeamConnection.Email = "ann@example.com";
-				var source = new OAuthIntegration();
-				Assert.True(source.TryConnect(new FileSync(), new IIntegrationConnection[0], out _));
-				IIntegrationConnection connection = source.CreateConnection();
+				IIntegrationConnection connection = ConnectAsAnn();
 				var panel = (ConnectionPanel)FileSync.FindIntegration("Bluebeam Studio Projects").Connect(new[] { connection });
 				panel.ProjectId = "P1";
 				using (var form = new Form())
@@ -157,18 +168,12 @@ namespace Talnelia._360Sync.Tests
 		{
 			string store = LayOutStore(true), local = Path.Combine(root, "a.pdf");
 			File.WriteAllText(local, "one");
-			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "tokens"));
-			File.WriteAllText(Path.Combine(store, "bluebeam", "tokens", "kept"), "refresh\t360sync-bluebeam\t42");
-			UserConnectionData.Load().SaveRefreshToken("ann@example.com", "360sync-bluebeam", "kept");
+			KeepAnnsRefreshToken(store);
 			using (new KeptSettings())
 			using (new StandIn(store, ("bluebeam", 18086)))
 			using (new FileStream(local, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
-				Program.Settings = ApplicationSettings.Load();
-				Program.Settings.BluebeamConnection.Email = "ann@example.com";
-				var source = new OAuthIntegration();
-				Assert.True(source.TryConnect(new FileSync(), new IIntegrationConnection[0], out _));
-				Assert.True(((BluebeamClient)source.CreateConnection().Connection).UploadFile(local, "a.pdf", "P1", out _, "", 1));
+				Assert.True(((BluebeamClient)ConnectAsAnn().Connection).UploadFile(local, "a.pdf", "P1", out _, "", 1));
 				Assert.Equal("one", File.ReadAllText(Path.Combine(store, "bluebeam", "projects", "P1", "Plans", "a.pdf")));
 			}
 		}
@@ -189,17 +194,11 @@ namespace Talnelia._360Sync.Tests
 			File.AppendAllText(Path.Combine(store, "bluebeam", "projects.txt"), "P2\tAlpha Site\n");
 			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "projects", "P2", "Specs"));
 			File.WriteAllText(Path.Combine(store, "bluebeam", "projects", "P2.index"), "1\t1\t0\tSpecs\n");
-			Directory.CreateDirectory(Path.Combine(store, "bluebeam", "tokens"));
-			File.WriteAllText(Path.Combine(store, "bluebeam", "tokens", "kept"), "refresh\t360sync-bluebeam\t42");
-			UserConnectionData.Load().SaveRefreshToken("ann@example.com", "360sync-bluebeam", "kept");
+			KeepAnnsRefreshToken(store);
 			using (new KeptSettings())
 			using (new StandIn(store, ("bluebeam", 18086)))
 			{
-				Program.Settings = ApplicationSettings.Load();
-				Program.Settings.BluebeamConnection.Email = "ann@example.com";
-				var source = new OAuthIntegration();
-				Assert.True(source.TryConnect(new FileSync(), new IIntegrationConnection[0], out _));
-				var panel = (ConnectionPanel)FileSync.FindIntegration("Bluebeam Studio Projects").Connect(new[] { source.CreateConnection() });
+				var panel = (ConnectionPanel)FileSync.FindIntegration("Bluebeam Studio Projects").Connect(new[] { ConnectAsAnn() });
 				panel.ProjectId = "P1";
 				panel.FolderId = "1";
 				Assert.Equal("/Plans", panel.GetFolderName());
